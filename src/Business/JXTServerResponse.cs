@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-using JXTMMS;
+using IXLETOR;
 using IXLETOR.DALFactory;
 using System.Windows.Forms;
 

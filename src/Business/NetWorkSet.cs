@@ -1,6 +1,5 @@
 using System.Data.OleDb;
 using System.Windows.Forms;
-using Starksoft.Net.Proxy;
 
 
 namespace IXLETOR.Business

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.IO;
 using System.Data.SqlClient;
-using Starksoft.Net.Proxy;
 using System.Net.Sockets;
-using IXLETOR.Model;
 using IXLETOR.WinForm;
 
 namespace IXLETOR.Business
@@ -55,7 +53,7 @@ namespace IXLETOR.Business
             // Plain balance pop-up. Content and title are not clickable, and it hides on schedule
             // even while the mouse is over it.
             TaskbarNotifier taskbarPopuptip = new TaskbarNotifier();
-            string FrmpathDir = Application.StartupPath + "../";
+            string FrmpathDir = Application.StartupPath + "/";
             // This changes the working directory for the whole process, and the close bitmap path
             // below is resolved against it. Keep this line before the FileInfo is built.
             Directory.SetCurrentDirectory(FrmpathDir);
@@ -87,7 +85,7 @@ namespace IXLETOR.Business
         public static void festTip(string title, string content, int nShowTime)
         {
             TaskbarNotifier taskbarPopuptip = new TaskbarNotifier();
-            string FrmpathDir = Application.StartupPath + "../";
+            string FrmpathDir = Application.StartupPath + "/";
             Directory.SetCurrentDirectory(FrmpathDir);
             tipSkin = skinContainer.getTipPic();
             tipClose = new FileInfo(Directory.GetCurrentDirectory() + "/Images/close.bmp");
@@ -129,7 +127,7 @@ namespace IXLETOR.Business
             // Birthday pop-up. ContentClick is attached, but ContentClickable is false here, so
             // the handler only fires in the clickable variants below.
             TaskbarNotifier taskbarPopuptip = new TaskbarNotifier();
-            string FrmpathDir = Application.StartupPath + "../";
+            string FrmpathDir = Application.StartupPath + "/";
             Directory.SetCurrentDirectory(FrmpathDir);
             tipSkin = skinContainer.getTipPic();
             tipClose = new FileInfo(Directory.GetCurrentDirectory() + "/Images/close.bmp");
@@ -160,7 +158,7 @@ namespace IXLETOR.Business
             // Clicking this pop-up runs ContentClick, which fills the message window from the
             // shared dt table.
             TaskbarNotifier taskbarPopuptip = new TaskbarNotifier();
-            string FrmpathDir = Application.StartupPath + "../";
+            string FrmpathDir = Application.StartupPath + "/";
             Directory.SetCurrentDirectory(FrmpathDir);
             tipSkin = skinContainer.getTipPic();
             tipClose = new FileInfo(Directory.GetCurrentDirectory() + "/Images/close.bmp");
@@ -190,7 +188,7 @@ namespace IXLETOR.Business
         public static void AdvanceWindows(string title, string content, int nShowTime)
         {
             TaskbarNotifier taskbarPopuptip = new TaskbarNotifier();
-            string FrmpathDir = Application.StartupPath + "../";
+            string FrmpathDir = Application.StartupPath + "/";
             Directory.SetCurrentDirectory(FrmpathDir);
             tipSkin = skinContainer.getTipPic();
             tipClose = new FileInfo(Directory.GetCurrentDirectory() + "/Images/close.bmp");
@@ -229,7 +227,7 @@ namespace IXLETOR.Business
             // A title whose last character is not a digit throws FormatException here, before the
             // pop-up is built.
             tempTipNum = int.Parse(PitipTitle) - 1;
-            string FrmpathDir = Application.StartupPath + "../";
+            string FrmpathDir = Application.StartupPath + "/";
             Directory.SetCurrentDirectory(FrmpathDir);
             tipSkin = skinContainer.getTipPic();
             tipClose = new FileInfo(Directory.GetCurrentDirectory() + "/Images/close.bmp");

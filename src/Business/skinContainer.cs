@@ -325,7 +325,7 @@ namespace IXLETOR.Business
             FileInfo pic;
 
             //设置初始工作目录为程序所在目录
-            string strPath = Application.StartupPath + "../../../";
+            string strPath = Application.StartupPath + "/";
             Directory.SetCurrentDirectory(strPath);
 
             //获取当前系统组织使用的主题

@@ -22,7 +22,7 @@ namespace IXLETOR.DALFactory
         public static OleDbConnection getConnection()
         {
             //设置程序运行时的当前目录
-            string strPath = Application.StartupPath + "..\\";
+            string strPath = Application.StartupPath + "\\";
             Directory.SetCurrentDirectory(strPath);
 
             FileInfo fileInfo = new FileInfo(Directory.GetCurrentDirectory() + "\\DB\\JieXinTong.mdb'");

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using IXLETOR.DALFactory;
-using JXT.IDAL;
 using System.Runtime.InteropServices;
 using IXLETOR.Business;
 namespace IXLETOR.DALFactory

@@ -442,9 +442,9 @@ namespace IXLETOR.DALFactory
             // When intChb is -1 this returns an empty string without contacting the server.
             if (JLogin.intChb != -1)
             {
-                byte[] myUsers = IXLETORMessageByte.getBalance(JLogin.accountName, JLogin.accountPwd);
-                byte[] myfee = IXLETORSocket.getJXTsocket(myUsers, 38);
-                string herfeestr = IXLETORServerResponse.getbalance_resp(myfee);
+                byte[] myUsers = JXTMessageByte.getBalance(JLogin.accountName, JLogin.accountPwd);
+                byte[] myfee = JXTSocket.getJXTsocket(myUsers, 38);
+                string herfeestr = JXTServerResponse.getbalance_resp(myfee);
                 string getSMSMoney;
                 string getMMSMoney;
                 // The reply is expected as two fields separated by '|': text balance first,
@@ -468,9 +468,9 @@ namespace IXLETOR.DALFactory
         {
             if (JLogin.intChb != -1)
             {
-                byte[] myUsers = IXLETORMessageByte.getBalance(JLogin.accountName, JLogin.accountPwd);
-                byte[] myfee = IXLETORSocket.getJXTsocket(myUsers, 38);
-                string herfeestr = IXLETORServerResponse.getbalance_resp(myfee);
+                byte[] myUsers = JXTMessageByte.getBalance(JLogin.accountName, JLogin.accountPwd);
+                byte[] myfee = JXTSocket.getJXTsocket(myUsers, 38);
+                string herfeestr = JXTServerResponse.getbalance_resp(myfee);
                 string getSMSMoney;
                 string getMMSMoney;
                 string[] strArr = herfeestr.Split('|');

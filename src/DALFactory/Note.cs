@@ -1,7 +1,5 @@
 namespace IXLETOR.DALFactory
 {
-    using JXT.App;
-    using JXT.App.Message;
     using IXLETOR.Business;
     using IXLETOR.WinForm;
     using System;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.IO;
 using IXLETOR.Business;
-using HotelOper;
 using IXLETOR.WinForm;
 
 namespace IXLETOR.DALFactory

@@ -856,23 +856,23 @@ namespace IXLETOR.DALFactory
                         byte[] resultByte;
                         if (atTime == "")
                         {
-                            srcbyte = IXLETORMessageByte.subMitsms(JLogin.accountName, JLogin.accountPwd, serialNumber, content[j], subSerialNumber, tel[i, 0]);
+                            srcbyte = JXTMessageByte.subMitsms(JLogin.accountName, JLogin.accountPwd, serialNumber, content[j], subSerialNumber, tel[i, 0]);
                         }
                         else
                         {
-                            srcbyte = IXLETORMessageByte.subMitschsms(JLogin.accountName, JLogin.accountPwd, serialNumber, content[j], atTime, subSerialNumber, tel[i, 0]);
+                            srcbyte = JXTMessageByte.subMitschsms(JLogin.accountName, JLogin.accountPwd, serialNumber, content[j], atTime, subSerialNumber, tel[i, 0]);
                         }
-                        resultByte = IXLETORSocket.getJXTsocket(srcbyte, Constant.SMRESP);
+                        resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);
                         // Each null reply is retried after a 10-second wait. ConnectNum is
                         // declared outside the loops, so the retry budget is shared by the whole
                         // batch and is not reset for each message.
                         while(resultByte==null && Constant.CONNECTNUM-ConnectNum>0)
                         {
                             Thread.Sleep(10000);
-                            resultByte = IXLETORSocket.getJXTsocket(srcbyte, Constant.SMRESP);
+                            resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);
                             ConnectNum++;
                         }
-                        resultStr = IXLETORServerResponse.subMitsms_resp(resultByte);
+                        resultStr = JXTServerResponse.subMitsms_resp(resultByte);
                         string addSended;
 
                         if (resultStr == Constant.successOk)
@@ -1034,21 +1034,21 @@ namespace IXLETOR.DALFactory
                         byte[] srcbyte;
                         if (atTime == "")
                         {
-                            srcbyte = IXLETORMessageByte.subLongMitsms(JLogin.accountName, JLogin.accountPwd, serialNumber, content[0], subSerialNumber, telunique[lenUnique, 0]);
+                            srcbyte = JXTMessageByte.subLongMitsms(JLogin.accountName, JLogin.accountPwd, serialNumber, content[0], subSerialNumber, telunique[lenUnique, 0]);
                         }
                         else
                         {
-                            srcbyte = IXLETORMessageByte.subLongMitschsms(JLogin.accountName, JLogin.accountPwd, 1, content[0], atTime, subSerialNumber, telunique[lenUnique, 0]);
+                            srcbyte = JXTMessageByte.subLongMitschsms(JLogin.accountName, JLogin.accountPwd, 1, content[0], atTime, subSerialNumber, telunique[lenUnique, 0]);
                         }
                         byte[] resultByte;
-                        resultByte = IXLETORSocket.getJXTsocket(srcbyte, Constant.LONGSMRESP);
+                        resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.LONGSMRESP);
                         while (resultByte == null && Constant.CONNECTNUM - connectNum > 0)
                         {
                             Thread.Sleep(10000);
-                            resultByte = IXLETORSocket.getJXTsocket(srcbyte, Constant.SMRESP);
+                            resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);
                             connectNum++;
                         }
-                        string resultString = IXLETORServerResponse.subLongSm_resp(resultByte);
+                        string resultString = JXTServerResponse.subLongSm_resp(resultByte);
                         string addSended;
                         if (resultString == Constant.successOk)
                         {
@@ -1949,23 +1949,23 @@ namespace IXLETOR.DALFactory
             byte[] srcbyte = null;
             if (atTime == "")
             {
-                srcbyte = IXLETORMessageByte.subMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
+                srcbyte = JXTMessageByte.subMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
             }
             else
             {
-                srcbyte = IXLETORMessageByte.subMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, atTime,1, tel);
+                srcbyte = JXTMessageByte.subMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, atTime,1, tel);
             }
             byte[] resultByte;
-            resultByte = IXLETORSocket.getJXTsocket(srcbyte, Constant.SMRESP);
+            resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);
             int ConnectNum = 0;
             ConnectNum++;
             while (resultByte == null && Constant.CONNECTNUM - ConnectNum > 0)
             {
                 Thread.Sleep(10000);
-                resultByte = IXLETORSocket.getJXTsocket(srcbyte, Constant.SMRESP);
+                resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);
                 ConnectNum++;
             }
-            string resultString = IXLETORServerResponse.subLongSm_resp(resultByte);
+            string resultString = JXTServerResponse.subLongSm_resp(resultByte);
             if (resultString == Constant.successOk)
             {
                 result = true;
@@ -2049,22 +2049,22 @@ namespace IXLETOR.DALFactory
             byte[] resultByte;
             if (atTime == "")
             {
-                srcbyte = IXLETORMessageByte.subLongMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
+                srcbyte = JXTMessageByte.subLongMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
             }
             else
             {
-                srcbyte = IXLETORMessageByte.subLongMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, atTime, 1, tel);
+                srcbyte = JXTMessageByte.subLongMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, atTime, 1, tel);
             }
-            resultByte = IXLETORSocket.getJXTsocket(srcbyte, Constant.SMRESP);
+            resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);
             int ConnectNum = 0;
             ConnectNum++;
             while (resultByte == null && Constant.CONNECTNUM - ConnectNum > 0)
             {
                 Thread.Sleep(10000);
-                resultByte = IXLETORSocket.getJXTsocket(srcbyte, Constant.SMRESP);
+                resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);
                 ConnectNum++;
             }
-            string resultString = IXLETORServerResponse.subLongSm_resp(resultByte);
+            string resultString = JXTServerResponse.subLongSm_resp(resultByte);
             if (resultString == Constant.successOk)
             {
                 result = true;
@@ -2157,23 +2157,23 @@ namespace IXLETOR.DALFactory
             }
             if (atTime == "")
             {
-                srcbyte = IXLETORMessageByte.subMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
+                srcbyte = JXTMessageByte.subMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
             }
             else
             {
-                srcbyte = IXLETORMessageByte.subMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, atTime, 1, tel);
+                srcbyte = JXTMessageByte.subMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, atTime, 1, tel);
             }
-            resultByte = IXLETORSocket.getJXTsocket(srcbyte, Constant.SMRESP);
+            resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);
             int ConnectNum = 0;
             ConnectNum++;
 
             while (resultByte == null && Constant.CONNECTNUM - ConnectNum > 0)
             {
                 Thread.Sleep(10000);
-                resultByte = IXLETORSocket.getJXTsocket(srcbyte, Constant.SMRESP);
+                resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);
                 ConnectNum++;
             }
-            string resultString = IXLETORServerResponse.subLongSm_resp(resultByte);
+            string resultString = JXTServerResponse.subLongSm_resp(resultByte);
             string addsended;
             if (resultString == Constant.successOk)
             {
@@ -2248,22 +2248,22 @@ namespace IXLETOR.DALFactory
             byte[] resultByte;
             if (atTime == "")
             {
-                srcbyte = IXLETORMessageByte.subMitsms(JLogin.accountName, JLogin.accountPwd, smCode, con, 1, tel);
+                srcbyte = JXTMessageByte.subMitsms(JLogin.accountName, JLogin.accountPwd, smCode, con, 1, tel);
             }
             else
             {
-                srcbyte = IXLETORMessageByte.subMitschsms(JLogin.accountName, JLogin.accountPwd,smCode, con, atTime, 1, tel);
+                srcbyte = JXTMessageByte.subMitschsms(JLogin.accountName, JLogin.accountPwd,smCode, con, atTime, 1, tel);
             }
-            resultByte = IXLETORSocket.getJXTsocket(srcbyte, Constant.SMRESP);
+            resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);
             int ConnectNum = 0;
             ConnectNum++;
             while (resultByte == null && Constant.CONNECTNUM - ConnectNum > 0)
             {
                 Thread.Sleep(10000);
-                resultByte = IXLETORSocket.getJXTsocket(srcbyte, Constant.SMRESP);
+                resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);
                 ConnectNum++;
             }
-            string resultString = IXLETORServerResponse.subLongSm_resp(resultByte);
+            string resultString = JXTServerResponse.subLongSm_resp(resultByte);
             if (resultString == Constant.successOk)
             {
                 result = true;
@@ -2324,23 +2324,23 @@ namespace IXLETOR.DALFactory
             byte[] srcbyte;
             if (atTime == "")
             {
-                srcbyte = IXLETORMessageByte.subLongMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
+                srcbyte = JXTMessageByte.subLongMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
             }
             else
             {
-                srcbyte = IXLETORMessageByte.subLongMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, atTime, 1, tel);
+                srcbyte = JXTMessageByte.subLongMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, atTime, 1, tel);
             }
             byte[] resultByte;
-            resultByte = IXLETORSocket.getJXTsocket(srcbyte, Constant.SMRESP);
+            resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);
             int ConnectNum = 0;
             ConnectNum++;
             while (resultByte == null && Constant.CONNECTNUM - ConnectNum > 0)
             {
                 Thread.Sleep(10000);
-                resultByte = IXLETORSocket.getJXTsocket(srcbyte, Constant.SMRESP);
+                resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);
                 ConnectNum++;
             }
-            string resultString = IXLETORServerResponse.subLongSm_resp(resultByte);
+            string resultString = JXTServerResponse.subLongSm_resp(resultByte);
             if (resultString == Constant.successOk)
             {
                 success = true;

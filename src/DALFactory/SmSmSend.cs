@@ -1,7 +1,6 @@
 #region
 using System;
 using System.Text;
-using IXLETOR.Business.ChineseToEnglish;
 
 using System.Data;
 using System.Data.OleDb;
@@ -64,23 +63,23 @@ namespace IXLETOR.DALFactory
 
                     if (atTime == "")
                     {
-                        buffer = IXLETOR.Business.IXLETORMessageByte.subSMSMitsms(JLogin.accountName, JLogin.accountPwd, msFt, con, telnum, returnTel[i, 0]);
+                        buffer = IXLETOR.Business.JXTMessageByte.subSMSMitsms(JLogin.accountName, JLogin.accountPwd, msFt, con, telnum, returnTel[i, 0]);
                     }
                     else
                     {
-                        buffer = IXLETOR.Business.IXLETORMessageByte.subSMSMitschsms(JLogin.accountName, JLogin.accountPwd, msFt, con, atTime, telnum, returnTel[i, 0]);
+                        buffer = IXLETOR.Business.JXTMessageByte.subSMSMitschsms(JLogin.accountName, JLogin.accountPwd, msFt, con, atTime, telnum, returnTel[i, 0]);
                     }
-                    buffer1 = IXLETORSocket.getJXTsocket(buffer, Constant.SMRESP);
+                    buffer1 = JXTSocket.getJXTsocket(buffer, Constant.SMRESP);
                     // Retries after 10 s while there is no reply. num is never reset, so all
                     // entries share at most CONNECTNUM - 1 retries. Example: with CONNECTNUM = 3,
                     // only two retries remain for the whole batch.
                     while (buffer1 == null && Constant.CONNECTNUM - num > 0)//网络阻断时，循环获取
                     {
                         Thread.Sleep(10000);
-                        buffer1 = IXLETORSocket.getJXTsocket(buffer, Constant.SMRESP);
+                        buffer1 = JXTSocket.getJXTsocket(buffer, Constant.SMRESP);
                         num += 1;
                     }
-                    msg = IXLETOR.Business.IXLETORServerResponse.subMitsms_resp(buffer1);
+                    msg = IXLETOR.Business.JXTServerResponse.subMitsms_resp(buffer1);
                     if (msg == Constant.successOk)
                     {
                         countOk += telnum;

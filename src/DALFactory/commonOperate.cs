@@ -6,7 +6,6 @@ using IXLETOR.Business;
 using System.Text.RegularExpressions;
 using IXLETOR.WinForm;
 using System.IO;
-using HotelOper;
 
 namespace IXLETOR.DALFactory
 {

@@ -8,13 +8,12 @@ namespace IXLETOR.DALFactory
 
         /// <summary>
         /// Changes the process-wide current directory as a side effect, which affects every later
-        /// relative path. StartupPath has no trailing separator, so "..\\" is appended straight
-        /// onto the last folder name.
+        /// relative path.
         /// </summary>
         public static FileInfo getDb()
         {
             //得到当前路径，定位数据库的位置
-            string path = System.Windows.Forms.Application.StartupPath + "..\\";
+            string path = System.Windows.Forms.Application.StartupPath + "\\";
 
             Directory.SetCurrentDirectory(path);
             FileInfo BelvaLixDb = new FileInfo(Directory.GetCurrentDirectory() + "\\DB\\BelvaLix.mdb");
@@ -23,7 +22,7 @@ namespace IXLETOR.DALFactory
 
         public static string getDbFile()
         {//定位数据库文件
-            string path = System.Windows.Forms.Application.StartupPath + "..\\";
+            string path = System.Windows.Forms.Application.StartupPath + "\\";
             Directory.SetCurrentDirectory(path);
             string dbfile = Directory.GetCurrentDirectory() + "\\DB";
             return dbfile;

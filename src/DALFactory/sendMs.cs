@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Windows.Forms;
-using Starksoft.Net.Proxy;
 using System.Data.OleDb;
 using System.Text.RegularExpressions;
 using System.IO;

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 using IXLETOR.Business;
 using IXLETOR.DALFactory;
-using JXT.Entity;
 
 namespace IXLETOR.WinForm
 {
@@ -118,10 +117,10 @@ namespace IXLETOR.WinForm
                 txbSMDetail2.Text = "";
                 if (num == 1)
                 {
-                    JXTMMS.DALFactory.SMBox.loadTel2(tableSign, txbSMDetail2, BoxName2, tel);
+                    IXLETOR.DALFactory.SMBox.loadTel2(tableSign, txbSMDetail2, BoxName2, tel);
                 }
                 else
-                    JXTMMS.DALFactory.SMBox.loadTel(tableSign, txbSMDetail2, BoxName2);
+                    IXLETOR.DALFactory.SMBox.loadTel(tableSign, txbSMDetail2, BoxName2);
 
             }
             catch
@@ -240,7 +239,7 @@ namespace IXLETOR.WinForm
         private void treeViewMessage_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             //跳转
-            isAll = JXTMMS.Business.progressOnly.gotype.none;
+            isAll = IXLETOR.Business.progressOnly.gotype.none;
 
         }
         /// <summary>
@@ -586,15 +585,6 @@ namespace IXLETOR.WinForm
         #region [托盘右键事件]
 
         /// <summary>
-        /// 窗口消息传递的数据结构
-        /// </summary>
-        private struct SENDDATASTRUCT
-        {
-            public uint dwData;
-            public int cbData;
-            public string lpData;
-        }
-        /// <summary>
         /// Custom window messages 1281 to 1286 carry text in a SENDDATASTRUCT and each opens a
         /// different tray pop-up. Every other message goes to the default handler.
         /// </summary>
@@ -670,7 +660,7 @@ namespace IXLETOR.WinForm
         {
             lblSmPageInfo.Text = "";
             //跳转
-            isAll = JXTMMS.Business.progressOnly.gotype.shortseach;
+            isAll = IXLETOR.Business.progressOnly.gotype.shortseach;
             txbSMDetail.Text = "";
             // The search needs a chosen box range, since its SelectedValue is passed on below.
             if (cmbRegion.Text == "")
@@ -788,9 +778,9 @@ namespace IXLETOR.WinForm
                 case 2:
                     // Tab 2 uses the MMS layer, with its own tree, combo box and context menu, and
                     // its trees are filtered by account name.
-                    JXTMMS.DALFactory.SMBox.loadMmTree2(treeViewMessage2, imageListSM, cmbRegion2, JLogin.accountName);
-                    JXTMMS.DALFactory.FormMain.skinDtp(new DateTimePicker[] { this.dtpSMBegin2, this.dtpSMEnd2 });
-                    JXTMMS.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
+                    IXLETOR.DALFactory.SMBox.loadMmTree2(treeViewMessage2, imageListSM, cmbRegion2, JLogin.accountName);
+                    IXLETOR.DALFactory.FormMain.skinDtp(new DateTimePicker[] { this.dtpSMBegin2, this.dtpSMEnd2 });
+                    IXLETOR.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
                     break;
             }
         }

@@ -10,7 +10,7 @@ using System.Security.Cryptography;
 using IXLETOR.Business;
 using IXLETOR.DALFactory;
 using System.Data;
-using JXTMMS.WinForm;
+using IXLETOR.WinForm;
 
 namespace IXLETOR.WinForm
 {
@@ -26,7 +26,7 @@ namespace IXLETOR.WinForm
             // The flag is written both here and into the multimedia module's own FormJXT, so both
             // forms agree that a message, not a preview, is being opened.
             MsgOrPre = 1;
-            JXTMMS.WinForm.FormJXT.MsgOrPre = MsgOrPre;
+            IXLETOR.WinForm.FormJXT.MsgOrPre = MsgOrPre;
             if (dataGridViewMessage2.SelectedRows.Count == 1)
             {
                 string strVts;
@@ -85,15 +85,15 @@ namespace IXLETOR.WinForm
                     }
                     // This extracts the message identified by ViceTableSign from the chosen box
                     // table into the folders above.
-                    JXTMMS.DALFactory.MMSIndetail.loadTel(strVts, strBoxName, strUnZipPath, destFilrLong);
+                    IXLETOR.DALFactory.MMSIndetail.loadTel(strVts, strBoxName, strUnZipPath, destFilrLong);
                     // ListFiles returns the last .smil path found at the top level of the folder,
                     // or an empty string if there is none.
                     string urlpath = ListFiles(destFilrLong);
                     // These static fields are set before the preview form is constructed. The
                     // preview receives no other input.
-                    JXTMMS.WinForm.MultiMs.strSmilPath = urlpath;
-                    JXTMMS.WinForm.MultiMs.strFilePath = destFilrLong + "\\";
-                    JXTMMS.WinForm.MultimsPreview f = new JXTMMS.WinForm.MultimsPreview();
+                    IXLETOR.WinForm.MultiMs.strSmilPath = urlpath;
+                    IXLETOR.WinForm.MultiMs.strFilePath = destFilrLong + "\\";
+                    IXLETOR.WinForm.MultimsPreview f = new IXLETOR.WinForm.MultimsPreview();
                     f.ShowDialog();
 
                 }
@@ -101,7 +101,7 @@ namespace IXLETOR.WinForm
                 {
                     // Failures are only written to the error log. The user sees nothing.
                     string errMsg = "双击短信箱消息事件异常！";
-                    JXTMMS.DALFactory.NoteImport.WriteErrLog(errMsg, ex);
+                    IXLETOR.DALFactory.NoteImport.WriteErrLog(errMsg, ex);
                 }
             }
         }

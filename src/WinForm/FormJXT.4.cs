@@ -7,7 +7,6 @@ using System.Timers;
 using System.IO;
 using System.Threading;
 
-using JXT.DAL;
 using IXLETOR.Business;
 using IXLETOR.DALFactory;
 using System.Security.Policy;
@@ -291,7 +290,7 @@ namespace IXLETOR.WinForm
         {
             // The context menu items are set from the first three characters of the selected
             // node's text before the box is reloaded.
-            JXTMMS.DALFactory.FormMain.setCMSendMs(发送信息ToolStripMenuItem2,treeViewMessage2.SelectedNode.Text.Substring(0,3),回复ToolStripMenuItem);
+            IXLETOR.DALFactory.FormMain.setCMSendMs(发送信息ToolStripMenuItem2,treeViewMessage2.SelectedNode.Text.Substring(0,3),回复ToolStripMenuItem);
             if (this.treeViewMessage2.SelectedNode != null)
             {
 
@@ -317,14 +316,14 @@ namespace IXLETOR.WinForm
                     // The inbox has its own loader. It neither resets the page counter nor rebinds
                     // the send context menu.
                     if (BoxName2 == "JXT_MMInBox")
-                        pageNumsmms = JXTMMS.DALFactory.SMBox.loadMMInData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage);
+                        pageNumsmms = IXLETOR.DALFactory.SMBox.loadMMInData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage);
                     else
                     {
-                        pageNumsmms = JXTMMS.DALFactory.SMBox.loadMMData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage);
+                        pageNumsmms = IXLETOR.DALFactory.SMBox.loadMMData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage);
                         // Any other box starts again from page 1. pageNumsmms keeps the total page
                         // count so the paging buttons can clamp against it.
                         currentPagemms = 1;
-                        JXTMMS.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
+                        IXLETOR.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
                     }
                     //文本框清空
                     this.txbSMDetail2.Text = "";
@@ -353,12 +352,12 @@ namespace IXLETOR.WinForm
                 }
                 // The send dialog's connection state is copied back into JLogin, and the account
                 // credentials are copied into the dialog's statics before it opens.
-                JLogin.intChb = JXTMMS.WinForm.MultiMs.intChb;
-                JXTMMS.WinForm.MultiMs.accountName = JLogin.accountName;
-                JXTMMS.WinForm.MultiMs.accountPwd = JLogin.accountPwd;
-                JXTMMS.WinForm.MultiMs mms = new JXTMMS.WinForm.MultiMs();
+                JLogin.intChb = IXLETOR.WinForm.MultiMs.intChb;
+                IXLETOR.WinForm.MultiMs.accountName = JLogin.accountName;
+                IXLETOR.WinForm.MultiMs.accountPwd = JLogin.accountPwd;
+                IXLETOR.WinForm.MultiMs mms = new IXLETOR.WinForm.MultiMs();
                 // false makes the dialog open as a new message rather than as a resend.
-                JXTMMS.WinForm.MultiMs.blSendAgion = false;
+                IXLETOR.WinForm.MultiMs.blSendAgion = false;
                 mms.ShowDialog();
                 //更新账户余额  只有登录成功的时候可以使用
                 accountBalance = IXLETOR.DALFactory.pulic.getBalance(lblbalance);
@@ -366,10 +365,10 @@ namespace IXLETOR.WinForm
                 // After the dialog closes, the MMS tree is rebuilt, the date pickers are reskinned
                 // and the grid's context menu is rebound, so counts and styling reflect anything
                 // just sent.
-                JXTMMS.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion2);
+                IXLETOR.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion2);
                 DateTimePicker[] dtptemps = { dtpSMBegin2, dtpSMEnd2 };
-                JXTMMS.DALFactory.FormMain.skinDtp(dtptemps);
-                JXTMMS.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
+                IXLETOR.DALFactory.FormMain.skinDtp(dtptemps);
+                IXLETOR.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
             }
             catch (Exception ex)
             {
@@ -417,31 +416,31 @@ namespace IXLETOR.WinForm
 
 
                 //产生文件的三个方法
-                JXTMMS.DALFactory.MMSIndetail.loadTel(str2, viceTablename, zipFile, unzipFile2);
+                IXLETOR.DALFactory.MMSIndetail.loadTel(str2, viceTablename, zipFile, unzipFile2);
                 // ListFiles finds the SMIL file among the extracted parts. The dialog uses it to
                 // rebuild the slides.
                 string SmilFilePath = ListFiles(unzipFile2);
 
 
-                JXTMMS.WinForm.MultiMs.strTitle = subject;
-                JXTMMS.WinForm.MultiMs.strSmilPath = SmilFilePath;
+                IXLETOR.WinForm.MultiMs.strTitle = subject;
+                IXLETOR.WinForm.MultiMs.strSmilPath = SmilFilePath;
                 // The trailing backslash lets the dialog append part file names directly.
-                JXTMMS.WinForm.MultiMs.strFilePath = unzipFile2 + @"\";
-                JXTMMS.WinForm.MultiMs.blSendAgion = blSendAgion;
-                JXTMMS.WinForm.MultiMs.intISIMAGETEXT = JLogin.intISIMAGETEXT;
-                JXTMMS.WinForm.MultiMs.intISSOUND = JLogin.intISSOUND;
-                JXTMMS.WinForm.MultiMs.intChb = JLogin.intChb;
-                JXTMMS.WinForm.MultiMs.accountName = JLogin.accountName;
-                JXTMMS.WinForm.MultiMs.accountPwd = JLogin.accountPwd;
-                JXTMMS.WinForm.MultiMs mms = new JXTMMS.WinForm.MultiMs();
+                IXLETOR.WinForm.MultiMs.strFilePath = unzipFile2 + @"\";
+                IXLETOR.WinForm.MultiMs.blSendAgion = blSendAgion;
+                IXLETOR.WinForm.MultiMs.intISIMAGETEXT = JLogin.intISIMAGETEXT;
+                IXLETOR.WinForm.MultiMs.intISSOUND = JLogin.intISSOUND;
+                IXLETOR.WinForm.MultiMs.intChb = JLogin.intChb;
+                IXLETOR.WinForm.MultiMs.accountName = JLogin.accountName;
+                IXLETOR.WinForm.MultiMs.accountPwd = JLogin.accountPwd;
+                IXLETOR.WinForm.MultiMs mms = new IXLETOR.WinForm.MultiMs();
 
                 mms.ShowDialog();
-                JXTMMS.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion2);
+                IXLETOR.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion2);
                 // These are the first-page date pickers and menu, not
                 // dtpSMBegin2/contextMenuStripSendM2 as in btnSendMms_Click.
                 DateTimePicker[] dtptemps = { dtpSMBegin, dtpSMEnd };
-                JXTMMS.DALFactory.FormMain.skinDtp(dtptemps);
-                JXTMMS.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM);
+                IXLETOR.DALFactory.FormMain.skinDtp(dtptemps);
+                IXLETOR.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM);
             }
             catch (Exception ex)
             {
@@ -476,7 +475,7 @@ namespace IXLETOR.WinForm
                     // recipient. There is nothing to resend to.
                     if (telnumber.Trim().ToString() == "未添加号码")
                     {
-                        JXTMMS.DALFactory.PopupTip.tipOK("该条信息没有添加手机号码，不能直接发送！");
+                        IXLETOR.DALFactory.PopupTip.tipOK("该条信息没有添加手机号码，不能直接发送！");
                         return;
                     }
 
@@ -492,7 +491,7 @@ namespace IXLETOR.WinForm
                     tranTel = dataGridViewMessage2.Rows[rowid].Cells["手机号码"].Value.ToString();
 
                     //定时时间  string 转dateime yyyy-MM-dd HH:mm:ss 格式
-                    if (JXTMMS.DALFactory.commonOperate.IsValueDate(dataGridViewMessage2.Rows[rowid].Cells["定时时间"].Value.ToString()))
+                    if (IXLETOR.DALFactory.commonOperate.IsValueDate(dataGridViewMessage2.Rows[rowid].Cells["定时时间"].Value.ToString()))
                         tranAtTime = dataGridViewMessage2.Rows[rowid].Cells["定时时间"].Value.ToString();
                     #endregion
 
@@ -501,18 +500,18 @@ namespace IXLETOR.WinForm
                     // The table name comes from strBoxName, which is set from the tree node Tag.
                     // The key's single quotes are doubled so the literal stays closed.
                     cmd = " SELECT SmsContent from " + strBoxName + " where ViceTableSign='" + vtsMMS.Replace("'", "''") + "'";
-                    cmdbyte = JXTMMS.DALFactory.MMSIndetail.getByte(cmd);
+                    cmdbyte = IXLETOR.DALFactory.MMSIndetail.getByte(cmd);
 
                         // More than one copy goes through the batch sender. A single copy uses the
                         // per-message sender. Both reload the current box when they succeed.
                         if (Convert.ToInt32(dataGridViewMessage2.Rows[rowid].Cells["条数"].Value .ToString()) > 1)
                         {
 
-                            if (JXTMMS.DALFactory.sendMs.sendManyMM(MMStitle, tranTel, cmdbyte, tranAtTime, strBoxName, vtsMMS))
+                            if (IXLETOR.DALFactory.sendMs.sendManyMM(MMStitle, tranTel, cmdbyte, tranAtTime, strBoxName, vtsMMS))
                             {
                                 PopupTip.tipOK("发送成功！");
-                                JXTMMS.DALFactory.SMBox.loadMMData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage);
-                                JXTMMS.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
+                                IXLETOR.DALFactory.SMBox.loadMMData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage);
+                                IXLETOR.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
                             }
                             else
                             {
@@ -522,11 +521,11 @@ namespace IXLETOR.WinForm
 
                         else
                         {
-                            if (JXTMMS.DALFactory.FormMain.sendPerMM(MMStitle, tranTel, cmdbyte, tranAtTime, strBoxName, vtsMMS))
+                            if (IXLETOR.DALFactory.FormMain.sendPerMM(MMStitle, tranTel, cmdbyte, tranAtTime, strBoxName, vtsMMS))
                             {
-                                JXTMMS.DALFactory.PopupTip.tipOK("发送成功！");
-                                JXTMMS.DALFactory.SMBox.loadMMData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage);
-                                JXTMMS.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
+                                IXLETOR.DALFactory.PopupTip.tipOK("发送成功！");
+                                IXLETOR.DALFactory.SMBox.loadMMData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage);
+                                IXLETOR.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
                             }
                             else
                             {
@@ -535,8 +534,8 @@ namespace IXLETOR.WinForm
                         }
                     // The balance and tree counts are refreshed whether the send succeeded or
                     // failed.
-                    accountBalance = JXTMMS.DALFactory.pulic.getBalance(lblbalance);
-                    JXTMMS.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion);
+                    accountBalance = IXLETOR.DALFactory.pulic.getBalance(lblbalance);
+                    IXLETOR.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion);
                 }
                 catch (Exception ex)
                 {
@@ -565,12 +564,12 @@ namespace IXLETOR.WinForm
                     }
 
       
-                    JXTMMS.DALFactory.SMBox.delSM(_al, BoxName2);
+                    IXLETOR.DALFactory.SMBox.delSM(_al, BoxName2);
 
                     //重新加载彩信箱
-                    JXTMMS.DALFactory.SMBox.loadMMData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage);
-                    JXTMMS.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
-                    JXTMMS.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion);
+                    IXLETOR.DALFactory.SMBox.loadMMData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage);
+                    IXLETOR.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
+                    IXLETOR.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion);
 
                 }
             }
@@ -648,7 +647,7 @@ namespace IXLETOR.WinForm
                     if (!dir4.Exists) dir4.Create();
 
                     //产生文件的三个方法
-                    JXTMMS.DALFactory.MMSIndetail.loadTel(str2, viceTablename, zipFile, unzipFile2);
+                    IXLETOR.DALFactory.MMSIndetail.loadTel(str2, viceTablename, zipFile, unzipFile2);
                     string SmilFilePath = ListFiles(unzipFile2);
 
                     //删除zip文件。因为是解压文件，所以解压完成后可以不需要，另外为了保证所有的文件只有最后一次导出的存在，所以导出前先清空
@@ -656,11 +655,11 @@ namespace IXLETOR.WinForm
                     if (dir2.Exists)
                     {
                         //删除原来文件夹中的所有文件
-                        JXTMMS.DALFactory.MultiMs.DeleteFolder(saveFileDialogSMBox.FileName + @"\Zip文件");
+                        IXLETOR.DALFactory.MultiMs.DeleteFolder(saveFileDialogSMBox.FileName + @"\Zip文件");
                     }
 
                     // The key is read from the current row again. It is the same row as str2.
-                    JXTMMS.DALFactory.NoteBox.ImportPerMM(dataGridViewMessage2.Rows[dataGridViewMessage2.CurrentCell.RowIndex].Cells["ViceTableSign"].Value.ToString(), saveFileDialogSMBox.FileName, BoxName2, unzipFile2);
+                    IXLETOR.DALFactory.NoteBox.ImportPerMM(dataGridViewMessage2.Rows[dataGridViewMessage2.CurrentCell.RowIndex].Cells["ViceTableSign"].Value.ToString(), saveFileDialogSMBox.FileName, BoxName2, unzipFile2);
             }
 
         }
@@ -670,9 +669,9 @@ namespace IXLETOR.WinForm
             if (PopupTip.tipInformation("是否确认清空该彩信箱中的记录？"))
             {
 
-                JXTMMS.DALFactory.PopupTip.tipOK(JXTMMS.DALFactory.NoteBox.ClearSMBox(BoxName2));
+                IXLETOR.DALFactory.PopupTip.tipOK(IXLETOR.DALFactory.NoteBox.ClearSMBox(BoxName2));
                 dataGridViewMessage2.DataSource = null;
-                JXTMMS.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion2);
+                IXLETOR.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion2);
             }
         }
 
@@ -739,7 +738,7 @@ namespace IXLETOR.WinForm
         #endregion
 
                     //产生文件的三个方法
-                    JXTMMS.DALFactory.MMSIndetail.loadTel(vtsid, viceTablename, zipFile, unzipFile2);
+                    IXLETOR.DALFactory.MMSIndetail.loadTel(vtsid, viceTablename, zipFile, unzipFile2);
                     string SmilFilePath = ListFiles(unzipFile2);
 
                     //删除zip文件。因为是解压文件，所以解压完成后可以不需要，另外为了保证所有的文件只有最后一次导出的存在，所以导出前先清空
@@ -749,7 +748,7 @@ namespace IXLETOR.WinForm
                     if (dir1.Exists)
                     {
                         //删除原来文件夹中的所有文件
-                        JXTMMS.DALFactory.MultiMs.DeleteFolder(saveFileDialogSMBox.FileName + @"\Zip文件");
+                        IXLETOR.DALFactory.MultiMs.DeleteFolder(saveFileDialogSMBox.FileName + @"\Zip文件");
                     }
 
                     arrTemp.Add(dataGridViewMessage2.Rows[i].Cells["ViceTableSign"].Value.ToString());
@@ -761,7 +760,7 @@ namespace IXLETOR.WinForm
                 // export.
                 if (arrTemp.Count > 0)
                 {
-                    JXTMMS.DALFactory.NoteBox.ImportPerMMmany(arrTemp, saveFileDialogSMBox.FileName, BoxName2, fileNamearr);
+                    IXLETOR.DALFactory.NoteBox.ImportPerMMmany(arrTemp, saveFileDialogSMBox.FileName, BoxName2, fileNamearr);
                 }
                 else
                 {
@@ -775,8 +774,8 @@ namespace IXLETOR.WinForm
         {
             // The scheduled-resend dialog reads the box name from this static field, so it has to
             // be set before the dialog opens.
-            JXTMMS.WinForm.FormJXT.BoxName2 = BoxName2;
-            JXTMMS.WinForm.SelectTime selectTime = new JXTMMS.WinForm.SelectTime();
+            IXLETOR.WinForm.FormJXT.BoxName2 = BoxName2;
+            IXLETOR.WinForm.SelectTime selectTime = new IXLETOR.WinForm.SelectTime();
             selectTime.ShowDialog();
         }
 
@@ -796,7 +795,7 @@ namespace IXLETOR.WinForm
                 // Both bounds are formatted as yyyy-MM-dd HH:mm:ss text for the search query.
                 string sB = dtpSMBegin2.Value.ToString("yyyy-MM-dd HH:mm:ss");
                 string sE = dtpSMEnd2.Value.ToString("yyyy-MM-dd HH:mm:ss");
-                    JXTMMS.DALFactory.SMBox.SearchMmData(cmbRegion2.SelectedValue.ToString(), dataGridViewMessage2, sB, sE, this.txbKey2.Text.Trim());
+                    IXLETOR.DALFactory.SMBox.SearchMmData(cmbRegion2.SelectedValue.ToString(), dataGridViewMessage2, sB, sE, this.txbKey2.Text.Trim());
                     // Search results are not paged, so the page label is cleared.
                     lblSmPageInfo2.Text = "";
             }
@@ -846,8 +845,8 @@ namespace IXLETOR.WinForm
             else
             {
             if (BoxName != null || BoxName != "")
-                currentPagemms = JXTMMS.DALFactory.SMBox.loadMMDataPage(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage, currentPagemms);
-            JXTMMS.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
+                currentPagemms = IXLETOR.DALFactory.SMBox.loadMMDataPage(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage, currentPagemms);
+            IXLETOR.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
             this.txbSMDetail2.Text = "";
             }
         }
@@ -868,10 +867,10 @@ namespace IXLETOR.WinForm
                 // The group's Tag is its key for looking up its members as recipients.
                 groupName = node.Tag.ToString();
 
-                JXTMMS.WinForm.MultiMs multiMs = new JXTMMS.WinForm.MultiMs();
+                IXLETOR.WinForm.MultiMs multiMs = new IXLETOR.WinForm.MultiMs();
                 // Recipients are passed through the static BirthDt and are read when the dialog
                 // opens.
-                JXTMMS.WinForm.MultiMs.BirthDt = JXTMMS.DALFactory.FormMain.SendGroupSM(groupName);
+                IXLETOR.WinForm.MultiMs.BirthDt = IXLETOR.DALFactory.FormMain.SendGroupSM(groupName);
                 multiMs.ShowDialog();
 
                 //更新账户余额
@@ -890,7 +889,7 @@ namespace IXLETOR.WinForm
             }
             else
             {
-                JXTMMS.WinForm.MultiGroup multign = new JXTMMS.WinForm.MultiGroup();
+                IXLETOR.WinForm.MultiGroup multign = new IXLETOR.WinForm.MultiGroup();
 
                 multign.label1.Text = "选择要发送彩信的分组：";
 
@@ -901,8 +900,8 @@ namespace IXLETOR.WinForm
                     // The checked groups are copied out and then cleared, so the next time this
                     // dialog opens it starts with nothing checked.
                     multign.checkStr = null;
-                    JXTMMS.WinForm.MultiMs multiMs = new JXTMMS.WinForm.MultiMs();
-                    JXTMMS.WinForm.MultiMs.BirthDt = JXTMMS.DALFactory.FormMain.GroupSM(result);
+                    IXLETOR.WinForm.MultiMs multiMs = new IXLETOR.WinForm.MultiMs();
+                    IXLETOR.WinForm.MultiMs.BirthDt = IXLETOR.DALFactory.FormMain.GroupSM(result);
                     multiMs.ShowDialog();
 
                     //更新账户余额
@@ -910,7 +909,7 @@ namespace IXLETOR.WinForm
 
                     // BirthDt is reset after sending so a later send dialog does not inherit these
                     // recipients.
-                    JXTMMS.WinForm.MultiMs.BirthDt = null;
+                    IXLETOR.WinForm.MultiMs.BirthDt = null;
                 }
             }
         }
@@ -925,7 +924,7 @@ namespace IXLETOR.WinForm
             }
             else
             {
-                JXTMMS.WinForm.MultiMs multiMs = new JXTMMS.WinForm.MultiMs();
+                IXLETOR.WinForm.MultiMs multiMs = new IXLETOR.WinForm.MultiMs();
                 DataTable dt = new DataTable();
                 try
                 {
@@ -941,7 +940,7 @@ namespace IXLETOR.WinForm
                 try
                 {
                     //去重处理
-                    JXTMMS.WinForm.MultiMs.BirthDt = IXLETOR.DALFactory.FormMain.fileterRepeat(dt);
+                    IXLETOR.WinForm.MultiMs.BirthDt = IXLETOR.DALFactory.FormMain.fileterRepeat(dt);
                 }
                 catch (Exception ex)
                 {
@@ -1005,20 +1004,20 @@ namespace IXLETOR.WinForm
 
                 // The credentials are copied into the dialog's statics, and blSendAgion is set to
                 // false, before ShowDialog, which reads them.
-                JLogin.intChb = JXTMMS.WinForm.MultiMs.intChb;
-                JXTMMS.WinForm.MultiMs.accountName = JLogin.accountName;
-                JXTMMS.WinForm.MultiMs.accountPwd = JLogin.accountPwd;
-                JXTMMS.WinForm.MultiMs mms = new JXTMMS.WinForm.MultiMs();
-                JXTMMS.WinForm.MultiMs.blSendAgion = false;
+                JLogin.intChb = IXLETOR.WinForm.MultiMs.intChb;
+                IXLETOR.WinForm.MultiMs.accountName = JLogin.accountName;
+                IXLETOR.WinForm.MultiMs.accountPwd = JLogin.accountPwd;
+                IXLETOR.WinForm.MultiMs mms = new IXLETOR.WinForm.MultiMs();
+                IXLETOR.WinForm.MultiMs.blSendAgion = false;
                 mms.ShowDialog();
                 //只有登录成功的时候可以使用
-                accountBalance = JXTMMS.DALFactory.pulic.getBalance(lblbalance);
+                accountBalance = IXLETOR.DALFactory.pulic.getBalance(lblbalance);
                 
                 
-                JXTMMS.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion2);
+                IXLETOR.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion2);
                 DateTimePicker[] dtps = { dtpSMBegin2, dtpSMEnd2 };
-                JXTMMS.DALFactory.FormMain.skinDtp(dtps);
-                JXTMMS.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
+                IXLETOR.DALFactory.FormMain.skinDtp(dtps);
+                IXLETOR.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
 
             }
             catch (Exception ex)
@@ -1038,12 +1037,12 @@ namespace IXLETOR.WinForm
             // The tab is switched first, then its tree, date pickers and menu are prepared.
             tabControl1.SelectedTab = tabPage1;
 
-            JXTMMS.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion);
+            IXLETOR.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion);
 
             DateTimePicker[] dtps = { dtpSMBegin, dtpSMEnd };
 
-            JXTMMS.DALFactory.FormMain.skinDtp(dtps);
-            JXTMMS.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM);
+            IXLETOR.DALFactory.FormMain.skinDtp(dtps);
+            IXLETOR.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM);
 
         }
         #endregion

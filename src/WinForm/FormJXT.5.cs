@@ -5,13 +5,9 @@ using System.Drawing.Drawing2D;
 using System.Text;
 using System.Threading;
 using System.Runtime.InteropServices;
-using JXT.Commons;
 using IXLETOR.Business;
 using IXLETOR.DALFactory;
-using JXT.Commons.Log;
 using System.Data;
-using Starksoft.Net.Proxy;
-using SMS;
 
 namespace IXLETOR.WinForm
 {

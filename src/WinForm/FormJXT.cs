@@ -14,8 +14,6 @@ namespace IXLETOR.WinForm
 
         #region 初始化加载
 
-        private System.ComponentModel.IContainer components = null;
-
         IXLETOR.Business.XmlOperate xmlop = new XmlOperate();
         public int isAll = 0;
         string skinName = "";
@@ -142,7 +140,7 @@ namespace IXLETOR.WinForm
                     arr.Add(dt1.Rows[i]["号段名称"].ToString().Trim());
                 }
 
-                JXTMMS.WinForm.FormJXT.arr = arr;
+                IXLETOR.WinForm.FormJXT.arr = arr;
 
                 #endregion
 

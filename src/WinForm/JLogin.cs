@@ -9,7 +9,7 @@ using System.Net.NetworkInformation;
 using IXLETOR.DALFactory;
 using System.Xml.XPath;
 using System.Resources;
-using JXTMMS;
+using IXLETOR;
 
 
 
@@ -49,7 +49,7 @@ namespace IXLETOR.WinForm
             XmlOperate.Check();
 
             //将exe运行目录强制设置为程序根目录，防止快捷方式创建的窗口目录指向的可能不是XP短信平台主目录
-            string parentPath = Application.StartupPath + "../";
+            string parentPath = Application.StartupPath + "/";
             System.IO.Directory.SetCurrentDirectory(parentPath);
             this.Size = new Size(449, 288);
            
@@ -119,13 +119,13 @@ namespace IXLETOR.WinForm
                     ss = SignatureText.ToString().Replace("\0", " ");
  
                     //接收服务器端数据
-                    byte[] DataByte1 = JXTMMS.Business.JXTMessageByte.connect(txbUser.Text.Trim(), txtPwd.Text.Trim());
-                    byte[] data1 = JXTMMS.Business.JXTSocket.getJXTsocket(DataByte1, 221);
+                    byte[] DataByte1 = IXLETOR.Business.JXTMessageByte.connect(txbUser.Text.Trim(), txtPwd.Text.Trim());
+                    byte[] data1 = IXLETOR.Business.JXTSocket.getJXTsocket(DataByte1, 221);
                     intISSOUND = data1[19];
                     intISIMAGETEXT = data1[20];
 
-                    JXTMMS.WinForm.JLogin.intISSOUND = intISSOUND;
-                    JXTMMS.WinForm.JLogin.intISIMAGETEXT = intISIMAGETEXT;
+                    IXLETOR.WinForm.JLogin.intISSOUND = intISSOUND;
+                    IXLETOR.WinForm.JLogin.intISIMAGETEXT = intISIMAGETEXT;
                     //解析收到的字节数组
                     string str;
                     str = JXTServerResponse.connect_resp(data1);
@@ -157,10 +157,10 @@ namespace IXLETOR.WinForm
                         /// <summary>
                         /// 显示系统界面
                         /// </summary>
-                        JXTMMS.Business.Constant.accountName = accountName;
-                        JXTMMS.Business.Constant.accountPwd = accountPwd;
-                        JXTMMS.WinForm.JLogin.accountName = accountName;
-                        JXTMMS.WinForm.JLogin.accountPwd = accountPwd;
+                        IXLETOR.Business.Constant.accountName = accountName;
+                        IXLETOR.Business.Constant.accountPwd = accountPwd;
+                        IXLETOR.WinForm.JLogin.accountName = accountName;
+                        IXLETOR.WinForm.JLogin.accountPwd = accountPwd;
                         if (FormJXT.Relogin)
                         {
                             progressOnly.ReLogin();

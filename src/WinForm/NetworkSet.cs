@@ -150,7 +150,7 @@ namespace IXLETOR.WinForm
                             //判断输入参数是否合法
                             if (this.preProxy())
                             {
-                                bool flagNet = IXLETORSocket.isProxyOK(this.type, this.ip, this.port, this.user, this.pwd);
+                                bool flagNet = JXTSocket.isProxyOK(this.type, this.ip, this.port, this.user, this.pwd);
                                 IXLETOR.Business.Constant.ProxyFlag = flagNet;
                                 flag = flagNet;
                             }
@@ -170,7 +170,7 @@ namespace IXLETOR.WinForm
                             //判断输入参数是否合法
                             if (this.preProxy())
                             {
-                                bool flagNet = IXLETORSocket.isProxyOK(this.type, this.ip, this.port, this.user, this.pwd);
+                                bool flagNet = JXTSocket.isProxyOK(this.type, this.ip, this.port, this.user, this.pwd);
                                 IXLETOR.Business.Constant.ProxyFlag = flagNet;
                                 flag = flagNet;
                             }
@@ -189,7 +189,7 @@ namespace IXLETOR.WinForm
                             // This case skips preProxy. ip and port are passed with whatever
                             // values the fields last held.
                             this.type = IXLETOR.Business.Constant.proxybrowse;
-                                bool flagNet = IXLETORSocket.isProxyOK(this.type, this.ip, this.port, this.user, this.pwd);
+                                bool flagNet = JXTSocket.isProxyOK(this.type, this.ip, this.port, this.user, this.pwd);
                                 IXLETOR.Business.Constant.ProxyFlag = flagNet;
                                 flag = flagNet;
                             if (flag)
@@ -243,7 +243,7 @@ namespace IXLETOR.WinForm
                     }
                 case 3:
                     {
-                        string proxy = IXLETOR.Business.IXLETORSocket.getIESet();
+                        string proxy = IXLETOR.Business.JXTSocket.getIESet();
                         try
                         {
                             if (proxy != "")

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using Starksoft.Net.Proxy;
 using System.Xml.Serialization;
 using IXLETOR.Business;
 using IXLETOR.DALFactory;

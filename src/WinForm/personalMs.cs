@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using IXLETOR.Properties;
-using Starksoft.Net.Proxy;
 
 namespace IXLETOR.WinForm
 {
