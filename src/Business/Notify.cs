@@ -410,7 +410,7 @@ namespace IXLETOR.Business
             {
 
                 string errStr = "点击内容触发发送短信方法异常！";
-                NoteImport.WriteErrLog(errStr, e);
+                DALFactory.NoteImport.WriteErrLog(errStr, e);
             }
         }
        
@@ -568,7 +568,7 @@ namespace IXLETOR.Business
             catch (Exception e)
             {
                 string errStr = "点击内容触发发送短信方法异常！";
-                NoteImport.WriteErrLog(errStr, e);
+                DALFactory.NoteImport.WriteErrLog(errStr, e);
             }
 
         }
@@ -664,7 +664,7 @@ namespace IXLETOR.Business
             {
 
                 string errStr = "初始化系统设置InitionSet方法错误！";
-                NoteImport.WriteErrLog(errStr, e);
+                DALFactory.NoteImport.WriteErrLog(errStr, e);
             }
         }
             
@@ -709,7 +709,7 @@ namespace IXLETOR.Business
                 {
                     // This check comes after the query and before any message is built, so the
                     // query still runs even when sending is switched off.
-                    if (JLogin.intChb == -1)
+                    if (WinForm.JLogin.intChb == -1)
                     {
                         return false;
                     }
@@ -729,11 +729,11 @@ namespace IXLETOR.Business
                         // Each entry is "phone,name", the form BirgetmsContent receives.
                         strArray[i] = strTel + "," + strName;
                     }
-                    if (JLogin.ss.Trim().Length != 0)
+                    if (WinForm.JLogin.ss.Trim().Length != 0)
                     {
                         // When a signature is set, it is appended inside 【】 after the greeting
                         // text.
-                        content[0] = dt.Rows[0][2].ToString().Trim() + "【" + JLogin.ss.Trim() + "】";
+                        content[0] = dt.Rows[0][2].ToString().Trim() + "【" + WinForm.JLogin.ss.Trim() + "】";
                     }
                     else
                     {

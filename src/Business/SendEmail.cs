@@ -13,7 +13,7 @@ namespace IXLETOR.Business
         /// </summary>
         public static void sendMessage(TextBox txbName, TextBox txbTel, TextBox txbSubject,TextBox txbBody)
         {
-            string sendName = JLogin.accountName;
+            string sendName = WinForm.JLogin.accountName;
             string toAddress = Constant.toAddress;
             string toAddressName = Constant.toAddressName;
             string subject="";

@@ -768,22 +768,22 @@ namespace IXLETOR.DALFactory
                     {
                         if (atTime == "" || !commonOperate.IsValueDate(atTime))
                         {
-                            btconSend = JXTMessageByte.subLongMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
+                            btconSend = JXTMessageByte.subLongMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, 1, tel);
                         }
                         else
                         {
-                            btconSend = JXTMessageByte.subLongMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, atTime, 1, tel);
+                            btconSend = JXTMessageByte.subLongMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, atTime, 1, tel);
                         }
                     }
                     else
                     {
                         if (atTime == "" || !commonOperate.IsValueDate(atTime))
                         {
-                            btconSend = JXTMessageByte.subMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
+                            btconSend = JXTMessageByte.subMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, 1, tel);
                         }
                         else
                         {
-                            btconSend = JXTMessageByte.subMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, atTime, 1, tel);
+                            btconSend = JXTMessageByte.subMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, atTime, 1, tel);
                         }
 
                     }
@@ -823,7 +823,7 @@ namespace IXLETOR.DALFactory
 
                         if (strr != Constant.okStr)
                         {
-                            NoteBox.saveBlog("发送成功", conBox, tel, JLogin.accountName);
+                            NoteBox.saveBlog("发送成功", conBox, tel, WinForm.JLogin.accountName);
                         }
 
                     }
@@ -916,11 +916,11 @@ namespace IXLETOR.DALFactory
             //调用解析短信内容的方法
             if (atTime == "")
             {
-                btconSend = IXLETOR.Business.JXTMessageByte.subMSMitsms(JLogin.accountName, JLogin.accountPwd, strName.Trim(), btCon, 1, tel);
+                btconSend = IXLETOR.Business.JXTMessageByte.subMSMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, strName.Trim(), btCon, 1, tel);
             }
             else
             {
-                btconSend = IXLETOR.Business.JXTMessageByte.subMSMitschsms(JLogin.accountName, JLogin.accountPwd, strName.Trim(), btCon, atTime, 1, tel);
+                btconSend = IXLETOR.Business.JXTMessageByte.subMSMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, strName.Trim(), btCon, atTime, 1, tel);
 
             }
 
@@ -967,7 +967,7 @@ namespace IXLETOR.DALFactory
 
                 if (strr != Constant.okStr)
                 {
-                    NoteBox.saveBlog("发送成功", strName, tel, JLogin.accountName);
+                    NoteBox.saveBlog("发送成功", strName, tel, WinForm.JLogin.accountName);
                 }
             }
             else if (strResult == Constant.networkException)

@@ -440,9 +440,9 @@ namespace IXLETOR.DALFactory
         public static string dxgetBalance()
         {
             // When intChb is -1 this returns an empty string without contacting the server.
-            if (JLogin.intChb != -1)
+            if (WinForm.JLogin.intChb != -1)
             {
-                byte[] myUsers = JXTMessageByte.getBalance(JLogin.accountName, JLogin.accountPwd);
+                byte[] myUsers = JXTMessageByte.getBalance(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd);
                 byte[] myfee = JXTSocket.getJXTsocket(myUsers, 38);
                 string herfeestr = JXTServerResponse.getbalance_resp(myfee);
                 string getSMSMoney;
@@ -466,9 +466,9 @@ namespace IXLETOR.DALFactory
         /// <returns></returns>
         public static string cxgetBalance()
         {
-            if (JLogin.intChb != -1)
+            if (WinForm.JLogin.intChb != -1)
             {
-                byte[] myUsers = JXTMessageByte.getBalance(JLogin.accountName, JLogin.accountPwd);
+                byte[] myUsers = JXTMessageByte.getBalance(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd);
                 byte[] myfee = JXTSocket.getJXTsocket(myUsers, 38);
                 string herfeestr = JXTServerResponse.getbalance_resp(myfee);
                 string getSMSMoney;

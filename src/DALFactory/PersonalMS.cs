@@ -856,11 +856,11 @@ namespace IXLETOR.DALFactory
                         byte[] resultByte;
                         if (atTime == "")
                         {
-                            srcbyte = JXTMessageByte.subMitsms(JLogin.accountName, JLogin.accountPwd, serialNumber, content[j], subSerialNumber, tel[i, 0]);
+                            srcbyte = JXTMessageByte.subMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, serialNumber, content[j], subSerialNumber, tel[i, 0]);
                         }
                         else
                         {
-                            srcbyte = JXTMessageByte.subMitschsms(JLogin.accountName, JLogin.accountPwd, serialNumber, content[j], atTime, subSerialNumber, tel[i, 0]);
+                            srcbyte = JXTMessageByte.subMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, serialNumber, content[j], atTime, subSerialNumber, tel[i, 0]);
                         }
                         resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);
                         // Each null reply is retried after a 10-second wait. ConnectNum is
@@ -909,7 +909,7 @@ namespace IXLETOR.DALFactory
 
                             if (addSended== Constant.sysException)
                             {
-                                NoteBox.saveBlog("发送成功", tel[i, 0], content[j], JLogin.accountName);
+                                NoteBox.saveBlog("发送成功", tel[i, 0], content[j], WinForm.JLogin.accountName);
                             }
                             
                         }
@@ -1034,11 +1034,11 @@ namespace IXLETOR.DALFactory
                         byte[] srcbyte;
                         if (atTime == "")
                         {
-                            srcbyte = JXTMessageByte.subLongMitsms(JLogin.accountName, JLogin.accountPwd, serialNumber, content[0], subSerialNumber, telunique[lenUnique, 0]);
+                            srcbyte = JXTMessageByte.subLongMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, serialNumber, content[0], subSerialNumber, telunique[lenUnique, 0]);
                         }
                         else
                         {
-                            srcbyte = JXTMessageByte.subLongMitschsms(JLogin.accountName, JLogin.accountPwd, 1, content[0], atTime, subSerialNumber, telunique[lenUnique, 0]);
+                            srcbyte = JXTMessageByte.subLongMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, content[0], atTime, subSerialNumber, telunique[lenUnique, 0]);
                         }
                         byte[] resultByte;
                         resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.LONGSMRESP);
@@ -1086,7 +1086,7 @@ namespace IXLETOR.DALFactory
                             }
                             if (addSended != Constant.okStr)
                             {
-                                NoteBox.saveBlog("发送成功", telunique[lenUnique, 0], content[0], JLogin.accountName);
+                                NoteBox.saveBlog("发送成功", telunique[lenUnique, 0], content[0], WinForm.JLogin.accountName);
                             }
 
                         }
@@ -1949,11 +1949,11 @@ namespace IXLETOR.DALFactory
             byte[] srcbyte = null;
             if (atTime == "")
             {
-                srcbyte = JXTMessageByte.subMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
+                srcbyte = JXTMessageByte.subMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, 1, tel);
             }
             else
             {
-                srcbyte = JXTMessageByte.subMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, atTime,1, tel);
+                srcbyte = JXTMessageByte.subMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, atTime,1, tel);
             }
             byte[] resultByte;
             resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);
@@ -1991,7 +1991,7 @@ namespace IXLETOR.DALFactory
                 }
                 if (addsended != Constant.okStr)
                 {
-                    NoteBox.saveBlog("发送成功", con, tel, JLogin.accountName);
+                    NoteBox.saveBlog("发送成功", con, tel, WinForm.JLogin.accountName);
                 }
 
             }
@@ -2049,11 +2049,11 @@ namespace IXLETOR.DALFactory
             byte[] resultByte;
             if (atTime == "")
             {
-                srcbyte = JXTMessageByte.subLongMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
+                srcbyte = JXTMessageByte.subLongMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, 1, tel);
             }
             else
             {
-                srcbyte = JXTMessageByte.subLongMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, atTime, 1, tel);
+                srcbyte = JXTMessageByte.subLongMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, atTime, 1, tel);
             }
             resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);
             int ConnectNum = 0;
@@ -2090,7 +2090,7 @@ namespace IXLETOR.DALFactory
                 }
                 if (addsended != Constant.okStr)
                 {
-                    NoteBox.saveBlog("发送成功", con, tel, JLogin.accountName);
+                    NoteBox.saveBlog("发送成功", con, tel, WinForm.JLogin.accountName);
                 }
 
             }
@@ -2157,11 +2157,11 @@ namespace IXLETOR.DALFactory
             }
             if (atTime == "")
             {
-                srcbyte = JXTMessageByte.subMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
+                srcbyte = JXTMessageByte.subMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, 1, tel);
             }
             else
             {
-                srcbyte = JXTMessageByte.subMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, atTime, 1, tel);
+                srcbyte = JXTMessageByte.subMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, atTime, 1, tel);
             }
             resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);
             int ConnectNum = 0;
@@ -2194,7 +2194,7 @@ namespace IXLETOR.DALFactory
                 }
                 if (addsended != Constant.okStr)
                 {
-                    NoteBox.saveBlog("发送成功", con, tel, JLogin.accountName);
+                    NoteBox.saveBlog("发送成功", con, tel, WinForm.JLogin.accountName);
                 }
             }
             else if (resultString == Constant.networkException)
@@ -2248,11 +2248,11 @@ namespace IXLETOR.DALFactory
             byte[] resultByte;
             if (atTime == "")
             {
-                srcbyte = JXTMessageByte.subMitsms(JLogin.accountName, JLogin.accountPwd, smCode, con, 1, tel);
+                srcbyte = JXTMessageByte.subMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, smCode, con, 1, tel);
             }
             else
             {
-                srcbyte = JXTMessageByte.subMitschsms(JLogin.accountName, JLogin.accountPwd,smCode, con, atTime, 1, tel);
+                srcbyte = JXTMessageByte.subMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd,smCode, con, atTime, 1, tel);
             }
             resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);
             int ConnectNum = 0;
@@ -2284,7 +2284,7 @@ namespace IXLETOR.DALFactory
                 }
                 if (addsended != Constant.okStr)
                 {
-                    NoteBox.saveBlog("发送成功", con, tel, JLogin.accountName);
+                    NoteBox.saveBlog("发送成功", con, tel, WinForm.JLogin.accountName);
                 }
             }
             else if (frombox == "" && resultString == Constant.networkException)
@@ -2324,11 +2324,11 @@ namespace IXLETOR.DALFactory
             byte[] srcbyte;
             if (atTime == "")
             {
-                srcbyte = JXTMessageByte.subLongMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
+                srcbyte = JXTMessageByte.subLongMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, 1, tel);
             }
             else
             {
-                srcbyte = JXTMessageByte.subLongMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, atTime, 1, tel);
+                srcbyte = JXTMessageByte.subLongMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, atTime, 1, tel);
             }
             byte[] resultByte;
             resultByte = JXTSocket.getJXTsocket(srcbyte, Constant.SMRESP);

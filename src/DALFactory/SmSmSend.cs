@@ -63,11 +63,11 @@ namespace IXLETOR.DALFactory
 
                     if (atTime == "")
                     {
-                        buffer = IXLETOR.Business.JXTMessageByte.subSMSMitsms(JLogin.accountName, JLogin.accountPwd, msFt, con, telnum, returnTel[i, 0]);
+                        buffer = IXLETOR.Business.JXTMessageByte.subSMSMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, msFt, con, telnum, returnTel[i, 0]);
                     }
                     else
                     {
-                        buffer = IXLETOR.Business.JXTMessageByte.subSMSMitschsms(JLogin.accountName, JLogin.accountPwd, msFt, con, atTime, telnum, returnTel[i, 0]);
+                        buffer = IXLETOR.Business.JXTMessageByte.subSMSMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, msFt, con, atTime, telnum, returnTel[i, 0]);
                     }
                     buffer1 = JXTSocket.getJXTsocket(buffer, Constant.SMRESP);
                     // Retries after 10 s while there is no reply. num is never reset, so all
@@ -101,7 +101,7 @@ namespace IXLETOR.DALFactory
                         if (ok != Constant.okStr)
                         {
                             //发送日志回写
-                            NoteBox.saveBlog("发送成功", returnTel[i, 0], con, JLogin.accountName);
+                            NoteBox.saveBlog("发送成功", returnTel[i, 0], con, WinForm.JLogin.accountName);
                         }
 
                     }
@@ -170,7 +170,7 @@ namespace IXLETOR.DALFactory
             tv.ImageList = mlist;//将图片加到树中
 
             DataRow dr;
-            TreeNode root = new TreeNode(JLogin.accountName);
+            TreeNode root = new TreeNode(WinForm.JLogin.accountName);
             root.SelectedImageIndex = 2;
             root.ImageIndex = 2;
             tv.Nodes.Add(root);//根节点

@@ -849,13 +849,13 @@ namespace IXLETOR.DALFactory
                             // The account signature, when set, is appended as 【signature】 before
                             // the length and content checks, so the length tested is the length
                             // sent.
-                            if (JLogin.ss.Trim().Length == 0)
+                            if (WinForm.JLogin.ss.Trim().Length == 0)
                             {
                                 msgtrue = temDt.Rows[i][row2].ToString();
                             }
                             else
                             {
-                                msgtrue = temDt.Rows[i][row2].ToString() + "【" + JLogin.ss.Trim() + "】";
+                                msgtrue = temDt.Rows[i][row2].ToString() + "【" + WinForm.JLogin.ss.Trim() + "】";
                             }
                             if (msgCount == 0)
                             {
@@ -1919,15 +1919,15 @@ namespace IXLETOR.DALFactory
                                         // otherwise the scheduled submit carries atTime. The
                                         // trailing comma of the group's number list is removed
                                         // before the group is submitted.
-                                        sendBytes = JXTMessageByte.subMitsms(JLogin.accountName,
-                                                                              JLogin.accountPwd, sendType,
+                                        sendBytes = JXTMessageByte.subMitsms(WinForm.JLogin.accountName,
+                                                                              WinForm.JLogin.accountPwd, sendType,
                                                                               content[j], msCount,
                                                                               telSplits[i, 0].TrimEnd(','));
                                     }
                                     else
                                     {
-                                        sendBytes = JXTMessageByte.subMitschsms(JLogin.accountName,
-                                                                                JLogin.accountPwd, sendType,
+                                        sendBytes = JXTMessageByte.subMitschsms(WinForm.JLogin.accountName,
+                                                                                WinForm.JLogin.accountPwd, sendType,
                                                                                 content[j], atTime,
                                                                                 msCount, telSplits[i, 0].TrimEnd(','));
                                     }
@@ -1993,7 +1993,7 @@ namespace IXLETOR.DALFactory
                                         // in a log.
                                         if (longStr == Constant.sysException)
                                         {
-                                            NoteBox.saveBlog("信息存储失败！", telSplits[i, 0], contentTrue[j], JLogin.accountName);
+                                            NoteBox.saveBlog("信息存储失败！", telSplits[i, 0], contentTrue[j], WinForm.JLogin.accountName);
                                         }
                                     }
                                     else
@@ -2241,15 +2241,15 @@ namespace IXLETOR.DALFactory
                                 {
                                     if (standardTime == "")
                                     {
-                                        sendBytes = JXTMessageByte.subMitsms(JLogin.accountName,
-                                                                              JLogin.accountPwd, sendType,
+                                        sendBytes = JXTMessageByte.subMitsms(WinForm.JLogin.accountName,
+                                                                              WinForm.JLogin.accountPwd, sendType,
                                                                               content[j], msCount,
                                                                               telSplits[i, 0].TrimEnd(','));
                                     }
                                     else
                                     {
-                                        sendBytes = JXTMessageByte.subMitschsms(JLogin.accountName,
-                                                                                JLogin.accountPwd, sendType,
+                                        sendBytes = JXTMessageByte.subMitschsms(WinForm.JLogin.accountName,
+                                                                                WinForm.JLogin.accountPwd, sendType,
                                                                                 content[j], atTime,
                                                                                 msCount, telSplits[i, 0].TrimEnd(','));
                                     }
@@ -2306,7 +2306,7 @@ namespace IXLETOR.DALFactory
 
                                         if (longStr == Constant.sysException)
                                         {
-                                            NoteBox.saveBlog("发送成功", telSplits[i, 0], contentTrue[j], JLogin.accountName);
+                                            NoteBox.saveBlog("发送成功", telSplits[i, 0], contentTrue[j], WinForm.JLogin.accountName);
                                         }
                                     }
                                     else
@@ -2575,14 +2575,14 @@ namespace IXLETOR.DALFactory
                                 byte[] bytSend;
                                 if (atTime == "")
                                 {
-                                    bytSend = JXTMessageByte.subLongMitsms(JLogin.accountName,
-                                                                            JLogin.accountPwd, sendType, content[0],
+                                    bytSend = JXTMessageByte.subLongMitsms(WinForm.JLogin.accountName,
+                                                                            WinForm.JLogin.accountPwd, sendType, content[0],
                                                                             msCount, telSplits[k, 0]);
                                 }
                                 else
                                 {
-                                    bytSend = JXTMessageByte.subLongMitschsms(JLogin.accountName,
-                                                                              JLogin.accountPwd, 1, content[0],
+                                    bytSend = JXTMessageByte.subLongMitschsms(WinForm.JLogin.accountName,
+                                                                              WinForm.JLogin.accountPwd, 1, content[0],
                                                                               atTime,
                                                                               msCount, telSplits[k, 0]);
                                 }
@@ -2639,7 +2639,7 @@ namespace IXLETOR.DALFactory
                                     // saveBlog.
                                     if (longsms != Constant.okStr)
                                     {
-                                        NoteBox.saveBlog("发送成功", telSplits[k, 0], content[0], JLogin.accountName);
+                                        NoteBox.saveBlog("发送成功", telSplits[k, 0], content[0], WinForm.JLogin.accountName);
                                     }
                                 }
                                 else
@@ -2915,9 +2915,9 @@ namespace IXLETOR.DALFactory
                     {
                         msCount = Convert.ToInt64(telSplits[i, 1]);
                         if (standardTime == "")
-                            sendBytes = JXTMessageByte.subMSMitsms(JLogin.accountName, JLogin.accountPwd, strName, btCon, msCount, telSplits[i, 0]);
+                            sendBytes = JXTMessageByte.subMSMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, strName, btCon, msCount, telSplits[i, 0]);
                         else
-                            sendBytes = JXTMessageByte.subMSMitschsms(JLogin.accountName, JLogin.accountPwd, strName, btCon, atTime, msCount, telSplits[i, 0]);
+                            sendBytes = JXTMessageByte.subMSMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, strName, btCon, atTime, msCount, telSplits[i, 0]);
                         recvBytes = JXTSocket.getJXTsocket(sendBytes, Constant.SMRESP);
                         // Each retry waits ten seconds and resubmits only if the ping reports
                         // connected; otherwise recvBytes stays null for the next round.
@@ -3054,11 +3054,11 @@ namespace IXLETOR.DALFactory
 
             if (standardTime == "")
             {
-                bytSend = JXTMessageByte.subLongMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
+                bytSend = JXTMessageByte.subLongMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, 1, tel);
             }
             else
             {
-                bytSend = JXTMessageByte.subLongMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, standardTime, 1, tel);
+                bytSend = JXTMessageByte.subLongMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, standardTime, 1, tel);
             }
             bytRev = JXTSocket.getJXTsocket(bytSend, Constant.SMRESP);
             while (bytRev == null && Constant.CONNECTNUM - connectNum > 0)
@@ -3096,7 +3096,7 @@ namespace IXLETOR.DALFactory
                 }
                 if (longsms != Constant.okStr)
                 {
-                    NoteBox.saveBlog("发送成功", con, tel, JLogin.accountName);
+                    NoteBox.saveBlog("发送成功", con, tel, WinForm.JLogin.accountName);
                 }
             }
             else if (svr_resp == Constant.networkException)
@@ -3217,14 +3217,14 @@ namespace IXLETOR.DALFactory
                         sendCount = Convert.ToInt32(strSendTel);
                         if (atTime == "")
                         {
-                            bytSend = JXTMessageByte.subLongMitsms(JLogin.accountName,
-                                                                    JLogin.accountPwd, sendType, content,
+                            bytSend = JXTMessageByte.subLongMitsms(WinForm.JLogin.accountName,
+                                                                    WinForm.JLogin.accountPwd, sendType, content,
                                                                     sendCount, telSplits[k, 0]);
                         }
                         else
                         {
-                            bytSend = JXTMessageByte.subLongMitschsms(JLogin.accountName,
-                                                                      JLogin.accountPwd, 1, content, atTime,
+                            bytSend = JXTMessageByte.subLongMitschsms(WinForm.JLogin.accountName,
+                                                                      WinForm.JLogin.accountPwd, 1, content, atTime,
                                                                       sendCount, telSplits[k, 0]);
                         }
                         bytRev = JXTSocket.getJXTsocket(bytSend, Constant.LONGSMRESP);
@@ -3360,22 +3360,22 @@ namespace IXLETOR.DALFactory
             {
                 if (atTime == "")
                 {
-                    bytSend = JXTMessageByte.subLongMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
+                    bytSend = JXTMessageByte.subLongMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, 1, tel);
                 }
                 else
                 {
-                    bytSend = JXTMessageByte.subLongMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, atTime, 1, tel);
+                    bytSend = JXTMessageByte.subLongMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, atTime, 1, tel);
                 }
             }
             else
             {
                 if (atTime == "")
                 {
-                    bytSend = JXTMessageByte.subMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
+                    bytSend = JXTMessageByte.subMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, 1, tel);
                 }
                 else
                 {
-                    bytSend = JXTMessageByte.subMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, atTime, 1, tel);
+                    bytSend = JXTMessageByte.subMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, atTime, 1, tel);
                 }
             }
             bytRev = JXTSocket.getJXTsocket(bytSend, Constant.SMRESP);
@@ -3415,7 +3415,7 @@ namespace IXLETOR.DALFactory
                 }
                 if (result != Constant.okStr)
                 {
-                    NoteBox.saveBlog("信息存储失败！", conBox, tel, JLogin.accountName);
+                    NoteBox.saveBlog("信息存储失败！", conBox, tel, WinForm.JLogin.accountName);
                 }
             }
             else if (strRev == Constant.networkException)
@@ -3466,11 +3466,11 @@ namespace IXLETOR.DALFactory
 
             if (atTime == "")
             {
-                bytSend = JXTMessageByte.subMitsms(JLogin.accountName, JLogin.accountPwd, iSmCode, con, 1, tel);
+                bytSend = JXTMessageByte.subMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, iSmCode, con, 1, tel);
             }
             else
             {
-                bytSend = JXTMessageByte.subMitschsms(JLogin.accountName, JLogin.accountPwd, iSmCode, con, atTime, 1, tel);
+                bytSend = JXTMessageByte.subMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, iSmCode, con, atTime, 1, tel);
             }
             bytRev = JXTSocket.getJXTsocket(bytSend, Constant.SMRESP);
             // Counts the first attempt, so the total is CONNECTNUM attempts. With CONNECTNUM 3
@@ -3513,7 +3513,7 @@ namespace IXLETOR.DALFactory
 
                 if (longsms != Constant.okStr)
                 {
-                    NoteBox.saveBlog("发送成功", con, tel, JLogin.accountName);
+                    NoteBox.saveBlog("发送成功", con, tel, WinForm.JLogin.accountName);
                 }
             }
             else if (frombox == ""&&svr_resp == Constant.networkException)
@@ -3576,12 +3576,12 @@ namespace IXLETOR.DALFactory
             tel = tel.TrimEnd(',');
             if (atTime == "")
             {
-                bytSend = JXTMessageByte.subMSMitsms(JLogin.accountName, JLogin.accountPwd, strName, btCon, 1, tel);
+                bytSend = JXTMessageByte.subMSMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, strName, btCon, 1, tel);
 
             }
             else
             {
-                bytSend = JXTMessageByte.subMSMitschsms(JLogin.accountName, JLogin.accountPwd, strName, btCon, atTime, 1, tel);
+                bytSend = JXTMessageByte.subMSMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, strName, btCon, atTime, 1, tel);
 
             }
             bytRev = JXTSocket.getJXTsocket(bytSend, Constant.SMRESP);
@@ -3621,7 +3621,7 @@ namespace IXLETOR.DALFactory
                 }
                 if (result != Constant.okStr)
                 {
-                    NoteBox.saveBlog("发送成功", strName, tel, JLogin.accountName);
+                    NoteBox.saveBlog("发送成功", strName, tel, WinForm.JLogin.accountName);
                 }
             }
             else if (strRev == Constant.networkException)
@@ -3665,11 +3665,11 @@ namespace IXLETOR.DALFactory
 
             if (atTime == "")
             {
-                bytSend = JXTMessageByte.subLongMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
+                bytSend = JXTMessageByte.subLongMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, 1, tel);
             }
             else
             {
-                bytSend = JXTMessageByte.subLongMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, atTime, 1, tel);
+                bytSend = JXTMessageByte.subLongMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, atTime, 1, tel);
             }
             byte[] bytRev = JXTSocket.getJXTsocket(bytSend, Constant.SMRESP);
             int connectNum = 0;
@@ -4134,13 +4134,13 @@ namespace IXLETOR.DALFactory
             string msc = "";
             // The signature is appended as 【signature】 before counting, in the same form
             // prepareExcelView uses, so the billed length includes it.
-            if (JLogin.ss.Trim().Length == 0)
+            if (WinForm.JLogin.ss.Trim().Length == 0)
             {
                 msc = content;
             }
             else
             {
-                msc = content + "【" + JLogin.ss.Trim() + "】";
+                msc = content + "【" + WinForm.JLogin.ss.Trim() + "】";
             }
             int conLength = contentTip(lb, msc, ft, ckblong.Checked);
             int selectNum = clb.CheckedItems.Count;
@@ -5109,11 +5109,11 @@ namespace IXLETOR.DALFactory
 
             if (atTime == "")
             {
-                bytSend = JXTMessageByte.subMitsms(JLogin.accountName, JLogin.accountPwd, 1, con, 1, tel);
+                bytSend = JXTMessageByte.subMitsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, 1, tel);
             }
             else
             {
-                bytSend = JXTMessageByte.subMitschsms(JLogin.accountName, JLogin.accountPwd, 1, con, atTime, 1, tel);
+                bytSend = JXTMessageByte.subMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, atTime, 1, tel);
             }
             byte[] bytRev = JXTSocket.getJXTsocket(bytSend, Constant.SMRESP);
             while (bytRev == null && Constant.CONNECTNUM - connectNum > 0)
@@ -5153,7 +5153,7 @@ namespace IXLETOR.DALFactory
                 }
                 if (longsms != Constant.okStr)
                 {
-                    NoteBox.saveBlog("发送成功", conTrue, tel, JLogin.accountName);
+                    NoteBox.saveBlog("发送成功", conTrue, tel, WinForm.JLogin.accountName);
                 }
             }
             else if (svr_resp == Constant.networkException)
