@@ -20,6 +20,10 @@ namespace IXLETOR.Business
         public static string licenseKey = "";
         //密码
         public static string encryptKey = "]?zwZR??";
+
+        //当前登录账户
+        public static string accountName = "";
+        public static string accountPwd = "";
         #endregion
 
         #region SMS协议命令

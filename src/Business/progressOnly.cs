@@ -19,6 +19,15 @@ namespace IXLETOR.Business
         [DllImport("user32.dll")]
         public static extern bool SetForegroundWindow(IntPtr hWnd);
         private const int WS_SHOWNORMAL = 1;
+
+        /// <summary>
+        /// 查询方式
+        /// </summary>
+        public class gotype
+        {
+            public const int none = 0;
+            public const int shortseach = 1;
+        }
         public static Process RunningInstance()
         {
             Process current = Process.GetCurrentProcess();

@@ -538,7 +538,7 @@ namespace IXLETOR.WinForm
                     return;
                 }
                 // Rows are deleted by their ViceTableSign key, collected from every selected row.
-                IList uIDs = new ArrayList();
+                ArrayList uIDs = new ArrayList();
                 System.Windows.Forms.DataGridViewSelectedRowCollection c = dataGridViewMessage.SelectedRows;
                 for (int i = 0; i < c.Count; i++)
                 {

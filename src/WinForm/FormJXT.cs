@@ -18,7 +18,7 @@ namespace IXLETOR.WinForm
         public int isAll = 0;
         string skinName = "";
         public string groupName = "";
-        public string BoxName2 = "";
+        public static string BoxName2 = "";
         string vts = "";
         public string CurrentBox = "";//用于彩信定时显示数据，特性：保存当前箱子名称
         private System.Drawing.Font ft = new System.Drawing.Font("宋体", 10);
