@@ -590,7 +590,7 @@ namespace IXLETOR.Business
                 strGroup = strGroup.TrimEnd(new Char[] { ','});
                 string sDD = System.DateTime.Now.Month.ToString();
                 string sEE = System.DateTime.Now.Day.ToString();
-                string sql = "select MobilePhone,ClientName from IXLETOR_ClientInfo where ((Month(Birthday) ='" + sDD + "') and (Day(Birthday) = '" + sEE + "')and (GroupID in(" + strGroup + ")))";
+                string sql = "select MobilePhone,ClientName from JXT_ClientInfo where ((Month(Birthday) ='" + sDD + "') and (Day(Birthday) = '" + sEE + "')and (GroupID in(" + strGroup + ")))";
                 dt = null;
                 dt = DbConnect.gettable(sql);
               
@@ -640,7 +640,7 @@ namespace IXLETOR.Business
         public static string GetGroupID()
         {
             string strGroup = "";
-            string sql1 = "SELECT GroupID FROM IXLETOR_SystemSet ";
+            string sql1 = "SELECT GroupID FROM JXT_SystemSet ";
             DataTable dtSystem = DbConnect.gettable(sql1);
             if (Convert.ToString(dtSystem.Rows[0][0]) != "")
             {
@@ -650,7 +650,7 @@ namespace IXLETOR.Business
         }
         public static void GetBirthdayGroupID()
         {
-            string sql1 = "SELECT IsAutomatic FROM IXLETOR_SystemSet ";
+            string sql1 = "SELECT IsAutomatic FROM JXT_SystemSet ";
             try
             {
                 DataTable dtSystem = DbConnect.gettable(sql1);
@@ -678,7 +678,7 @@ namespace IXLETOR.Business
             string systemYear = System.DateTime.Now.Year.ToString();
             string systemMouth = System.DateTime.Now.Month.ToString();
             string systemDate = System.DateTime.Now.Day.ToString();
-            string sqlHolidy = "select * from IXLETOR_SMSentBox where ((Year(SendTime) ='" + systemYear + "') and (Month(SendTime) ='" + systemMouth + "') and (Day(SendTime) = '" + systemDate + "'))  ";
+            string sqlHolidy = "select * from JXT_SMSentBox where ((Year(SendTime) ='" + systemYear + "') and (Month(SendTime) ='" + systemMouth + "') and (Day(SendTime) = '" + systemDate + "'))  ";
             DataTable dtNote = DbConnect.gettable(sqlHolidy);
             if (dtNote.Rows.Count == 0)
             {
@@ -702,7 +702,7 @@ namespace IXLETOR.Business
                 strGroup = strGroup.TrimEnd(new Char[] { ',' });
                 // Settings are joined without a condition, so each contact row carries ZhuFuYu.
                 // Only the first row's greeting text is used below.
-                sql = "select MobilePhone,ClientName, IXLETOR_SystemSet.ZhuFuYu from IXLETOR_ClientInfo,IXLETOR_SystemSet where ((Month(Birthday) ='" + sDD + "') and (Day(Birthday) = '" + sEE + "') and IXLETOR_ClientInfo.GroupID in (" + strGroup + ") )  ";
+                sql = "select MobilePhone,ClientName, JXT_SystemSet.ZhuFuYu from JXT_ClientInfo,JXT_SystemSet where ((Month(Birthday) ='" + sDD + "') and (Day(Birthday) = '" + sEE + "') and JXT_ClientInfo.GroupID in (" + strGroup + ") )  ";
                 dt = null;
                 dt = DbConnect.gettable(sql);
                 if (dt.Rows.Count > 0)
@@ -761,20 +761,19 @@ namespace IXLETOR.Business
 
         }
         /// <summary>
-        /// Today's birthdays for contacts outside the configured groups, who get a click-to-send
-        /// prompt instead of the automatic greeting. Returns "" when no group is configured.
+        /// Today's birthdays for contacts outside the configured groups (everyone when no group is
+        /// configured), who get a click-to-send prompt instead of the automatic greeting.
         /// </summary>
         public static string oldbirthTip(int ShowTime)
         {
             string tip = "";
             string strGroup;
             strGroup = GetGroupID();
-            if (strGroup.Length != 0)
             {
                 strGroup = strGroup.TrimEnd(new Char[] { ',' });
                 string sDD = System.DateTime.Now.Month.ToString();
                 string sEE = System.DateTime.Now.Day.ToString();
-                string sql = "select MobilePhone,ClientName from IXLETOR_ClientInfo where ((Month(Birthday) ='" + sDD + "') and (Day(Birthday) = '" + sEE + "')and (GroupID not in(" + strGroup + ")))";
+                string sql = "select MobilePhone,ClientName from JXT_ClientInfo where ((Month(Birthday) ='" + sDD + "') and (Day(Birthday) = '" + sEE + "')" + (strGroup.Length != 0 ? "and (GroupID not in(" + strGroup + "))" : "") + ")";
                 dt = null;
                 dt = DbConnect.gettable(sql);
                 if (dt.Rows.Count > 0)
@@ -812,7 +811,7 @@ namespace IXLETOR.Business
             DateTime tomorrow = System.DateTime.Now.AddDays(1);
             string sDD = tomorrow.Month.ToString();
             int days = tomorrow.Day;
-            string sql = "select MobilePhone,ClientName from IXLETOR_ClientInfo where ((Month(Birthday) ='" + sDD + "') and (Day(Birthday) = '" + days + "'))  ";
+            string sql = "select MobilePhone,ClientName from JXT_ClientInfo where ((Month(Birthday) ='" + sDD + "') and (Day(Birthday) = '" + days + "'))  ";
             dt = null;
             dt = DbConnect.gettable(sql);
             if (dt.Rows.Count > 0)
@@ -893,7 +892,7 @@ namespace IXLETOR.Business
         public static string customdtTip()
         {
             string stip = "";
-            DataTable dt = DbConnect.gettable("SELECT  IXLETOR_CustomFields.AFieldName as 字段名称,IXLETOR_CustomNotify.CIgnoreYear as 忽略年份,IXLETOR_CustomNotify.CIgnoreMonth as 忽略月份,IXLETOR_CustomNotify.CContent as 提醒内容,IXLETOR_CustomNotify.ViewForm FROM IXLETOR_CustomFields INNER JOIN IXLETOR_CustomNotify ON IXLETOR_CustomFields.CID = IXLETOR_CustomNotify.CCustomfieldID ");
+            DataTable dt = DbConnect.gettable("SELECT  JXT_CustomFields.AFieldName as 字段名称,JXT_CustomNotify.CIgnoreYear as 忽略年份,JXT_CustomNotify.CIgnoreMonth as 忽略月份,JXT_CustomNotify.CContent as 提醒内容,JXT_CustomNotify.ViewForm FROM JXT_CustomFields INNER JOIN JXT_CustomNotify ON JXT_CustomFields.CID = JXT_CustomNotify.CCustomfieldID ");
             string sDD = System.DateTime.Now.Month.ToString();
             string sYYYY = System.DateTime.Now.Year.ToString();
             string sEE = System.DateTime.Now.Day.ToString();
@@ -908,7 +907,7 @@ namespace IXLETOR.Business
                 
 
 
-                string sql = "select MobilePhone  from IXLETOR_ClientInfo ";
+                string sql = "select MobilePhone  from JXT_ClientInfo ";
                 sAfield = dt.Rows[i][0].ToString();
                 // The day always has to match. Year and month are added as filters only when they
                 // are not ignored.

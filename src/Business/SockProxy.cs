@@ -98,6 +98,10 @@ namespace IXLETOR.Business
                 //接受代理服务器响应
                 pRec=new byte[100];
                 iRecCount=sProxyServer.Receive(pRec,pRec.Length,SocketFlags.None);
+                // The subnegotiation answers 01 00 on success; the CONNECT below needs the
+                // 10-byte buffer again.
+                if (iRecCount >= 2 && pRec[0] == 0x01) pRec[0] = 0x05;
+                pBytes = new byte[10];
             }
             // A reply shorter than 2 bytes cannot carry a status, so the socket is closed before
             // throwing.

@@ -65,7 +65,7 @@ namespace IXLETOR.Business
             {
                 // The main form is found by its full type name. If none is open, the null Close
                 // throws and the empty catch absorbs it.
-                if (frm.GetType().ToString() == "JXT.WinForm.FormJXT")
+                if (frm.GetType().ToString() == "IXLETOR.WinForm.FormJXT")
                 { 
                     mainFrm = frm;
                 }

@@ -15,7 +15,7 @@ namespace IXLETOR.DALFactory
     class MMsLibrary
     {
         [DllImport("Shell32.dll")]
-        public static extern int ExtractIcon(IntPtr h, string strx, int ii);
+        public static extern IntPtr ExtractIcon(IntPtr h, string strx, int ii);
 
         public struct SHFILEINFO
         {
@@ -152,7 +152,7 @@ namespace IXLETOR.DALFactory
                 DirectoryInfo[] items = di.GetDirectories();
                 foreach (DirectoryInfo xx in items)
                 {
-                    cmb.Items.Add(xx.ToString());
+                    cmb.Items.Add(xx.Name);
                 }
             }
             catch { }
@@ -175,7 +175,7 @@ namespace IXLETOR.DALFactory
                 DirectoryInfo[] items = di.GetDirectories();
                 foreach (DirectoryInfo xx in items)
                 {
-                    newNode1.Nodes.Add(xx.ToString());
+                    newNode1.Nodes.Add(xx.Name);
                 }
                 // Reached only when the listing succeeds.
                 tvMMs.ExpandAll();//展开树节点

@@ -246,6 +246,22 @@ namespace IXLETOR.DALFactory
         }
 
         /// <summary>
+        /// 彩信打包：目录下的文件（smil、文字、图片、声音）压成 zip，作为提交和信箱保存的内容
+        /// </summary>
+        public static byte[] zipFolder(string path)
+        {
+            MemoryStream ms = new MemoryStream();
+            using (System.IO.Compression.ZipArchive zip = new System.IO.Compression.ZipArchive(ms, System.IO.Compression.ZipArchiveMode.Create, true))
+            {
+                foreach (FileInfo fi in new DirectoryInfo(path).GetFiles())
+                {
+                    System.IO.Compression.ZipFileExtensions.CreateEntryFromFile(zip, fi.FullName, fi.Name);
+                }
+            }
+            return ms.ToArray();
+        }
+
+        /// <summary>
         /// 删除临时文件
         /// </summary>
         /// <param name="path"></param>

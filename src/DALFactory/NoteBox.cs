@@ -489,9 +489,7 @@ namespace IXLETOR.DALFactory
                 pram.Value = mobilePhone.Length.ToString();
                 oledbcmd.Parameters.Add(pram);
                 OleDbParameter pram2 = new OleDbParameter("@tempcon", OleDbType.Binary);
-                // The content string is handed to a Binary parameter as is. AddSendedSMDealed and
-                // smsAddSended convert it to UTF-16 bytes first.
-                pram2.Value = msContent;
+                pram2.Value = System.Text.Encoding.Unicode.GetBytes(msContent);
                 oledbcmd.Parameters.Add(pram2);
 
                 OleDbParameter pram4 = new OleDbParameter("@smcode", OleDbType.Integer);
@@ -521,7 +519,7 @@ namespace IXLETOR.DALFactory
 
                 //插入副本表
                 string strsql3 =
-                "insert into  JXT_ViceTableRecord (ViceTableSign,MobilePhone) values('" + sign + "','" + EscapeSql(mobilePhone) + "') ";
+                "insert into  JXT_SMSMViceTable (ViceTableSign,MobilePhone) values('" + sign + "','" + EscapeSql(mobilePhone) + "') ";
                 oledbcmd.CommandText = strsql3;
                 oledbcmd.ExecuteNonQuery();
                 oledbcmd.Transaction.Commit();
@@ -1245,6 +1243,59 @@ namespace IXLETOR.DALFactory
             PopupTip.tipOK("导出记录完毕！共导出" + totaldt.Rows.Count.ToString() + "条记录！");
         }
 
+
+        /// <summary>
+        /// 导出单条彩信：记录存为 folder 下的 Excel，彩信文件留在 unzipDir
+        /// </summary>
+        public static void ImportPerMM(string viceTableSign, string folder, string boxName, string unzipDir)
+        {
+            System.Collections.ArrayList vts = new System.Collections.ArrayList();
+            vts.Add(viceTableSign);
+            System.Collections.ArrayList dirs = new System.Collections.ArrayList();
+            dirs.Add(unzipDir);
+            ImportPerMMmany(vts, folder, boxName, dirs);
+        }
+
+        /// <summary>
+        /// 导出多条彩信。vtsList 与 unzipDirs 一一对应；Excel 以文件夹名+信箱名+信息条数命名，
+        /// 每行的"彩信文件"列是该条彩信解压后的目录
+        /// </summary>
+        public static void ImportPerMMmany(System.Collections.ArrayList vtsList, string folder, string boxName, System.Collections.ArrayList unzipDirs)
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("手机号码");
+            dt.Columns.Add("彩信标题");
+            dt.Columns.Add("发送时间");
+            dt.Columns.Add("定时时间");
+            dt.Columns.Add("彩信文件");
+            OleDbConnection conn = DbConnect.getConnection();
+            OleDbCommand cmd = new OleDbCommand();
+            cmd.Connection = conn;
+            cmd.CommandText = "SELECT b.MobilePhone, a.MsTitle, a.SendTime, a.AtTime from " + boxName +
+                " a INNER JOIN JXT_ViceTableRecord b on a.ViceTableSign=b.ViceTableSign where a.ViceTableSign=?";
+            conn.Open();
+            try
+            {
+                for (int i = 0; i < vtsList.Count; i++)
+                {
+                    cmd.Parameters.Clear();
+                    cmd.Parameters.Add("@ViceTableSign", OleDbType.VarChar).Value = vtsList[i].ToString();
+                    OleDbDataReader dr = cmd.ExecuteReader();
+                    while (dr.Read())
+                    {
+                        dt.Rows.Add(dr[0].ToString(), dr[1].ToString().TrimEnd(), dr[2].ToString(), dr[3].ToString(), unzipDirs[i].ToString());
+                    }
+                    dr.Close();
+                }
+            }
+            finally
+            {
+                conn.Close();
+            }
+            string folderName = folder.Substring(folder.TrimEnd('\\', '/').LastIndexOfAny(new char[] { '\\', '/' }) + 1).TrimEnd('\\', '/');
+            NoteImport.SaveExcelMM(dt, "", folder + "\\" + folderName + boxName + vtsList.Count + ".xls", "sheet1");
+            PopupTip.tipOK("导出记录完毕！共导出" + dt.Rows.Count.ToString() + "条记录！");
+        }
 
         public static string addMSsend(string strName, Byte[] bt, string mobilePhones, string boxName, string atTime, string standardTime)
         {

@@ -1451,7 +1451,7 @@ namespace IXLETOR.DALFactory
                     for (int i = 1; i < strfield.Length; i++) {
                         fieldStr = fieldStr + "," + strfield[i];
                     }
-                    fieldStr = fieldStr + " from IXLETOR_ClientInfo where MobilePhone='";
+                    fieldStr = fieldStr + " from JXT_ClientInfo where MobilePhone='";
                     string telo = "";
                     for (int i = 0; i < selNum; i++)
                     {
@@ -2148,7 +2148,7 @@ namespace IXLETOR.DALFactory
             byte[] resultByte;
             // This joins every number for this ViceTableSign into one comma-separated recipient
             // field for a single submit. An empty result throws at Rows[0].
-            DataTable dt = DbConnect.gettable("SELECT MobilePhone  from IXLETOR_ViceTableRecord where ViceTableSign='" + (vts ?? "").Replace("'", "''") + "' ");
+            DataTable dt = DbConnect.gettable("SELECT MobilePhone  from JXT_ViceTableRecord where ViceTableSign='" + (vts ?? "").Replace("'", "''") + "' ");
             tel = dt.Rows[0][0].ToString();
             int manycount = dt.Rows.Count;
             for (int i = 1; i < dt.Rows.Count; i++)
@@ -2306,7 +2306,7 @@ namespace IXLETOR.DALFactory
         /// <returns></returns>
         public static int getsmCodebyName(string name)
         {
-            DataTable dt = DbConnect.gettable("SELECT SCode FROM IXLETOR_SMSMessageCode where SLanguage='" + (name ?? "").Replace("'", "''") + "' ");
+            DataTable dt = DbConnect.gettable("SELECT SCode FROM JXT_SMSMessageCode where SLanguage='" + (name ?? "").Replace("'", "''") + "' ");
             // This throws when the language name has no code row.
             return Convert.ToInt32(dt.Rows[0][0].ToString());
         }

@@ -182,6 +182,15 @@ namespace IXLETOR.DALFactory {
             tv.ExpandAll();
         }
 
+        /// <summary>
+        /// 彩信箱树，根节点为给定的账户名
+        /// </summary>
+        public static void loadMmTree2(TreeView tv, ImageList mlist, ComboBox cmb, string accountName)
+        {
+            loadMmTree(tv, mlist, cmb);
+            tv.Nodes[0].Text = accountName;
+        }
+
 
         //加载短信息到dataGridView
         public static int loadData(string tName, DataGridView dgv, Label lblPage,
@@ -488,6 +497,76 @@ namespace IXLETOR.DALFactory {
             return npage;
         }
 
+        //加载接收彩信息到dataGridView
+        public static int loadMMInData(string tName, DataGridView dgv, Label lblPage,
+            NumericUpDown numPage)
+        {
+            string sql3 = "select count(*) from  ";
+            int cpage = 1;
+            int npage = 0;
+            string sql1 = "SELECT top " + IXLETOR.Business.Constant.pageNum + "   a.ArticleCount as 条数, b.MobilePhone as 手机号码,a.MsTitle as 彩信标题  " +
+                ",a.sendTime as 接收时间,a.AtTime as 定时时间,a.ViceTableSign from ";
+            string sql2 = tName + " a,JXT_ViceTableRecord b where a.ViceTableSign = b.ViceTableSign " +
+                " and b.MobilePhone = (select top 1 MobilePhone from JXT_ViceTableRecord c where c.ViceTableSign = a.ViceTableSign) ";
+
+            OleDbConnection conn = DbConnect.getConnection();
+            OleDbCommand cmd = new OleDbCommand();
+            cmd.Connection = conn;
+            cmd.CommandText = sql3 + sql2;
+            conn.Open();
+            try {
+                OleDbDataReader dataReader = cmd.ExecuteReader();
+                int num = 0;
+                if (dataReader.HasRows) {
+                    //计算总页面数
+                    while (dataReader.Read()) {
+                        num = int.Parse(dataReader[0].ToString());
+                    }
+                    int n = num / IXLETOR.Business.Constant.pageNum;
+                    if (num % IXLETOR.Business.Constant.pageNum != 0)
+                        n++;
+                    if (n != 0)
+                        npage = n;
+                    lblPage.Text = cpage + "/" + npage + "页,共" + num + "条记录";
+                    numPage.Maximum = decimal.Parse(npage.ToString());
+                    if (npage > 0)
+                        numPage.Value = 1;
+                }
+                dataReader.Close();
+                //加载第一页数据到dataGridView，号码前显示联系人姓名
+                DataTable dt = DbConnect.gettable(sql1 + sql2 + " order by a.SendTime desc "  );
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    String tel = dt.Rows[i][1].ToString();
+                    if (tel.StartsWith("86"))
+                    {
+                        tel = tel.Substring(2);
+                    }
+                    string name = DbConnect.getTelPhone("select ClientName from JXT_ClientInfo where MobilePhone like '%" + tel.Replace("'", "''") + "%'");
+                    dt.Rows[i][1] = name + "   " + tel;
+                }
+                dgv.DataSource = dt;
+                dgv.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                dgv.DefaultCellStyle.BackColor = Color.White;
+                dgv.Columns[0].Width = 80;
+                dgv.Columns[1].Width = 120;
+                dgv.Columns[2].Width = 150;
+                dgv.Columns[3].Width = 150;
+                dgv.Columns[4].Width = 150;
+                dgv.Columns[5].Visible = false;
+                dgv.Columns["接收时间"].DefaultCellStyle.Format = "yyyy-MM-dd HH:mm:ss";
+                dgv.Columns["定时时间"].DefaultCellStyle.Format = "yyyy-MM-dd HH:mm:ss";
+            } catch (System.Exception ex) {
+                PopupTip.tipError("查询出错.");
+            }
+            finally
+            {
+                conn.Close();
+            }
+
+            return npage;
+        }
+
         public static int loadMMDataPage(string tName, DataGridView dgv, Label lblPage,
             NumericUpDown numPage, int currentpage)
         {
@@ -496,10 +575,13 @@ namespace IXLETOR.DALFactory {
             string sql2 = tName + " a,JXT_ViceTableRecord b where a.ViceTableSign = b.ViceTableSign " +
                 " and b.MobilePhone = (select top 1 MobilePhone from JXT_ViceTableRecord c where c.ViceTableSign = a.ViceTableSign) ";
             int startpage = (currentpage - 1) * IXLETOR.Business.Constant.pageNum;
+            // 彩信箱的主键：草稿箱DID、失败箱FID、收件箱IID、发信箱OID、已发送SID
+            string key = tName == IXLETOR.Business.Constant.MMDRAFT ? "DID" : tName == IXLETOR.Business.Constant.MMFAIL ? "FID" :
+                tName == IXLETOR.Business.Constant.MMIn ? "IID" : tName == IXLETOR.Business.Constant.MMOUT ? "OID" : "SID";
             string sql3 = "";
             if (startpage != 0)
             {
-                sql3 = " and ID <(select min(id) from (select top " + startpage + " ID from " + sql2 + " order by a.SendTime desc ))";
+                sql3 = " and " + key + " <(select min(" + key + ") from (select top " + startpage + " " + key + " from " + sql2 + " order by a.SendTime desc ))";
             }
             DataTable dt = DbConnect.gettable(sql1 + sql2 + sql3 + " order by a.SendTime desc ");
             if (dt == null) return currentpage;
@@ -830,30 +912,30 @@ namespace IXLETOR.DALFactory {
             {
                 DataTable dt = new DataTable();
                 string sql1;
-                sql1 = "SELECT distinct  1 as 条数, b.MobilePhone as 手机号码,a.SmsContent as 短信内容  " +
+                sql1 = "SELECT distinct  1 as 条数, b.MobilePhone as 手机号码,a.MsTitle as 彩信标题  " +
                     ",a.sendTime as 发送时间 ,a.AtTime as 定时时间,a.ViceTableSign from ";
-                sql1 += "JXT_SMOutBox a, JXT_ViceTableRecord b where a.ViceTableSign = b.ViceTableSign " +
-                    " and (a.SmsContent like '%" + key + "%' or b.MobilePhone like '%" + key + "%')" +
+                sql1 += "JXT_MmOutBox a, JXT_ViceTableRecord b where a.ViceTableSign = b.ViceTableSign " +
+                    " and (a.MsTitle like '%" + key + "%' or b.MobilePhone like '%" + key + "%')" +
                     "and SendTime <=#" + endTime + " # and SendTime >=#" + beginTime +
                     " # order by a.SendTime desc ";
 
                 DataTable dt1 = DbConnect.gettable(sql1);
 
                 string sql2;
-                sql2 = "SELECT distinct  1 as 条数, b.MobilePhone as 手机号码,a.SmsContent as 短信内容  " +
+                sql2 = "SELECT distinct  1 as 条数, b.MobilePhone as 手机号码,a.MsTitle as 彩信标题  " +
                    ",a.sendTime as 发送时间 ,a.AtTime as 定时时间,a.ViceTableSign from ";
-                sql2 += "JXT_SMSentBox a, JXT_ViceTableRecord b where a.ViceTableSign = b.ViceTableSign " +
-                    " and (a.SmsContent like '%" + key + "%' or b.MobilePhone like '%" + key + "%')" +
+                sql2 += "JXT_MmSentBox a, JXT_ViceTableRecord b where a.ViceTableSign = b.ViceTableSign " +
+                    " and (a.MsTitle like '%" + key + "%' or b.MobilePhone like '%" + key + "%')" +
                     "and SendTime <=#" + endTime + " # and SendTime >=#" + beginTime +
                     " # order by a.SendTime desc ";
 
                 DataTable dt2 = DbConnect.gettable(sql2);
 
                 string sql3;
-                sql3 = "SELECT distinct  1 as 条数, b.MobilePhone as 手机号码,a.SmsContent as 短信内容  " +
+                sql3 = "SELECT distinct  1 as 条数, b.MobilePhone as 手机号码,a.MsTitle as 彩信标题  " +
                    ",a.sendTime as 发送时间 ,a.AtTime as 定时时间,a.ViceTableSign from ";
-                sql3 += "JXT_SMFailedBox a, JXT_ViceTableRecord b where a.ViceTableSign = b.ViceTableSign " +
-                    " and (a.SmsContent like '%" + key + "%' or b.MobilePhone like '%" + key + "%')" +
+                sql3 += "JXT_MmFailedBox a, JXT_ViceTableRecord b where a.ViceTableSign = b.ViceTableSign " +
+                    " and (a.MsTitle like '%" + key + "%' or b.MobilePhone like '%" + key + "%')" +
                     "and SendTime <=#" + endTime + " # and SendTime >=#" + beginTime +
                     " # order by a.SendTime desc ";
 
@@ -867,10 +949,10 @@ namespace IXLETOR.DALFactory {
             }
             else
             {
-                sql = "SELECT distinct 1 as 条数, b.MobilePhone as 手机号码,a.MsTitle as 短信内容  " +
+                sql = "SELECT distinct 1 as 条数, b.MobilePhone as 手机号码,a.MsTitle as 彩信标题  " +
                     ",a.sendTime as 发送时间 ,a.AtTime as 定时时间,a.ViceTableSign from ";
                 sql += tName + " a, JXT_ViceTableRecord b where a.ViceTableSign = b.ViceTableSign " +
-                    " and (a.SmsContent like '%" + key + "%' or b.MobilePhone like '%" + key + "%')" +
+                    " and (a.MsTitle like '%" + key + "%' or b.MobilePhone like '%" + key + "%')" +
                     "and SendTime <=#" + endTime + " # and SendTime >=#" + beginTime +
                     " # order by a.SendTime desc ";
                 DataTable dt = DbConnect.gettable(sql);
@@ -957,7 +1039,6 @@ namespace IXLETOR.DALFactory {
                 throw ep;
             }
             return 0;
-        }     
-
+        }
     }
 }

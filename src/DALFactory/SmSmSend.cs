@@ -22,7 +22,7 @@ namespace IXLETOR.DALFactory
         public static void getCodeAndNation(ComboBox cb)
         {
             // The combo shows SLanguage and returns SCode as its value.
-            DataTable dt = DbConnect.gettable("SELECT SCode,SLanguage from IXLETOR_SMSMessageCode ");//得到时差和语言
+            DataTable dt = DbConnect.gettable("SELECT SCode,SLanguage from JXT_SMSMessageCode ");//得到时差和语言
             // Clearing DataSource first forces the combo to rebind even if the same table shape is
             // assigned again.
             cb.DataSource = null;
@@ -275,7 +275,7 @@ namespace IXLETOR.DALFactory
             string sql = "SELECT   a.ArticleCount, b.MobilePhone ,a.SmsmContent ,c.SLanguage,a.SendTime,a.ViceTableSign from ";//查找短信的具体表
             // The subquery keeps one phone row per ViceTableSign, so a multi-recipient message
             // appears once.
-            sql += tName + " a,IXLETOR_SMSMViceTable b,IXLETOR_SMSMessageCode c where a.ViceTableSign = b.ViceTableSign and c.SCode=a.SmsmCode  and b.MobilePhone = (select top 1 MobilePhone from IXLETOR_SMSMViceTable c where c.ViceTableSign = a.ViceTableSign) order by a.SendTime desc";
+            sql += tName + " a,JXT_SMSMViceTable b,JXT_SMSMessageCode c where a.ViceTableSign = b.ViceTableSign and c.SCode=a.SmsmCode  and b.MobilePhone = (select top 1 MobilePhone from JXT_SMSMViceTable c where c.ViceTableSign = a.ViceTableSign) order by a.SendTime desc";
             DataTable dt = DbConnect.gettable(sql);
             if (dt != null)
             {
@@ -368,7 +368,7 @@ namespace IXLETOR.DALFactory
             // matches everything.
             string safeKey = (key ?? "").Replace("'", "''");
             string sql = "SELECT   a.ArticleCount, b.MobilePhone ,a.SmsmContent ,c.SLanguage,a.SendTime,a.ViceTableSign from ";//搜索
-            sql += tName + " a,IXLETOR_SMSMViceTable b,IXLETOR_SMSMessageCode c where a.ViceTableSign = b.ViceTableSign and c.SCode=a.SmsmCode  and b.MobilePhone = (select top 1 MobilePhone from IXLETOR_SMSMViceTable c where c.ViceTableSign = a.ViceTableSign) ";
+            sql += tName + " a,JXT_SMSMViceTable b,JXT_SMSMessageCode c where a.ViceTableSign = b.ViceTableSign and c.SCode=a.SmsmCode  and b.MobilePhone = (select top 1 MobilePhone from JXT_SMSMViceTable c where c.ViceTableSign = a.ViceTableSign) ";
             // The # delimiters are date literals in Access SQL. ToShortDateString follows the
             // current culture, so the format depends on the machine.
             sql = sql + " and (a.SmsmContent like '%" + safeKey + "%' or b.MobilePhone like '%" + safeKey + "%') and SendTime <=#" + endTime + " 00:00:00# and SendTime >=#" + beginTime + " 00:00:00# order by a.SendTime desc ";
@@ -401,7 +401,7 @@ namespace IXLETOR.DALFactory
         /// <param name="tName">短信表名</param>
         public static void SMloadTel(string ViceTableSign, TextBox lb, string tName)
         {
-            string sql = " select  MobilePhone from IXLETOR_SMSMViceTable where ViceTableSign='" + (ViceTableSign ?? "").Replace("'", "''") + "' ";
+            string sql = " select  MobilePhone from JXT_SMSMViceTable where ViceTableSign='" + (ViceTableSign ?? "").Replace("'", "''") + "' ";
 
             DataTable dt = DbConnect.gettable(sql);
             lb.Text = "手机号码：共" + dt.Rows.Count.ToString() + "个。\r\n";

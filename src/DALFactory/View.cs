@@ -13,7 +13,7 @@ namespace IXLETOR.DALFactory
         /// <returns></returns>
         public static DataTable getViewName()
         {
-            string strSQL = "SELECT distinct ViewName FROM IXLETOR_ViewInfo ";
+            string strSQL = "SELECT distinct ViewName FROM JXT_ViewInfo ";
             
 
             DataTable dt = DbConnect.gettable(strSQL);
@@ -33,7 +33,7 @@ namespace IXLETOR.DALFactory
         public static string delView(string vName)
         {
             string msg;
-            string sql = "delete from IXLETOR_ViewInfo where ViewName ='" + Quote(vName) + "' ";
+            string sql = "delete from JXT_ViewInfo where ViewName ='" + Quote(vName) + "' ";
            
             try
             {
@@ -86,7 +86,7 @@ namespace IXLETOR.DALFactory
             // several IDs.
             System.Collections.ArrayList alID = getFieldID(alName);
             //insert into  IXLETOR_ViewInfo (ViewName,FieldId,Display,DisplayOrder) values('test','IXLETOR001_20100921162041','True','1')
-            string sql1 = "insert into  IXLETOR_ViewInfo (ViewName,FieldId,Display,DisplayOrder) values('" + Quote(vName) + "','";
+            string sql1 = "insert into  JXT_ViewInfo (ViewName,FieldId,Display,DisplayOrder) values('" + Quote(vName) + "','";
             try
             {
                 cn.Open();
@@ -120,7 +120,7 @@ namespace IXLETOR.DALFactory
             ArrayList al = new ArrayList();
 
             System.Collections.Hashtable h = new System.Collections.Hashtable();
-            DataTable dt = DbConnect.gettable("select CID,AFieldCaption from IXLETOR_CustomFields ");
+            DataTable dt = DbConnect.gettable("select CID,AFieldCaption from JXT_CustomFields ");
                 foreach (DataRow r in dt.Rows)
                 {
                     // Hashtable.Add throws on a duplicate caption, so two custom fields with the
@@ -157,7 +157,7 @@ namespace IXLETOR.DALFactory
         public static bool checkExist(string vname)
         {
             bool bl;
-            string sql = "select * from IXLETOR_ViewInfo where  ViewName ='" + Quote(vname) + "' ";
+            string sql = "select * from JXT_ViewInfo where  ViewName ='" + Quote(vname) + "' ";
             bl = DbConnect.checkExist(sql);
             return bl;
             
@@ -168,7 +168,7 @@ namespace IXLETOR.DALFactory
         {
             // The inner join skips view rows whose FieldID no longer exists in
             // IXLETOR_CustomFields.
-            string sql = "SELECT a.AFieldCaption, b.Display FROM IXLETOR_CustomFields a INNER JOIN IXLETOR_ViewInfo b ON a.CID = b.FieldID where b.ViewName='" + Quote(name) + "' order by b.DisplayOrder asc ";
+            string sql = "SELECT a.AFieldCaption, b.Display FROM JXT_CustomFields a INNER JOIN JXT_ViewInfo b ON a.CID = b.FieldID where b.ViewName='" + Quote(name) + "' order by b.DisplayOrder asc ";
             
 
             DataTable dt = DbConnect.gettable(sql);

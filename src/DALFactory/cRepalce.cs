@@ -86,11 +86,11 @@ namespace IXLETOR.DALFactory
                 strsql = strsql + ") > 1 and a.cid <> (select ";
                 if (on == "new")
                 {
-                    strsql = strsql + "min(CID) from JXT_ClientInfo c where a." + AField + " = c." + AField + ") and GroupId=" + GroupID;
+                    strsql = strsql + "min(CID) from JXT_ClientInfo c where a." + AField + " = c." + AField + " and c.GroupID=" + GroupID + ") and GroupId=" + GroupID;
                 }
                 else
                 {
-                    strsql = strsql + "max(CID) from JXT_ClientInfo c where a." + AField + " = c." + AField + ") and GroupId=" + GroupID;
+                    strsql = strsql + "max(CID) from JXT_ClientInfo c where a." + AField + " = c." + AField + " and c.GroupID=" + GroupID + ") and GroupId=" + GroupID;
                 }
             }
             else
@@ -118,11 +118,11 @@ namespace IXLETOR.DALFactory
                 strsql = strsql + ") > 1 and a.cid <> (select ";
                 if (on == "new")
                 {
-                    strsql = strsql + "min(CID) from JXT_ClientInfo c where a." + AField + " = c." + AField + ") and GroupId=" + GroupID;
+                    strsql = strsql + "min(CID) from JXT_ClientInfo c where a." + AField + " = c." + AField + " and c.GroupID=" + GroupID + ") and GroupId=" + GroupID;
                 }
                 else
                 {
-                    strsql = strsql + "max(CID) from JXT_ClientInfo c where a." + AField + " = c." + AField + ") and GroupId=" + GroupID;
+                    strsql = strsql + "max(CID) from JXT_ClientInfo c where a." + AField + " = c." + AField + " and c.GroupID=" + GroupID + ") and GroupId=" + GroupID;
                 }
             }
             else

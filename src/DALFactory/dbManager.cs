@@ -40,7 +40,7 @@ namespace IXLETOR.DALFactory
                 }
                 else
                 {
-                    aimPath += "BelvaLix.mdb";
+                    aimPath += "JieXinTong.mdb";
                 }
                 // Overwrites any existing file of the same name.
                 System.IO.File.Copy(srcPath, aimPath, true);
@@ -93,40 +93,40 @@ namespace IXLETOR.DALFactory
                 // numbering restarts at 1. A table added here needs both a delete and a reset that
                 // names its own key column (ID, DID, FID, IID, OID, SID or VID).
                 string[] sql = {                               
-                         "delete from IXLETOR_SMDraftBox ",
-                         "delete from IXLETOR_SMFailedBox ",
-                         "delete from IXLETOR_SMInBox ",
-                         "delete from IXLETOR_SMOutBox ",
-                         "delete from IXLETOR_SMSentBox ",
-                         "delete from IXLETOR_MMDraftBox ",
-                         "delete from IXLETOR_MmFailedBox ",
-                         "delete from IXLETOR_MmInBox ",
-                         "delete from IXLETOR_MmOutBox ",
-                         "delete from IXLETOR_MmSentBox ",
-                         "delete from IXLETOR_ViceTableRecord ",
-                         "delete from IXLETOR_SMSMOutBox ",
-                         "delete from IXLETOR_SMSMSentBox ",
-                         "delete from IXLETOR_SMSMFailedBox ",
-                         "delete from IXLETOR_SMSMDraftBox ",
-                         "delete from IXLETOR_SMSMViceTable ",
-                         "delete from IXLETOR_SMSMInBox ",
-                         "ALTER TABLE IXLETOR_SMInBox ALTER COLUMN [ID] COUNTER (1, 1) ",
-                         "ALTER TABLE IXLETOR_SMOutBox ALTER COLUMN [ID] COUNTER (1, 1) ",
-                         "ALTER TABLE IXLETOR_SMSentBox ALTER COLUMN [ID] COUNTER (1, 1) ",
-                         "ALTER TABLE IXLETOR_SMDraftBox ALTER COLUMN [ID] COUNTER (1, 1) ",
-                         "ALTER TABLE IXLETOR_SMFailedBox ALTER COLUMN [ID] COUNTER (1, 1) ",
-                         "ALTER TABLE IXLETOR_MMDraftBox ALTER COLUMN [DID] COUNTER (1, 1) ",
-                         "ALTER TABLE IXLETOR_MmFailedBox ALTER COLUMN [FID] COUNTER (1, 1) ",
-                         "ALTER TABLE IXLETOR_MmInBox ALTER COLUMN [IID] COUNTER (1, 1) ",
-                         "ALTER TABLE IXLETOR_MmOutBox ALTER COLUMN [OID] COUNTER (1, 1) ",
-                         "ALTER TABLE IXLETOR_MmSentBox ALTER COLUMN [SID] COUNTER (1, 1) ",
-                         "ALTER TABLE IXLETOR_ViceTableRecord ALTER COLUMN [VID] COUNTER (1, 1) ",
-                         "ALTER TABLE IXLETOR_SMSMOutBox ALTER COLUMN [OID] COUNTER (1, 1)",
-                         "ALTER TABLE IXLETOR_SMSMSentBox ALTER COLUMN [SID] COUNTER (1, 1) ",
-                         "ALTER TABLE IXLETOR_SMSMFailedBox ALTER COLUMN [FID] COUNTER (1, 1) ",
-                         "ALTER TABLE IXLETOR_SMSMDraftBox ALTER COLUMN [DID] COUNTER (1, 1) ",
-                         "ALTER TABLE IXLETOR_SMSMViceTable ALTER COLUMN [VID] COUNTER (1, 1) ",
-                         "ALTER TABLE IXLETOR_SMSMInBox ALTER COLUMN [IID] COUNTER (1, 1) "
+                         "delete from JXT_SMDraftBox ",
+                         "delete from JXT_SMFailedBox ",
+                         "delete from JXT_SMInBox ",
+                         "delete from JXT_SMOutBox ",
+                         "delete from JXT_SMSentBox ",
+                         "delete from JXT_MMDraftBox ",
+                         "delete from JXT_MmFailedBox ",
+                         "delete from JXT_MmInBox ",
+                         "delete from JXT_MmOutBox ",
+                         "delete from JXT_MmSentBox ",
+                         "delete from JXT_ViceTableRecord ",
+                         "delete from JXT_SMSMOutBox ",
+                         "delete from JXT_SMSMSentBox ",
+                         "delete from JXT_SMSMFailedBox ",
+                         "delete from JXT_SMSMDraftBox ",
+                         "delete from JXT_SMSMViceTable ",
+                         "delete from JXT_SMSMInBox ",
+                         "ALTER TABLE JXT_SMInBox ALTER COLUMN [ID] COUNTER (1, 1) ",
+                         "ALTER TABLE JXT_SMOutBox ALTER COLUMN [ID] COUNTER (1, 1) ",
+                         "ALTER TABLE JXT_SMSentBox ALTER COLUMN [ID] COUNTER (1, 1) ",
+                         "ALTER TABLE JXT_SMDraftBox ALTER COLUMN [ID] COUNTER (1, 1) ",
+                         "ALTER TABLE JXT_SMFailedBox ALTER COLUMN [ID] COUNTER (1, 1) ",
+                         "ALTER TABLE JXT_MMDraftBox ALTER COLUMN [DID] COUNTER (1, 1) ",
+                         "ALTER TABLE JXT_MmFailedBox ALTER COLUMN [FID] COUNTER (1, 1) ",
+                         "ALTER TABLE JXT_MmInBox ALTER COLUMN [IID] COUNTER (1, 1) ",
+                         "ALTER TABLE JXT_MmOutBox ALTER COLUMN [OID] COUNTER (1, 1) ",
+                         "ALTER TABLE JXT_MmSentBox ALTER COLUMN [SID] COUNTER (1, 1) ",
+                         "ALTER TABLE JXT_ViceTableRecord ALTER COLUMN [VID] COUNTER (1, 1) ",
+                         "ALTER TABLE JXT_SMSMOutBox ALTER COLUMN [OID] COUNTER (1, 1)",
+                         "ALTER TABLE JXT_SMSMSentBox ALTER COLUMN [SID] COUNTER (1, 1) ",
+                         "ALTER TABLE JXT_SMSMFailedBox ALTER COLUMN [FID] COUNTER (1, 1) ",
+                         "ALTER TABLE JXT_SMSMDraftBox ALTER COLUMN [DID] COUNTER (1, 1) ",
+                         "ALTER TABLE JXT_SMSMViceTable ALTER COLUMN [VID] COUNTER (1, 1) ",
+                         "ALTER TABLE JXT_SMSMInBox ALTER COLUMN [IID] COUNTER (1, 1) "
                                              };
 
                 OleDbConnection tconn = DALFactory.DbConnect.getConnection();

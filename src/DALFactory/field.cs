@@ -49,13 +49,13 @@ namespace IXLETOR.DALFactory
         public static OleDbDataAdapter getadp()
         {
             OleDbConnection con = DbConnect.getConnection();
-            String strSelection = "SELECT CID, Display as 是否显示,AFieldCaption as 字段名称,AFieldType  as 字段类型  from IXLETOR_CustomFields where BasicField=0 ";
+            String strSelection = "SELECT CID, Display as 是否显示,AFieldCaption as 字段名称,AFieldType  as 字段类型  from JXT_CustomFields where BasicField=0 ";
             OleDbDataAdapter adp = new OleDbDataAdapter(strSelection, con);
             return adp;
         }
          public static DataTable getDate()
         {
-            DataTable dt=DbConnect.gettable("SELECT CID,AFieldCaption from IXLETOR_CustomFields where AFieldType='日期' and Display=-1  and  BasicField=0 ");
+            DataTable dt=DbConnect.gettable("SELECT CID,AFieldCaption from JXT_CustomFields where AFieldType='日期' and Display=-1  and  BasicField=0 ");
             return dt;
         }
         /// <summary>
@@ -66,14 +66,14 @@ namespace IXLETOR.DALFactory
         {
             string isok;
             //检查是否存在
-            string selCustom = "select * from IXLETOR_CustomNotify where CCustomfieldID =" + SqlNumber(CfID);
+            string selCustom = "select * from JXT_CustomNotify where CCustomfieldID =" + SqlNumber(CfID);
             if (DbConnect.checkExist(selCustom))
             {
                 isok = "该字段已经设置过提醒！";
             }
             else
             {
-                string insertCustom = "insert into IXLETOR_CustomNotify(CCustomfieldID,CIgnoreYear,CIgnoreMonth,CContent,ViewForm)" +
+                string insertCustom = "insert into JXT_CustomNotify(CCustomfieldID,CIgnoreYear,CIgnoreMonth,CContent,ViewForm)" +
                                 "values('" + SqlText(CfID) + "','" + SqlText(cy) + "','" + SqlText(cm) + "','" + SqlText(cc)+ "','" + SqlText(cf) + "') ";
                                  DbConnect.insertRow(insertCustom);
                                  isok = "OK";
@@ -82,31 +82,31 @@ namespace IXLETOR.DALFactory
         }
          public static DataTable getNotify()
          {
-            DataTable dt=DbConnect.gettable("SELECT IXLETOR_CustomNotify.CID, IXLETOR_CustomFields.AFieldCaption as 字段名称,IXLETOR_CustomNotify.CIgnoreYear as 忽略年份,IXLETOR_CustomNotify.CIgnoreMonth as 忽略月份,IXLETOR_CustomNotify.CContent as 提醒内容,IXLETOR_CustomNotify.ViewForm as 显示窗口  FROM IXLETOR_CustomFields INNER JOIN IXLETOR_CustomNotify ON IXLETOR_CustomFields.CID = IXLETOR_CustomNotify.CCustomfieldID ");
+            DataTable dt=DbConnect.gettable("SELECT JXT_CustomNotify.CID, JXT_CustomFields.AFieldCaption as 字段名称,JXT_CustomNotify.CIgnoreYear as 忽略年份,JXT_CustomNotify.CIgnoreMonth as 忽略月份,JXT_CustomNotify.CContent as 提醒内容,JXT_CustomNotify.ViewForm as 显示窗口  FROM JXT_CustomFields INNER JOIN JXT_CustomNotify ON JXT_CustomFields.CID = JXT_CustomNotify.CCustomfieldID ");
             return dt;
          }
 
         public static String updateYear(string cy,string cid)
         {
-            string strUpt = "update IXLETOR_CustomNotify set CIgnoreYear=" + SqlNumber(cy) + " where CID=" + SqlNumber(cid) + " ";
+            string strUpt = "update JXT_CustomNotify set CIgnoreYear=" + SqlNumber(cy) + " where CID=" + SqlNumber(cid) + " ";
             string upok= DbConnect.updatedata(strUpt);
             return upok;
         }
          public static String updateMonth(string cm, string cid)
         {
-            string strUpt = "update IXLETOR_CustomNotify set CIgnoreMonth=" + SqlNumber(cm) + " where CID=" + SqlNumber(cid) + " ";
+            string strUpt = "update JXT_CustomNotify set CIgnoreMonth=" + SqlNumber(cm) + " where CID=" + SqlNumber(cid) + " ";
             string upok= DbConnect.updatedata(strUpt);
             return upok;
         }
          public static String updateContent(string cc, string cid)
         {
-            string strUpt = "update IXLETOR_CustomNotify set CContent='" + SqlText(cc) + "' where CID=" + SqlNumber(cid) + " ";
+            string strUpt = "update JXT_CustomNotify set CContent='" + SqlText(cc) + "' where CID=" + SqlNumber(cid) + " ";
             string upok= DbConnect.updatedata(strUpt);
             return upok;
         }
          public static String updateViewForm(string vm, string cid)
         {
-            string strUpt = "update IXLETOR_CustomNotify set ViewForm='" + SqlText(vm) + "' where CID=" + SqlNumber(cid) + " ";
+            string strUpt = "update JXT_CustomNotify set ViewForm='" + SqlText(vm) + "' where CID=" + SqlNumber(cid) + " ";
             string upok= DbConnect.updatedata(strUpt);
             return upok;
 
@@ -116,7 +116,7 @@ namespace IXLETOR.DALFactory
          /// </summary>
          public static String delCustomField(string id)
          {
-            string strDel="delete from IXLETOR_CustomNotify where CID=" + SqlNumber(id) + " ";
+            string strDel="delete from JXT_CustomNotify where CID=" + SqlNumber(id) + " ";
             string delok= DbConnect.delData(strDel);
             return delok;
          }
@@ -126,7 +126,7 @@ namespace IXLETOR.DALFactory
          public static bool checkFName(string cName)
          {
             
-             string sql = "SELECT * from IXLETOR_CustomFields where AFieldCaption='" + SqlText(cName) + "' ";
+             string sql = "SELECT * from JXT_CustomFields where AFieldCaption='" + SqlText(cName) + "' ";
              bool checkname = DbConnect.checkExist(sql);
              return checkname;
          }

@@ -16,7 +16,7 @@ namespace IXLETOR.DALFactory
             string path = System.Windows.Forms.Application.StartupPath + "\\";
 
             Directory.SetCurrentDirectory(path);
-            FileInfo BelvaLixDb = new FileInfo(Directory.GetCurrentDirectory() + "\\DB\\BelvaLix.mdb");
+            FileInfo BelvaLixDb = new FileInfo(Directory.GetCurrentDirectory() + "\\DB\\JieXinTong.mdb");
             return BelvaLixDb;
         }
 

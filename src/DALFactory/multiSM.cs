@@ -60,7 +60,7 @@ namespace IXLETOR.DALFactory
                
                 cmd.ExecuteNonQuery();
 
-                string strSql2 = "insert into  IXLETOR_ViceTableRecord (ViceTableSign,MobilePhone) values(?,?) ";
+                string strSql2 = "insert into  JXT_ViceTableRecord (ViceTableSign,MobilePhone) values(?,?) ";
                 // Clearing is required before reuse. Otherwise the second insert would also
                 // receive the first insert's parameters.
                 cmd.Parameters.Clear();

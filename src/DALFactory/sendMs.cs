@@ -687,7 +687,9 @@ namespace IXLETOR.DALFactory
                             dgv.DataSource = dtExcwl;
                             //初始化颜色
                             dgv.DefaultCellStyle.BackColor = Color.White;
-                            if (dgv.Columns.Count >= 2)
+                            // Column 2 exists only from three sheet columns on; a two-column
+                            // template (姓名, 手机号码) is shown as it is.
+                            if (dgv.Columns.Count > 2)
                             {
                                 dgv.Columns[2].ReadOnly = true;
                                 dgv.Columns[1].ReadOnly = true;

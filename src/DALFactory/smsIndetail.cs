@@ -19,7 +19,7 @@ namespace IXLETOR.DALFactory
             // tName is chosen by the caller and must name a table that has ViceTableSign,
             // SmsContent and sendTime columns. The values are quoted through sqlText.
             string sql = " SELECT b.MobilePhone as 手机号码,a.SmsContent as 短信内容  ,a.sendTime as 发送时间 from "
-                + tName + " a,IXLETOR_ViceTableRecord b where a.ViceTableSign = b.ViceTableSign  and b.ViceTableSign='"
+                + tName + " a,JXT_ViceTableRecord b where a.ViceTableSign = b.ViceTableSign  and b.ViceTableSign='"
                 + sqlText(ViceTableSign) + "'";
             DataTable dt = DbConnect.gettable(sql);
             
@@ -35,7 +35,7 @@ namespace IXLETOR.DALFactory
        public static void searchTel(string ViceTableSign, DataGridView dgv, string tName, Label lbinfo, TextBox tbcontent,string tel)
        {
            string sql = " SELECT b.MobilePhone as 手机号码,a.SmsContent as 短信内容  ,a.sendTime as 发送时间 from "
-               + tName + " a,IXLETOR_ViceTableRecord b where a.ViceTableSign = b.ViceTableSign  and b.ViceTableSign='"
+               + tName + " a,JXT_ViceTableRecord b where a.ViceTableSign = b.ViceTableSign  and b.ViceTableSign='"
                + sqlText(ViceTableSign) + "'and b.MobilePhone='"
                +sqlText(tel)+"'";
            DataTable dt = DbConnect.gettable(sql);

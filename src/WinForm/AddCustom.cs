@@ -81,7 +81,8 @@ namespace IXLETOR.WinForm
 
                 if (dt.Rows[0][2].ToString() != "")
                 {
-                    dtpBirth.Text = dt.Rows[0][2].ToString();
+                    // Value, not Text: Mono's picker reads Text only in its own display format.
+                    dtpBirth.Value = Convert.ToDateTime(dt.Rows[0][2]);
                     dtpBirth.Checked = true;
                 }
 
@@ -103,7 +104,8 @@ namespace IXLETOR.WinForm
                 txbCompanyAddress.Text = dt.Rows[0][18].ToString();
                 txbCompanyCode.Text = dt.Rows[0][19].ToString();
 
-                cmbGroup.SelectedValue = dt.Rows[0][20].ToString();
+                // The id itself, not its text: Mono matches SelectedValue without converting it.
+                cmbGroup.SelectedValue = dt.Rows[0][20];
             }
 
             //基础信息加载完毕
@@ -132,7 +134,7 @@ namespace IXLETOR.WinForm
                                 control = tabPageCus.Controls.Find("dtpc" + dt1.Columns[i].Caption.ToString(), false);
                                 DateTimePicker dtp = (DateTimePicker)control[0];
                                 dtp.Checked = true;
-                                dtp.Text = dt1.Rows[0][i].ToString();
+                                dtp.Value = Convert.ToDateTime(dt1.Rows[0][i]);
                             }
                             else if (dt1.Columns[i].Caption.ToString().Contains("BL")) //如果是复选框
                             {

@@ -419,7 +419,7 @@ namespace IXLETOR.WinForm
             // 
             // btnOpenExcel
             // 
-            this.btnOpenExcel.Image = global::JXT.Properties.Resources.of;
+            this.btnOpenExcel.Image = global::IXLETOR.Properties.Resources.of;
             this.btnOpenExcel.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.btnOpenExcel.Location = new System.Drawing.Point(12, 12);
             this.btnOpenExcel.Name = "btnOpenExcel";

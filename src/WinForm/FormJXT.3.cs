@@ -170,7 +170,7 @@ namespace IXLETOR.WinForm
 
         private void 按时间导出ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SelectTime frmts = new SelectTime();
+            SelectTime frmts = new SelectTime(BoxName);
             frmts.ShowDialog();
         }
 
@@ -689,9 +689,9 @@ namespace IXLETOR.WinForm
             // tag.
             newNode.Remove();
             fMNote.delNode2(Convert.ToInt32(newNode.Tag));
-            // The new group id is found by name and parent. If two sibling groups share that name,
-            // the result depends on what SelectGID returns.
-            string selectgroup = "select GID from JXT_GroupInfo where GroupName= '" + newNodeClone.Text.Replace("'", "''") + "' and ParentID= " + TargetNode.Tag;
+            // The new group id is found by name and parent (0 for the root, as inserted above). If
+            // two sibling groups share that name, the result depends on what SelectGID returns.
+            string selectgroup = "select GID from JXT_GroupInfo where GroupName= '" + newNodeClone.Text.Replace("'", "''") + "' and ParentID= " + (Convert.ToInt32(TargetNode.Tag) == -1 ? "0" : TargetNode.Tag);
 
             int newGid = fMNote.SelectGID(selectgroup);
             // Contacts are moved from the old group id to the new one so none are left pointing at

@@ -315,11 +315,11 @@ namespace IXLETOR.WinForm
                 {
                     // The inbox has its own loader. It neither resets the page counter nor rebinds
                     // the send context menu.
-                    if (BoxName2 == "JXT_MMInBox")
-                        pageNumsmms = IXLETOR.DALFactory.SMBox.loadMMInData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage);
+                    if (BoxName2 == Constant.MMIn)
+                        pageNumsmms = IXLETOR.DALFactory.SMBox.loadMMInData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage2);
                     else
                     {
-                        pageNumsmms = IXLETOR.DALFactory.SMBox.loadMMData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage);
+                        pageNumsmms = IXLETOR.DALFactory.SMBox.loadMMData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage2);
                         // Any other box starts again from page 1. pageNumsmms keeps the total page
                         // count so the paging buttons can clamp against it.
                         currentPagemms = 1;
@@ -350,9 +350,9 @@ namespace IXLETOR.WinForm
                     PopupTip.tipOK("脱机状态下不能发送彩信！");
                     return;
                 }
-                // The send dialog's connection state is copied back into JLogin, and the account
-                // credentials are copied into the dialog's statics before it opens.
-                JLogin.intChb = IXLETOR.WinForm.MultiMs.intChb;
+                // The connection state and the account credentials are copied into the dialog's
+                // statics before it opens.
+                IXLETOR.WinForm.MultiMs.intChb = JLogin.intChb;
                 IXLETOR.WinForm.MultiMs.accountName = JLogin.accountName;
                 IXLETOR.WinForm.MultiMs.accountPwd = JLogin.accountPwd;
                 IXLETOR.WinForm.MultiMs mms = new IXLETOR.WinForm.MultiMs();
@@ -436,11 +436,9 @@ namespace IXLETOR.WinForm
 
                 mms.ShowDialog();
                 IXLETOR.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion2);
-                // These are the first-page date pickers and menu, not
-                // dtpSMBegin2/contextMenuStripSendM2 as in btnSendMms_Click.
-                DateTimePicker[] dtptemps = { dtpSMBegin, dtpSMEnd };
+                DateTimePicker[] dtptemps = { dtpSMBegin2, dtpSMEnd2 };
                 IXLETOR.DALFactory.FormMain.skinDtp(dtptemps);
-                IXLETOR.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM);
+                IXLETOR.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
             }
             catch (Exception ex)
             {
@@ -510,7 +508,7 @@ namespace IXLETOR.WinForm
                             if (IXLETOR.DALFactory.sendMs.sendManyMM(MMStitle, tranTel, cmdbyte, tranAtTime, strBoxName, vtsMMS))
                             {
                                 PopupTip.tipOK("发送成功！");
-                                IXLETOR.DALFactory.SMBox.loadMMData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage);
+                                IXLETOR.DALFactory.SMBox.loadMMData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage2);
                                 IXLETOR.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
                             }
                             else
@@ -524,7 +522,7 @@ namespace IXLETOR.WinForm
                             if (IXLETOR.DALFactory.FormMain.sendPerMM(MMStitle, tranTel, cmdbyte, tranAtTime, strBoxName, vtsMMS))
                             {
                                 IXLETOR.DALFactory.PopupTip.tipOK("发送成功！");
-                                IXLETOR.DALFactory.SMBox.loadMMData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage);
+                                IXLETOR.DALFactory.SMBox.loadMMData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage2);
                                 IXLETOR.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
                             }
                             else
@@ -535,7 +533,7 @@ namespace IXLETOR.WinForm
                     // The balance and tree counts are refreshed whether the send succeeded or
                     // failed.
                     accountBalance = IXLETOR.DALFactory.pulic.getBalance(lblbalance);
-                    IXLETOR.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion);
+                    IXLETOR.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion2);
                 }
                 catch (Exception ex)
                 {
@@ -567,9 +565,9 @@ namespace IXLETOR.WinForm
                     IXLETOR.DALFactory.SMBox.delSM(_al, BoxName2);
 
                     //重新加载彩信箱
-                    IXLETOR.DALFactory.SMBox.loadMMData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage);
+                    IXLETOR.DALFactory.SMBox.loadMMData(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage2);
                     IXLETOR.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
-                    IXLETOR.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion);
+                    IXLETOR.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion2);
 
                 }
             }
@@ -845,7 +843,7 @@ namespace IXLETOR.WinForm
             else
             {
             if (BoxName != null || BoxName != "")
-                currentPagemms = IXLETOR.DALFactory.SMBox.loadMMDataPage(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage, currentPagemms);
+                currentPagemms = IXLETOR.DALFactory.SMBox.loadMMDataPage(BoxName2, dataGridViewMessage2, lblSmPageInfo2, numericUpDownPage2, currentPagemms);
             IXLETOR.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
             this.txbSMDetail2.Text = "";
             }
@@ -1004,7 +1002,7 @@ namespace IXLETOR.WinForm
 
                 // The credentials are copied into the dialog's statics, and blSendAgion is set to
                 // false, before ShowDialog, which reads them.
-                JLogin.intChb = IXLETOR.WinForm.MultiMs.intChb;
+                IXLETOR.WinForm.MultiMs.intChb = JLogin.intChb;
                 IXLETOR.WinForm.MultiMs.accountName = JLogin.accountName;
                 IXLETOR.WinForm.MultiMs.accountPwd = JLogin.accountPwd;
                 IXLETOR.WinForm.MultiMs mms = new IXLETOR.WinForm.MultiMs();
@@ -1037,13 +1035,22 @@ namespace IXLETOR.WinForm
             // The tab is switched first, then its tree, date pickers and menu are prepared.
             tabControl1.SelectedTab = tabPage1;
 
-            IXLETOR.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion);
+            IXLETOR.DALFactory.SMBox.loadMmTree(treeViewMessage2, imageListSM, cmbRegion2);
 
-            DateTimePicker[] dtps = { dtpSMBegin, dtpSMEnd };
+            DateTimePicker[] dtps = { dtpSMBegin2, dtpSMEnd2 };
 
             IXLETOR.DALFactory.FormMain.skinDtp(dtps);
-            IXLETOR.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM);
+            IXLETOR.DALFactory.FormMain.setCMS(dataGridViewMessage2, contextMenuStripSendM2);
 
+        }
+
+        /// <summary>
+        /// 彩信模版
+        /// </summary>
+        private void menuItemMmLibrary_Click(object sender, EventArgs e)
+        {
+            MMsLibrary mmsLib = new MMsLibrary();
+            mmsLib.ShowDialog();
         }
         #endregion
         /// <summary>

@@ -77,13 +77,19 @@ namespace IXLETOR.WinForm
             this.menuItem9 = new System.Windows.Forms.MenuItem();
             this.menuItem17 = new System.Windows.Forms.MenuItem();
             this.menuItem19 = new System.Windows.Forms.MenuItem();
+            this.mItemSmsm = new System.Windows.Forms.MenuItem();
             this.mItemMm = new System.Windows.Forms.MenuItem();
             this.menuItem8 = new System.Windows.Forms.MenuItem();
             this.menuItem20 = new System.Windows.Forms.MenuItem();
+            this.menuItemMmLibrary = new System.Windows.Forms.MenuItem();
             this.mItemLibrary = new System.Windows.Forms.MenuItem();
             this.mItemAddLibrary = new System.Windows.Forms.MenuItem();
             this.menuItem7 = new System.Windows.Forms.MenuItem();
             this.mItemExportLib = new System.Windows.Forms.MenuItem();
+            this.mItemImportLibrary = new System.Windows.Forms.MenuItem();
+            this.mItemTask = new System.Windows.Forms.MenuItem();
+            this.mItemAddTask = new System.Windows.Forms.MenuItem();
+            this.mItemTaskM = new System.Windows.Forms.MenuItem();
             this.mItemSysSet = new System.Windows.Forms.MenuItem();
             this.mItemSelectSkin = new System.Windows.Forms.MenuItem();
             this.menuItem14 = new System.Windows.Forms.MenuItem();
@@ -99,6 +105,7 @@ namespace IXLETOR.WinForm
             this.mItemCopyDb = new System.Windows.Forms.MenuItem();
             this.mItemRestoreDb = new System.Windows.Forms.MenuItem();
             this.mItemInitDb = new System.Windows.Forms.MenuItem();
+            this.mItemUpgradeDb = new System.Windows.Forms.MenuItem();
             this.mItemHelp = new System.Windows.Forms.MenuItem();
             this.mItemHelpDoc = new System.Windows.Forms.MenuItem();
             this.menuItem12 = new System.Windows.Forms.MenuItem();
@@ -387,6 +394,7 @@ namespace IXLETOR.WinForm
             this.mItemSm,
             this.mItemMm,
             this.mItemLibrary,
+            this.mItemTask,
             this.mItemSysSet,
             this.mItemHelp});
             // 
@@ -541,7 +549,8 @@ namespace IXLETOR.WinForm
             this.menuItem15,
             this.menuItem9,
             this.menuItem17,
-            this.menuItem19});
+            this.menuItem19,
+            this.mItemSmsm});
             this.mItemSm.Shortcut = System.Windows.Forms.Shortcut.CtrlS;
             this.mItemSm.Text = "   短信(&S)";
             // 
@@ -608,12 +617,19 @@ namespace IXLETOR.WinForm
             this.menuItem19.Text = "号段管理";
             this.menuItem19.Click += new System.EventHandler(this.menuItem19_Click);
             // 
+            // mItemSmsm
+            // 
+            this.mItemSmsm.Index = 9;
+            this.mItemSmsm.Text = "国际短信";
+            this.mItemSmsm.Click += new System.EventHandler(this.btnSMSMessage_Click);
+            // 
             // mItemMm
             // 
             this.mItemMm.Index = 3;
             this.mItemMm.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.menuItem8,
-            this.menuItem20});
+            this.menuItem20,
+            this.menuItemMmLibrary});
             this.mItemMm.Text = "彩信(D)";
             // 
             // menuItem8
@@ -628,13 +644,20 @@ namespace IXLETOR.WinForm
             this.menuItem20.Text = "彩信箱";
             this.menuItem20.Click += new System.EventHandler(this.menuItem20_Click);
             // 
+            // menuItemMmLibrary
+            // 
+            this.menuItemMmLibrary.Index = 2;
+            this.menuItemMmLibrary.Text = "彩信模版";
+            this.menuItemMmLibrary.Click += new System.EventHandler(this.menuItemMmLibrary_Click);
+            // 
             // mItemLibrary
             // 
             this.mItemLibrary.Index = 4;
             this.mItemLibrary.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.mItemAddLibrary,
             this.menuItem7,
-            this.mItemExportLib});
+            this.mItemExportLib,
+            this.mItemImportLibrary});
             this.mItemLibrary.Shortcut = System.Windows.Forms.Shortcut.CtrlL;
             this.mItemLibrary.Text = "   短语库(&L)";
             // 
@@ -657,9 +680,35 @@ namespace IXLETOR.WinForm
             this.mItemExportLib.Text = "短语库";
             this.mItemExportLib.Click += new System.EventHandler(this.mItemExportLib_Click);
             // 
+            // mItemImportLibrary
+            // 
+            this.mItemImportLibrary.Index = 3;
+            this.mItemImportLibrary.Text = "导入短语";
+            this.mItemImportLibrary.Click += new System.EventHandler(this.mItemImportLibrary_Click);
+            // 
+            // mItemTask
+            // 
+            this.mItemTask.Index = 5;
+            this.mItemTask.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.mItemAddTask,
+            this.mItemTaskM});
+            this.mItemTask.Text = "   任务(&T)";
+            // 
+            // mItemAddTask
+            // 
+            this.mItemAddTask.Index = 0;
+            this.mItemAddTask.Text = "新建任务";
+            this.mItemAddTask.Click += new System.EventHandler(this.mItemAddTask_Click);
+            // 
+            // mItemTaskM
+            // 
+            this.mItemTaskM.Index = 1;
+            this.mItemTaskM.Text = "任务管理";
+            this.mItemTaskM.Click += new System.EventHandler(this.mItemTaskM_Click);
+            // 
             // mItemSysSet
             // 
-            this.mItemSysSet.Index = 5;
+            this.mItemSysSet.Index = 6;
             this.mItemSysSet.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.mItemSelectSkin,
             this.menuItem10,
@@ -667,7 +716,8 @@ namespace IXLETOR.WinForm
             this.menuItem11,
             this.mItemCopyDb,
             this.mItemRestoreDb,
-            this.mItemInitDb});
+            this.mItemInitDb,
+            this.mItemUpgradeDb});
             this.mItemSysSet.Shortcut = System.Windows.Forms.Shortcut.CtrlY;
             this.mItemSysSet.Text = "  系统设置(&Y)";
             // 
@@ -774,9 +824,15 @@ namespace IXLETOR.WinForm
             this.mItemInitDb.Text = "初始化数据库";
             this.mItemInitDb.Click += new System.EventHandler(this.mItemInitDb_Click);
             // 
+            // mItemUpgradeDb
+            // 
+            this.mItemUpgradeDb.Index = 7;
+            this.mItemUpgradeDb.Text = "升级1.0版数据库";
+            this.mItemUpgradeDb.Click += new System.EventHandler(this.menuItem8_Click);
+            // 
             // mItemHelp
             // 
-            this.mItemHelp.Index = 6;
+            this.mItemHelp.Index = 7;
             this.mItemHelp.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.mItemHelpDoc,
             this.menuItem12,
@@ -1167,6 +1223,7 @@ namespace IXLETOR.WinForm
             this.联系我们ToolStripMenuItem.Name = "联系我们ToolStripMenuItem";
             this.联系我们ToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.联系我们ToolStripMenuItem.Text = "联系我们";
+            this.联系我们ToolStripMenuItem.Click += new System.EventHandler(this.联系我们ToolStripMenuItem_Click);
             // 
             // toolStripSeparator10
             // 
@@ -1684,6 +1741,7 @@ namespace IXLETOR.WinForm
             // 
             // dataGridViewNote
             // 
+            this.dataGridViewNote.AllowUserToAddRows = false;
             this.dataGridViewNote.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridViewNote.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             this.dataGridViewNote.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
@@ -3222,12 +3280,16 @@ namespace IXLETOR.WinForm
         private System.Windows.Forms.MenuItem mItemAddLibrary;
         private System.Windows.Forms.MenuItem menuItem7;
         private System.Windows.Forms.MenuItem mItemExportLib;
+        private System.Windows.Forms.MenuItem mItemTask;
+        private System.Windows.Forms.MenuItem mItemAddTask;
+        private System.Windows.Forms.MenuItem mItemTaskM;
         private System.Windows.Forms.MenuItem mItemSysSet;
         private System.Windows.Forms.MenuItem mItemSset;
         private System.Windows.Forms.MenuItem menuItem11;
         private System.Windows.Forms.MenuItem mItemCopyDb;
         private System.Windows.Forms.MenuItem mItemRestoreDb;
         private System.Windows.Forms.MenuItem mItemInitDb;
+        private System.Windows.Forms.MenuItem mItemUpgradeDb;
         private System.Windows.Forms.MenuItem mItemHelp;
         private System.Windows.Forms.MenuItem mItemHelpDoc;
         private System.Windows.Forms.MenuItem menuItem12;
@@ -3339,6 +3401,7 @@ namespace IXLETOR.WinForm
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.MenuItem menuItem18;
         private System.Windows.Forms.MenuItem menuItem19;
+        private System.Windows.Forms.MenuItem mItemSmsm;
         private System.Windows.Forms.ToolStripMenuItem 条数合计ToolStripMenuItem;
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.SplitContainer splitContainer1;
@@ -3380,6 +3443,8 @@ namespace IXLETOR.WinForm
         private System.Windows.Forms.MenuItem mItemMm;
         private System.Windows.Forms.MenuItem menuItem8;
         private System.Windows.Forms.MenuItem menuItem20;
+        private System.Windows.Forms.MenuItem menuItemMmLibrary;
+        private System.Windows.Forms.MenuItem mItemImportLibrary;
         private System.Windows.Forms.ToolStripMenuItem 导入通讯录模板ToolStripMenuItem;
     }
 }

@@ -640,7 +640,9 @@ namespace IXLETOR.WinForm
         /// <param name="e"></param>
         private void mItemImportLibrary_Click(object sender, EventArgs e)
         {
-
+            // 导入在短语库窗体中进行（导入按钮）
+            MsLibary msLib = new MsLibary();
+            msLib.ShowDialog();
         }
         /// <summary>
         /// 短信库导出
@@ -788,6 +790,12 @@ namespace IXLETOR.WinForm
         {
             About ab = new About();
             ab.ShowDialog();
+        }
+
+        private void 联系我们ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            联系我们 lx = new 联系我们();
+            lx.ShowDialog();
         }
         #endregion
 

@@ -243,6 +243,7 @@ namespace IXLETOR.WinForm
                     string path = openFileDialog1.FileName;
                     if (path.EndsWith(".txt") || path.EndsWith(".csv"))
                     {
+                        sendMs.ImportTxtTel(path, this.checkedListBoxPhone, pnlPage, numericUpDownPage, true, null);
                         sendMs.AllOrNoSelect(this.checkedListBoxPhone, true);
                         sendMs.TotalTel(this.checkedListBoxPhone, lbltelStatus, 0);
                         this.Enabled = true;
@@ -255,6 +256,7 @@ namespace IXLETOR.WinForm
                         // The list is refreshed only if the column dialog produced a table.
                         if (ecs.myDt != null)
                         {
+                            sendMs.ExcelMobilePhonebind(this.checkedListBoxPhone, ecs.myDt, true);
                             sendMs.AllOrNoSelect(this.checkedListBoxPhone, true);
                             sendMs.TotalTel(this.checkedListBoxPhone, lbltelStatus, 0);
                         }

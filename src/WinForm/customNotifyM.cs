@@ -40,6 +40,8 @@ namespace IXLETOR.WinForm
             string str4 = "";
             string str5 = "";
             string str6 = "";
+            // Ends the grid row's pending edit, so an edit of the only (or last) row counts as a change.
+            base.BindingContext[this.dtNotify].EndCurrentEdit();
             if (this.dtNotify.GetChanges() != null)
             {
                 for (int i = 0; i < this.dataGridView1.RowCount; i++)

@@ -138,11 +138,7 @@ namespace IXLETOR.WinForm
                 {
                     msTelContentTrue = DALFactory.sendMs.getmsContent(checkedListBox1, txbMsContent.Text.Trim());
                 }
-                if (ckblongSM.Checked)
-                {
-                    // Islong is only ever set to true here, never back to false.
-                    Islong = true;
-                }
+                Islong = ckblongSM.Checked;
                 if (checkBoxAttimeSendms.Checked)
                 {
                     // Hour and minute are zero-padded to two digits so msTime keeps a fixed width.

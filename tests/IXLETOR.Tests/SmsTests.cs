@@ -1,0 +1,564 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using IXLETOR.Business;
+using IXLETOR.DALFactory;
+using IXLETOR.WinForm;
+using smsIndetail = IXLETOR.WinForm.smsIndetail;
+using ExcelColSelect = IXLETOR.WinForm.ExcelColSelect;
+using Xunit;
+
+namespace IXLETOR.Tests
+{
+    [Collection("Gateway")]
+    public class SmsTests
+    {
+        readonly GatewayFixture gw;
+
+        public SmsTests(GatewayFixture gw) { this.gw = gw; }
+
+        // Answers the program's popups (records the text, presses Yes/OK) and types Path into the
+        // file dialog of the form under test.
+        sealed class Popups : IDisposable
+        {
+            public readonly List<string> Texts = new List<string>();
+            public FileDialog Dialog;
+            public string Path;
+            readonly Timer timer = new Timer { Interval = 50 };
+
+            public Popups()
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f.GetType().Name != "MessageBoxForm" || !f.Visible) continue;
+                        Texts.Add(((string)Get(f, "msgbox_text")).Trim());
+                        f.DialogResult = (MessageBoxButtons)Get(f, "msgbox_buttons") == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
+                    }
+                    if (Dialog != null && ((Form)Get(Dialog, "form")).Visible)
+                    {
+                        ((ComboBox)Get(Dialog, "fileNameComboBox")).Text = Path;
+                        typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Dialog, new object[] { null, EventArgs.Empty });
+                    }
+                };
+                timer.Start();
+            }
+
+            public string Last { get { return Texts.Count == 0 ? null : Texts[Texts.Count - 1]; } }
+
+            public void Dispose() { timer.Dispose(); }
+        }
+
+        static object Get(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static);
+                if (f != null) return f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        static T Ctl<T>(Form f, string name) { return (T)Get(f, name); }
+
+        static void Click(Form f, string button) { Ctl<Button>(f, button).PerformClick(); }
+
+        // Shows the dialog modally as its caller does, runs act inside it, closes it if still open.
+        static void Run(Form f, Action act)
+        {
+            Exception error = null;
+            f.Shown += delegate
+            {
+                f.BeginInvoke((MethodInvoker)delegate
+                {
+                    try { act(); }
+                    catch (Exception ex) { error = ex; }
+                    if (!f.IsDisposed && f.Visible) f.Close();
+                });
+            };
+            f.ShowDialog();
+            if (error != null) throw new Exception("in dialog", error);
+        }
+
+        static void FreshDb()
+        {
+            File.Delete(Path.Combine(Application.StartupPath, "DB", "JieXinTong.mdb"));
+            // XmlOperate reads Config under the start-up folder (the test host's)
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Config"));
+            foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config")))
+                File.Copy(f, Path.Combine(Application.StartupPath, "Config", Path.GetFileName(f)), true);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "blackdict.txt"), Path.Combine(Application.StartupPath, "blackdict.txt"), true);
+            fMNote.CreatTableBlack();
+            FormJXT.arr = new System.Collections.ArrayList { "138", "139", "150" };
+            WinForm.JLogin.ss = "";
+        }
+
+        static DataGridView Grid()
+        {
+            return new DataGridView { BindingContext = new BindingContext(), Width = 900, AllowUserToAddRows = false };
+        }
+
+        // Shows a send dialog as its caller does, runs act once it is up and waits until the dialog
+        // closes itself (Constant.isClose) after sending.
+        static void RunUntilClosed(Form f, Action act)
+        {
+            Timer guard = new Timer { Interval = 60000 };
+            guard.Tick += delegate { guard.Stop(); f.Close(); };
+            f.Shown += delegate { f.BeginInvoke((MethodInvoker)delegate { act(); }); };
+            guard.Start();
+            f.ShowDialog();
+            bool timedOut = !guard.Enabled;
+            guard.Dispose();
+            Assert.False(timedOut, f.Text + " did not close itself");
+        }
+
+        // Drives the next dialog of type T the code under test opens (modal or not).
+        static void When<T>(List<Exception> errors, Action<T> act) where T : Form
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                t.Dispose();
+                f.BeginInvoke((MethodInvoker)delegate
+                {
+                    try { act(f); }
+                    catch (Exception ex) { errors.Add(ex); }
+                });
+            };
+            t.Start();
+        }
+
+        string Account()
+        {
+            string acc = gw.AddAccount("pw123");
+            gw.Recharge(acc, "10");
+            gw.Login(acc, "pw123");
+            return acc;
+        }
+
+        static string Group(string name, params string[] nameTel)
+        {
+            fMNote.AddNoteGroup(name, -1);
+            string gid = DbConnect.gettable("select GID from JXT_GroupInfo where GroupName='" + name + "'").Rows[0][0].ToString();
+            for (int i = 0; i < nameTel.Length; i += 2)
+                DbConnect.insertRow("insert into JXT_ClientInfo (ClientName,MobilePhone,GroupID) values('" + nameTel[i] + "','" + nameTel[i + 1] + "'," + gid + ")");
+            return gid;
+        }
+
+        static string[] Tels(int n)
+        {
+            return Enumerable.Range(0, n).Select(i => (13800000000L + i).ToString()).ToArray();
+        }
+
+        [Fact]
+        public void TelSplitMakesBatchesOfAHundredWithTheirCounts()
+        {
+            string[] tels = Tels(250);
+            string[,] b = sendMs.telSplit(tels);
+            Assert.Equal(3, b.GetLength(0));
+            Assert.Equal(new[] { "100", "100", "50" }, new[] { b[0, 1], b[1, 1], b[2, 1] });
+            Assert.Equal(string.Join(",", tels.Take(100)) + ",", b[0, 0]);
+            Assert.Equal(tels.Skip(200), b[2, 0].TrimEnd(',').Split(','));
+            Assert.Equal(1, sendMs.telSplit(Tels(100)).GetLength(0));
+            Assert.Equal(0, sendMs.telSplit(new string[0]).GetLength(0));
+        }
+
+        [Fact]
+        public void LongTextIsCutIntoNumberedPages()
+        {
+            string text = new string('字', 150);
+            string[] pages = sendMs.msContnt(text, "(N)");
+            Assert.Equal(3, pages.Length);
+            Assert.Equal("(1)" + new string('字', 67), pages[0]);
+            Assert.Equal("(3)" + new string('字', 16), pages[2]);
+            Assert.Equal(new[] { "短信" }, sendMs.msContnt("短信", "(N)"));
+        }
+
+        [Fact]
+        public void PhraseLibraryAddsPicksAndSavesPhrases()
+        {
+            FreshDb();
+            using (Popups p = new Popups())
+            {
+                Assert.Equal("添加成功！", library.AddGroup("节日", "-1"));
+                string pid = DbConnect.gettable("select PID from JXT_SmsGroup where GroupName='节日'").Rows[0][0].ToString();
+
+                // F2: 添加短语 into the chosen group
+                AddMs add = new AddMs();
+                Run(add, delegate
+                {
+                    TreeView tv = Ctl<TreeView>(add, "treeViewGroup");
+                    tv.SelectedNode = tv.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "节日");
+                    Ctl<TextBox>(add, "txbContent").Text = "新年快乐";
+                    Click(add, "btnSave");
+                });
+                Assert.Equal("添加成功！", p.Last);
+
+                // F1/C1: opened from a send dialog, 确定 hands back the picked phrase
+                MsLibary lib = new MsLibary();
+                lib.btnSave.Text = "确定";
+                MsLibary.IsSend = true;
+                Run(lib, delegate
+                {
+                    TreeView tv = Ctl<TreeView>(lib, "treeViewGroup");
+                    tv.SelectedNode = tv.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Tag.ToString() == pid);
+                    Assert.Equal(1, Ctl<DataGridView>(lib, "dataGridViewMs").Rows.Count);
+                    Click(lib, "btnSave");
+                });
+                Assert.Equal("新年快乐", MsLibary.msContent);
+                Assert.False(MsLibary.IsSend);
+
+                // closed without a choice: nothing to insert
+                MsLibary lib2 = new MsLibary();
+                Run(lib2, delegate { });
+                Assert.Equal("", MsLibary.msContent);
+
+                // F3: 保存到短语库 asks for the group
+                msLibGroupSelect sel = new msLibGroupSelect();
+                DialogResult r = DialogResult.None;
+                sel.FormClosed += delegate { r = sel.DialogResult; };
+                Run(sel, delegate
+                {
+                    TreeView tv = Ctl<TreeView>(sel, "treeViewGroup");
+                    tv.SelectedNode = tv.Nodes[0].Nodes[0];
+                    Click(sel, "btnOK");
+                });
+                Assert.Equal(DialogResult.OK, r);
+                Assert.Equal(pid, msLibGroupSelect.pid);
+            }
+        }
+
+        [Fact]
+        public void SystemSignaturesKeepOneDefault()
+        {
+            FreshDb();
+            using (Popups p = new Popups())
+            {
+                SystemTemplate st = new SystemTemplate();
+                Run(st, delegate
+                {
+                    foreach (string name in new[] { "公司", "个人" })
+                    {
+                        Click(st, "btnNew");
+                        Ctl<TextBox>(st, "txbTitle").Text = name;
+                        Ctl<TextBox>(st, "txbContent").Text = name + "签名";
+                        Ctl<CheckBox>(st, "ckbDefault").Checked = true;
+                        Click(st, "btnSave");
+                    }
+                });
+            }
+            DataTable dt = smsTemplate.smTpDt();
+            Assert.Equal(2, dt.Rows.Count);
+            Assert.Equal(new[] { "个人" }, dt.Select("默认 = true").Select(r => r["短信签名"].ToString()));
+            Assert.Equal("【公司签名】", smsTemplate.getTpCon(dt.Select("短信签名 = '公司'")[0]["TID"].ToString()));
+        }
+
+        [Fact]
+        public void DraftIsListedWithItsRecipientsAndExportedByTime()
+        {
+            FreshDb();
+            string xls = Path.Combine(Path.GetTempPath(), "sms-bytime.xls");
+            File.Delete(xls);
+            using (Popups p = new Popups())
+            {
+                // C8: 保存至草稿箱
+                sendMs.SaveMessage(new[] { "13800000001   张三", "13800000002" }, new[] { "草稿内容" }, "", null, "", new[] { "草稿内容" });
+                Assert.Equal("保存至草稿箱成功 ！", p.Last);
+
+                // D2: the box lists one row; its detail shows both numbers
+                DataGridView dgv = Grid();
+                Label lbl = new Label();
+                SMBox.loadData(Constant.SMDRAFT, dgv, lbl, new NumericUpDown());
+                Assert.Equal(1, dgv.Rows.Count);
+                smsIndetail.viceSign = dgv.Rows[0].Cells["ViceTableSign"].Value.ToString();
+                smsIndetail.tname = Constant.SMDRAFT;
+                smsIndetail detail = new smsIndetail();
+                Run(detail, delegate
+                {
+                    Assert.Equal("手机号码：共2个。", Ctl<Label>(detail, "lblInfo").Text);
+                    Assert.Equal("草稿内容", Ctl<TextBox>(detail, "txbContent").Text);
+                    Ctl<TextBox>(detail, "txbTel").Text = "13800000002";
+                    Click(detail, "btnSearch");
+                    Assert.Equal(1, Ctl<DataGridView>(detail, "dataGridViewTel").Rows.Count);
+                });
+
+                // D9: 按时间导出 (the SMS box names its table, the MMS box leaves it in BoxName2)
+                SelectTime st = new SelectTime(Constant.SMDRAFT);
+                p.Dialog = Ctl<SaveFileDialog>(st, "saveFileDialogTime");
+                p.Path = xls;
+                Run(st, delegate { Click(st, "btnOK"); });
+                Assert.Equal("导出记录完毕！共导出2条记录！", p.Last);
+            }
+            DataTable sheet = Note.getExcelSheetData(xls, "yes", "sheet1$");
+            Assert.Equal(new[] { "13800000001", "13800000002" }, sheet.Rows.Cast<DataRow>().Select(r => r["手机号码"].ToString()).OrderBy(s => s));
+        }
+
+        [Fact]
+        public void BoxPagesHoldAHundredRowsNewestFirst()
+        {
+            FreshDb();
+            for (int i = 0; i < 101; i++)
+            {
+                string sign = "sign" + i;
+                DbConnect.insertRow("insert into JXT_SMSentBox (ArticleCount,SmsContent,SendTime,ViceTableSign) values(1,'第" + i + "条',#" + new DateTime(2024, 1, 1).AddMinutes(i).ToString("yyyy-MM-dd HH:mm:ss") + "#,'" + sign + "')");
+                DbConnect.insertRow("insert into JXT_ViceTableRecord (ViceTableSign,MobilePhone) values('" + sign + "','13800000000')");
+            }
+            DataGridView dgv = Grid();
+            Label lbl = new Label();
+            NumericUpDown nud = new NumericUpDown();
+            SMBox.loadData(Constant.SMSent, dgv, lbl, nud);
+            Assert.Equal("1/2页,共101条记录,共计100条!", lbl.Text);
+            Assert.Equal("第100条", dgv.Rows[0].Cells["短信内容"].Value);
+            SMBox.loadDataPage(Constant.SMSent, dgv, lbl, nud, 2);
+            Assert.Equal(1, dgv.Rows.Count);
+            Assert.Equal("第0条", dgv.Rows[0].Cells["短信内容"].Value);
+            Assert.Equal(2, nud.Value);
+        }
+
+        [Fact]
+        public void InternationalSmsRecordsAreReadBackWithTheirRecipient()
+        {
+            FreshDb();
+            string code = DbConnect.gettable("select SCode from JXT_SMSMessageCode").Rows[0][0].ToString();
+            Assert.Equal(Constant.okStr, NoteBox.AddSendedSM("Hello 你好", "85291234567", Constant.SMSMSent, "", code));
+            DataGridView dgv = Grid();
+            IXLETOR.DALFactory.SmSmSend.loadSMSData(Constant.SMSMSent, dgv);
+            Assert.Equal(1, dgv.Rows.Count);
+            Assert.Equal("85291234567", dgv.Rows[0].Cells["手机号码"].Value);
+            Assert.Equal("Hello 你好", dgv.Rows[0].Cells["短信内容"].Value);
+        }
+
+        [Fact]
+        public void ExcelSheetRowsBecomeDrafts()
+        {
+            FreshDb();
+            string xls = Path.Combine(Path.GetTempPath(), "sms-excel.xls");
+            File.Delete(xls);
+            DataTable src = new DataTable();
+            src.Columns.Add("手机号码");
+            src.Columns.Add("短信内容");
+            src.Rows.Add("13800000001", "张三您好");
+            src.Rows.Add("13900000002", "李四您好");
+            src.Rows.Add("12345", "无效号码");
+            IXLETOR.DALFactory.NoteImport.SaveExcel(src, "", xls, "sheet1");
+
+            using (Popups p = new Popups())
+            {
+                ExcelMs ex = new ExcelMs();
+                p.Dialog = Ctl<OpenFileDialog>(ex, "openFileDialogExcel");
+                p.Path = xls;
+                Run(ex, delegate
+                {
+                    Click(ex, "btnDraft");
+                    Assert.Equal("请先打开Excel文件！", p.Last);
+                    Click(ex, "btnOpenExcel");
+                    DataGridView dgv = Ctl<DataGridView>(ex, "dataGridView1");
+                    Assert.Equal(2, dgv.Rows.Count);
+                    dgv[0, 0].Value = true;
+                    dgv[1, 0].Value = Constant.TEL_NAME;
+                    Click(ex, "btnDraft");
+                    Assert.Equal("必须设置手机号码和短信内容!", p.Last);
+                    dgv[0, 1].Value = true;
+                    dgv[1, 1].Value = Constant.CONTENT_NAME;
+                    Click(ex, "btnDraft");
+                    Assert.Equal("保存草稿完毕！ 成功2条，失败0条！", p.Last);
+                });
+            }
+            Assert.Equal(2, ExcelMs.telContent.GetLength(0));
+            Assert.Equal("李四您好", ExcelMs.telContent[1, 1]);
+            Assert.Equal(2, DbConnect.getRecordNum("select count(*) from JXT_SMDraftBox"));
+        }
+    
+        [Fact]
+        public void SendMsSendsToTypedNumbersButNotToTheBlacklist()
+        {
+            FreshDb();
+            DbConnect.insertRow("insert into JXT_Black (BlacPhone) values('13800000002')");
+            string acc = Account();
+            using (Popups p = new Popups())
+            {
+                SendMs send = new SendMs();
+                RunUntilClosed(send, delegate
+                {
+                    foreach (string t in new[] { "13800000001", "13800000002" })
+                    {
+                        Ctl<TextBox>(send, "txbNewTel").Text = t;
+                        Click(send, "btnAddnewTel");
+                    }
+                    Ctl<TextBox>(send, "txbMsContent").Text = "会议通知";
+                    Click(send, "btnSendMs");
+                });
+                Assert.Equal("短信发送完毕！成功1条，失败0条，未操作0条，黑名单过滤1条，扣费1条。", p.Last);
+            }
+            string sent = gw.Submitted(acc).Single();
+            Assert.Contains("13800000001", sent);
+            Assert.DoesNotContain("13800000002", sent);
+            Assert.Equal(1, DbConnect.getRecordNum("select count(*) from JXT_SMSentBox"));
+            Assert.Equal(0, DbConnect.getRecordNum("select count(*) from JXT_SMOutBox"));
+        }
+
+        [Fact]
+        public void GroupsFillTheSendDialogWithTheirNumbers()
+        {
+            FreshDb();
+            string g1 = Group("同事", "张三", "13800000001", "李四", "13900000002");
+            string g2 = Group("家人", "王五", "15000000003", "张三", "13800000001");
+            // C4: 多分组发送短信
+            SendMs.BirthDt = FormMain.GroupSM(new[] { g1, g2 });
+            SendMs send = new SendMs();
+            Run(send, delegate
+            {
+                CheckedListBox clb = send.checkedListBoxPhone;
+                Assert.Equal(3, clb.CheckedItems.Count);
+                Assert.Equal(new[] { "13800000001", "13900000002", "15000000003" }, clb.Items.Cast<object>().Select(o => clb.GetItemText(o).Substring(0, 11)).OrderBy(t => t));
+            });
+            Assert.Null(SendMs.BirthDt);
+        }
+
+        [Fact]
+        public void PersonalSmsMergesEachContactsName()
+        {
+            FreshDb();
+            FormJXT.blRdb = true;
+            string gid = Group("客户", "张三", "13800000001", "李四", "13900000002");
+            string acc = Account();
+            using (Popups p = new Popups())
+            {
+                personalMs.PersonalDt = FormMain.SendGroupSM(gid);
+                personalMs pm = new personalMs();
+                RunUntilClosed(pm, delegate
+                {
+                    Ctl<TextBox>(pm, "txbMsContent").Text = "<%姓名%>您好";
+                    Click(pm, "btnSendms");
+                });
+                Assert.StartsWith("短信发送完毕！成功2条", p.Last);
+            }
+            List<string> sent = gw.Submitted(acc);
+            Assert.Equal(2, sent.Count);
+            Assert.Contains(sent, l => l.Contains("13800000001") && l.Contains("张三您好"));
+            Assert.Contains(sent, l => l.Contains("13900000002") && l.Contains("李四您好"));
+        }
+
+        [Fact]
+        public void DraftIsResentFromTheBoxToAllItsNumbers()
+        {
+            FreshDb();
+            string acc = Account();
+            using (Popups p = new Popups())
+                sendMs.SaveMessage(new[] { "13800000001", "13900000002" }, new[] { "明天开会" }, "", null, "", new[] { "明天开会" });
+            DataGridView dgv = Grid();
+            SMBox.loadData(Constant.SMDRAFT, dgv, new Label(), new NumericUpDown());
+            string vts = dgv.Rows[0].Cells["ViceTableSign"].Value.ToString();
+            // C7: 发送信息 on a draft of two numbers
+            Assert.True(sendMs.sendManySM(dgv.Rows[0].Cells["手机号码"].Value.ToString(), "明天开会", "明天开会", "", Constant.SMDRAFT, vts));
+            string sent = gw.Submitted(acc).Single();
+            Assert.Contains("13800000001", sent);
+            Assert.Contains("13900000002", sent);
+            Assert.Equal(0, DbConnect.getRecordNum("select count(*) from JXT_SMDraftBox"));
+            Assert.Equal(1, DbConnect.getRecordNum("select count(*) from JXT_SMSentBox"));
+        }
+    
+        [Fact]
+        public void SendDialogTakesNumbersChosenFromContactsAndImportedFromExcel()
+        {
+            FreshDb();
+            Group("同事", "张三", "13800000001", "李四", "13900000002");
+            string xls = Path.Combine(Path.GetTempPath(), "sms-tels.xls");
+            File.Delete(xls);
+            DataTable src = new DataTable();
+            src.Columns.Add("姓名");
+            src.Columns.Add("手机号码");
+            src.Columns.Add("短信内容");
+            src.Rows.Add("王五", "15000000003", "");
+            src.Rows.Add("张三", "13800000001", "");
+            IXLETOR.DALFactory.NoteImport.SaveExcel(src, "", xls, "sheet1");
+
+            List<Exception> errors = new List<Exception>();
+            SendMs send = new SendMs();
+            using (Popups p = new Popups())
+            {
+                p.Dialog = Ctl<OpenFileDialog>(send, "openFileDialog1");
+                p.Path = xls;
+                Run(send, delegate
+                {
+                    // 通讯录导入: pick every contact
+                    When<noteSelect>(errors, ns =>
+                    {
+                        Ctl<DataGridView>(ns, "dataGridViewNote").SelectAll();
+                        Click(ns, "btnOK");
+                    });
+                    Click(send, "btnImportNote");
+                    // 号码导入 of a sheet: map its 手机号码 column
+                    When<ExcelColSelect>(errors, ec =>
+                    {
+                        DataGridView dgv = Ctl<DataGridView>(ec, "dataGridView1");
+                        dgv[0, 1].Value = true;
+                        dgv[1, 1].Value = Constant.MOBILEPHONE;
+                        Click(ec, "btnOK");
+                    });
+                    Click(send, "btnTelsImport");
+                    for (int i = 0; i < 100 && Application.OpenForms.OfType<ExcelColSelect>().Any(); i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    CheckedListBox clb = send.checkedListBoxPhone;
+                    Assert.Equal(new[] { "13800000001", "13900000002", "15000000003" }, clb.Items.Cast<object>().Select(o => clb.GetItemText(o).Substring(0, 11)).OrderBy(t => t));
+                    Assert.Equal(3, clb.CheckedItems.Count);
+                });
+            }
+            Assert.Empty(errors);
+            Assert.False(SendMs.IsLeading);
+        }
+    
+        [Fact]
+        public void InternationalSmsIsSentAndFiledInItsOwnBox()
+        {
+            FreshDb();
+            string acc = Account();
+            using (Popups p = new Popups())
+            {
+                IXLETOR.WinForm.SmSmSend sm = new IXLETOR.WinForm.SmSmSend();
+                RunUntilClosed(sm, delegate
+                {
+                    Ctl<TextBox>(sm, "txbNewTel").Text = "85291234567";
+                    Click(sm, "btnAddnewTel");
+                    Ctl<RichTextBox>(sm, "txbMsContent").Text = "Hello";
+                    Click(sm, "btnSendMs");
+                });
+                Assert.Equal("短信发送完毕！成功1条，失败0条，扣费1条。", p.Last);
+            }
+            Assert.Contains("85291234567", gw.Submitted(acc).Single());
+            DataGridView dgv = Grid();
+            IXLETOR.DALFactory.SmSmSend.loadSMSData(Constant.SMSMSent, dgv);
+            Assert.Equal("Hello", dgv.Rows.Cast<DataGridViewRow>().Single().Cells["短信内容"].Value);
+        }
+
+        [Fact]
+        public void NumberSegmentsAreSavedAndUsedAtOnce()
+        {
+            FreshDb();
+            using (Popups p = new Popups())
+            {
+                SectionForm sf = new SectionForm();
+                Run(sf, delegate
+                {
+                    DataTable dt = (DataTable)Ctl<DataGridView>(sf, "dataGridViewSection").DataSource;
+                    dt.Rows.Add("199");
+                    Click(sf, "btnSave");
+                    Assert.Equal("保存成功！", p.Last);
+                });
+            }
+            Assert.Contains("199", FormJXT.arr.Cast<string>());
+            Assert.Contains("199", new XmlOperate().getSectionNo().Rows.Cast<DataRow>().Select(r => r["号段名称"].ToString()));
+            Assert.True(Custom.IsTel("19900000000"));
+        }
+    }
+}
