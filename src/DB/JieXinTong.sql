@@ -33,7 +33,7 @@ CREATE TABLE JXT_SMSMDraftBox (DID COUNTER PRIMARY KEY, ArticleCount LONG, SmsmC
 CREATE TABLE JXT_SMSMFailedBox (FID COUNTER PRIMARY KEY, ArticleCount LONG, SmsmContent LONGBINARY, SmsmCode LONG, SendTime DATETIME, ViceTableSign TEXT(50));
 
 -- The one settings row.
-INSERT INTO JXT_SystemSet (IsBalanceNotify, BalanceNum, IsBirthNotify, IsFestival, SetFlag5, SetFlag6, isClose, showTime) VALUES (true, 100, true, true, false, false, false, 5);
+INSERT INTO JXT_SystemSet (IsBalanceNotify, BalanceNum, IsBirthNotify, IsFestival, SetFlag5, SetFlag6, isClose, showTime) VALUES (true, 100, true, true, false, false, true, 5);
 
 -- Contact fields: the basic ones (CID 1-21), then the user-defined ones (BasicField=0).
 INSERT INTO JXT_CustomFields (ATableName, AFieldName, AFieldCaption, AFieldType, ADisplayWidth, BasicField, Display) VALUES ('JXT_ClientInfo', 'ClientName', '姓名', '文本', 100, true, true);

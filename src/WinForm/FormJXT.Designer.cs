@@ -107,6 +107,7 @@ namespace IXLETOR.WinForm
             this.mItemInitDb = new System.Windows.Forms.MenuItem();
             this.mItemUpgradeDb = new System.Windows.Forms.MenuItem();
             this.mItemHelp = new System.Windows.Forms.MenuItem();
+            this.mItemContactUs = new System.Windows.Forms.MenuItem();
             this.mItemHelpDoc = new System.Windows.Forms.MenuItem();
             this.menuItem12 = new System.Windows.Forms.MenuItem();
             this.menuItem16 = new System.Windows.Forms.MenuItem();
@@ -837,6 +838,7 @@ namespace IXLETOR.WinForm
             this.mItemHelpDoc,
             this.menuItem12,
             this.menuItem16,
+            this.mItemContactUs,
             this.mItemAbout});
             this.mItemHelp.Shortcut = System.Windows.Forms.Shortcut.F1;
             this.mItemHelp.Text = "   帮助(&F1)";
@@ -860,9 +862,15 @@ namespace IXLETOR.WinForm
             this.menuItem16.Text = "升级明细";
             this.menuItem16.Click += new System.EventHandler(this.menuItem16_Click);
             // 
+            // mItemContactUs
+            // 
+            this.mItemContactUs.Index = 3;
+            this.mItemContactUs.Text = "联系我们";
+            this.mItemContactUs.Click += new System.EventHandler(this.联系我们ToolStripMenuItem_Click);
+            // 
             // mItemAbout
             // 
-            this.mItemAbout.Index = 3;
+            this.mItemAbout.Index = 4;
             this.mItemAbout.Shortcut = System.Windows.Forms.Shortcut.CtrlA;
             this.mItemAbout.ShowShortcut = false;
             this.mItemAbout.Text = "关于(&A)";
@@ -3291,6 +3299,7 @@ namespace IXLETOR.WinForm
         private System.Windows.Forms.MenuItem mItemInitDb;
         private System.Windows.Forms.MenuItem mItemUpgradeDb;
         private System.Windows.Forms.MenuItem mItemHelp;
+        private System.Windows.Forms.MenuItem mItemContactUs;
         private System.Windows.Forms.MenuItem mItemHelpDoc;
         private System.Windows.Forms.MenuItem menuItem12;
         private System.Windows.Forms.MenuItem mItemAbout;

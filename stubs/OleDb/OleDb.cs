@@ -223,8 +223,20 @@ namespace System.Data.OleDb
         {
             using (SqliteCommand cmd = Command(Prepare(c.CommandText ?? ""), c.Parameters))
             using (SqliteDataReader r = cmd.ExecuteReader())
-                return Result.Read(r);
+            {
+                Result res = Result.Read(r);
+                // With no rows SQLite gives no type for a literal column ("1 as 条数"); Jet types it Long.
+                if (res.Rows.Count == 0)
+                    foreach (Match m in IntLiteralRe.Matches(c.CommandText ?? ""))
+                    {
+                        int i = Array.IndexOf(res.Names, JetSql.Unbracket(m.Groups[1].Value));
+                        if (i >= 0) res.Types[i] = typeof(int);
+                    }
+                return res;
+            }
         }
+
+        static readonly Regex IntLiteralRe = new Regex(@"[\s,(]\d+\s+as\s+(\[[^\]]+\]|[^\s,]+)", RegexOptions.IgnoreCase);
 
         string Table(string name)
         {
@@ -489,6 +501,7 @@ namespace System.Data.OleDb
 
         public OleDbCommand SelectCommand { get; set; }
         public OleDbCommand InsertCommand { get; set; }
+        internal OleDbCommandBuilder Builder;
 
         public int Fill(DataTable dataTable)
         {
@@ -509,11 +522,12 @@ namespace System.Data.OleDb
             var rows = new List<DataRow>();
             foreach (DataRow r in dataTable.Rows)
             {
-                if (r.RowState == DataRowState.Added) rows.Add(r);
+                if (r.RowState == DataRowState.Added || (Builder != null && r.RowState != DataRowState.Unchanged)) rows.Add(r);
                 else if (r.RowState != DataRowState.Unchanged)
                     throw new InvalidOperationException("Update requires a valid " + (r.RowState == DataRowState.Deleted ? "DeleteCommand" : "UpdateCommand") + " when passed DataRow collection with " + (r.RowState == DataRowState.Deleted ? "deleted" : "modified") + " rows.");
             }
             if (rows.Count == 0) return 0;
+            if (InsertCommand == null && Builder != null) return With(SelectCommand, c => Builder.Write(c, rows));
             if (InsertCommand == null) throw new InvalidOperationException("Update requires a valid InsertCommand when passed DataRow collection with new rows.");
             OleDbCommand cmd = InsertCommand;
             return With(cmd, c =>
@@ -546,9 +560,59 @@ namespace System.Data.OleDb
         }
     }
 
+    /// <summary>
+    /// Writes an adapter's changed rows back to the one table of its SELECT (columns named as
+    /// "column" or "column as alias"), keyed by that table's primary key, which the SELECT must name.
+    /// </summary>
     public sealed class OleDbCommandBuilder
     {
-        public OleDbCommandBuilder(OleDbDataAdapter adapter) { DataAdapter = adapter; }
+        public OleDbCommandBuilder(OleDbDataAdapter adapter) { DataAdapter = adapter; adapter.Builder = this; }
         public OleDbDataAdapter DataAdapter { get; set; }
+
+        static readonly Regex SelectRe = new Regex(@"^\s*select\s+(.+?)\s+from\s+\[?(\w+)\]?", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        static readonly Regex AliasRe = new Regex(@"^(\S+)\s+as\s+(\S+)$", RegexOptions.IgnoreCase);
+
+        internal int Write(OleDbConnection c, List<DataRow> rows)
+        {
+            Match m = SelectRe.Match(DataAdapter.SelectCommand.CommandText);
+            string table = m.Groups[2].Value;
+            var bases = new List<string>();
+            var names = new List<string>();
+            foreach (string col in m.Groups[1].Value.Split(','))
+            {
+                Match a = AliasRe.Match(col.Trim());
+                bases.Add(a.Success ? a.Groups[1].Value : col.Trim());
+                names.Add(a.Success ? a.Groups[2].Value : col.Trim());
+            }
+            int key = -1;
+            using (var pk = new SqliteCommand("PRAGMA table_info(" + JetSql.Quote(table) + ")", c.Sql))
+            using (SqliteDataReader r = pk.ExecuteReader())
+                while (r.Read())
+                    if (Convert.ToInt32(r["pk"]) > 0) key = bases.FindIndex(b => b.Equals((string)r["name"], StringComparison.OrdinalIgnoreCase));
+            if (key < 0) throw new InvalidOperationException("Dynamic SQL generation is not supported against a SelectCommand that does not return any key column information.");
+            foreach (DataRow row in rows)
+            {
+                var cmd = new OleDbCommand("", c);
+                var cols = new List<string>();
+                for (int i = 0; i < bases.Count; i++)
+                {
+                    if (i == key || row.RowState == DataRowState.Deleted) continue;
+                    cols.Add("[" + bases[i] + "]");
+                    cmd.Parameters.AddWithValue("p" + i, row[names[i]]);
+                }
+                if (row.RowState == DataRowState.Added)
+                    cmd.CommandText = "INSERT INTO [" + table + "]" + " (" + string.Join(", ", cols) + ") VALUES (" + string.Join(", ", cols.ConvertAll(x => "?")) + ")";
+                else
+                {
+                    cmd.CommandText = (row.RowState == DataRowState.Deleted ? "DELETE FROM [" + table + "]"
+                        : "UPDATE [" + table + "] SET " + string.Join(", ", cols.ConvertAll(x => x + " = ?")))
+                        + " WHERE [" + bases[key] + "] = ?";
+                    cmd.Parameters.AddWithValue("k", row[names[key], DataRowVersion.Original]);
+                }
+                c.Execute(cmd);
+            }
+            foreach (DataRow row in rows) row.AcceptChanges();
+            return rows.Count;
+        }
     }
 }

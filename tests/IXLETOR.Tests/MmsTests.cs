@@ -399,6 +399,7 @@ namespace IXLETOR.Tests
         [Fact]
         public void GroupRecipientsArriveCheckedInTheComposer()
         {
+            DatabaseTests.FreshDb();
             FormJXT.arr = new ArrayList { "138", "139" };
             string g = "彩信组" + Guid.NewGuid().ToString("N").Substring(0, 6);
             DbConnect.insertRow("insert into JXT_GroupInfo (GroupName, ParentID) values ('" + g + "', 0)");

@@ -94,6 +94,7 @@ namespace IXLETOR.Tests
                 File.Copy(f, Path.Combine(Application.StartupPath, "Config", Path.GetFileName(f)), true);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "blackdict.txt"), Path.Combine(Application.StartupPath, "blackdict.txt"), true);
             fMNote.CreatTableBlack();
+            pulic.getSystemSet();   // as the main window does at start: the send windows close after sending
             FormJXT.arr = new System.Collections.ArrayList { "138", "139", "150" };
             WinForm.JLogin.ss = "";
         }
