@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -264,7 +265,8 @@ namespace IXLETOR.Tests
                 C<MenuItem>(main, "mItemHelpDoc").PerformClick();
                 C<MenuItem>(main, "menuItem16").PerformClick();
                 for (int i = 0; i < 100 && (!File.Exists(log) || File.ReadAllLines(log).Length < 2); i++) Thread.Sleep(50);
-                Assert.Equal(new[] { "捷信通短彩合一版帮助文档.chm", "ModifyList.txt" }, File.ReadAllLines(log));
+                // Each viewer runs in a process of its own, so the two lines may come in either order.
+                Assert.Equal(new[] { "ModifyList.txt", "捷信通短彩合一版帮助文档.chm" }, File.ReadAllLines(log).OrderBy(l => l, StringComparer.Ordinal));
             }
             finally
             {
