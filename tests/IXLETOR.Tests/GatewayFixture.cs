@@ -57,14 +57,7 @@ namespace IXLETOR.Tests
                 AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { p.Kill(); } catch { } };
                 AppDomain.CurrentDomain.DomainUnload += (s, e) => { try { p.Kill(); } catch { } };
                 server = p;
-                // The program's files beside the exe (Config/*.xml, systemv.dll) from the test
-                // output into Application.StartupPath (the test host's folder under Mono).
-                string from = AppDomain.CurrentDomain.BaseDirectory, to = Application.StartupPath;
-                Directory.CreateDirectory(Path.Combine(to, "Config"));
-                foreach (string f in Directory.GetFiles(Path.Combine(from, "Config")))
-                    File.Copy(f, Path.Combine(to, "Config", Path.GetFileName(f)), true);
-                File.Copy(Path.Combine(from, "systemv.dll"), Path.Combine(to, "systemv.dll"), true);
-                Directory.CreateDirectory(Path.Combine(to, "log"));   // NoteImport.WriteErrLog writes there
+                StartTests.ProgramFiles();
             }
         }
 

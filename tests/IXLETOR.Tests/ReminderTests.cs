@@ -87,13 +87,7 @@ namespace IXLETOR.Tests
         static void FreshDb()
         {
             File.Delete(Path.Combine(Application.StartupPath, "DB", "JieXinTong.mdb"));
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "log"));
-            foreach (string dir in new[] { "Images", "Config" })
-            {
-                Directory.CreateDirectory(Path.Combine(Application.StartupPath, dir));
-                foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dir)))
-                    File.Copy(f, Path.Combine(Application.StartupPath, dir, Path.GetFileName(f)), true);
-            }
+            StartTests.ProgramFiles();
             fMNote.CreatTableBlack();
             fMNote.AddIsBirthAdvance();
             fMNote.Addnonglibirthday();

@@ -88,11 +88,7 @@ namespace IXLETOR.Tests
         static void FreshDb()
         {
             File.Delete(Path.Combine(Application.StartupPath, "DB", "JieXinTong.mdb"));
-            // XmlOperate reads Config under the start-up folder (the test host's)
-            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Config"));
-            foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config")))
-                File.Copy(f, Path.Combine(Application.StartupPath, "Config", Path.GetFileName(f)), true);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "blackdict.txt"), Path.Combine(Application.StartupPath, "blackdict.txt"), true);
+            StartTests.ProgramFiles();
             fMNote.CreatTableBlack();
             pulic.getSystemSet();   // as the main window does at start: the send windows close after sending
             FormJXT.arr = new System.Collections.ArrayList { "138", "139", "150" };

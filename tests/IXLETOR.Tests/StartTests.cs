@@ -34,7 +34,8 @@ namespace IXLETOR.Tests
         internal static void ProgramFiles()
         {
             string from = AppDomain.CurrentDomain.BaseDirectory, to = Application.StartupPath;
-            List<string> files = new List<string> { "systemv.dll", "sm_send.sql", "ModifyList.txt", "捷信通短彩合一版帮助文档.chm" };
+            List<string> files = new List<string> { "systemv.dll", "sm_send.sql", "blackdict.txt", "ModifyList.txt", "捷信通短彩合一版帮助文档.chm" };
+            Directory.CreateDirectory(Path.Combine(to, "log"));   // NoteImport.WriteErrLog writes there
             foreach (string dir in new[] { "Images", "Config" })
             {
                 Directory.CreateDirectory(Path.Combine(to, dir));

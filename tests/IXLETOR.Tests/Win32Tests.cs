@@ -34,6 +34,7 @@ namespace IXLETOR.Tests
         public void ReminderMessageReachesTheMainWindowBeforeSendMessageReturns()
         {
             StartTests.ProgramFiles();
+            for (Form old = Popup(); old != null; old = Popup()) old.Dispose();   // an earlier test's popup still hiding
             FormJXT main = new FormJXT();
             IntPtr handle = main.Handle;
             MethodInfo send = typeof(FormJXT).GetMethod("SendMessage", BindingFlags.NonPublic | BindingFlags.Static);
