@@ -161,6 +161,8 @@ namespace IXLETOR.WinForm
                         IXLETOR.Business.Constant.accountPwd = accountPwd;
                         IXLETOR.WinForm.JLogin.accountName = accountName;
                         IXLETOR.WinForm.JLogin.accountPwd = accountPwd;
+                        // 联网登录清除上次脱机登录留下的标志
+                        intChb = 0;
                         if (FormJXT.Relogin)
                         {
                             progressOnly.ReLogin();

@@ -32,7 +32,7 @@ namespace IXLETOR.WinForm
             foreach (DataGridViewRow row in dataGridViewSection.SelectedRows)
             {
                 if (!row.IsNewRow)
-                    dataGridViewSection.Rows.Remove(row);
+                    ((DataRowView)row.DataBoundItem).Row.Delete();
             }
         }
 

@@ -198,6 +198,7 @@ namespace IXLETOR.Tests
         {
             string user = gw.AddAccount();
             FormJXT old = ShowMain();
+            JLogin.intChb = -1;   // the session being left was an offline one
             string seen = "";
             try
             {
@@ -217,6 +218,7 @@ namespace IXLETOR.Tests
                 }
                 Assert.Equal("True|True|False", seen);
                 Assert.Equal(user, JLogin.accountName);
+                Assert.Equal(0, JLogin.intChb);
             }
             finally
             {
