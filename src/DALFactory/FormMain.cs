@@ -772,7 +772,7 @@ namespace IXLETOR.DALFactory
                         }
                         else
                         {
-                            btconSend = JXTMessageByte.subLongMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, atTime, 1, tel);
+                            btconSend = JXTMessageByte.subLongMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, Convert.ToDateTime(atTime).ToString("yyyyMMddHHmmss"), 1, tel);
                         }
                     }
                     else
@@ -783,7 +783,7 @@ namespace IXLETOR.DALFactory
                         }
                         else
                         {
-                            btconSend = JXTMessageByte.subMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, atTime, 1, tel);
+                            btconSend = JXTMessageByte.subMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, Convert.ToDateTime(atTime).ToString("yyyyMMddHHmmss"), 1, tel);
                         }
 
                     }

@@ -3060,7 +3060,7 @@ namespace IXLETOR.DALFactory
             }
             else
             {
-                bytSend = JXTMessageByte.subLongMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, standardTime, 1, tel);
+                bytSend = JXTMessageByte.subLongMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, Convert.ToDateTime(standardTime).ToString("yyyyMMddHHmmss"), 1, tel);
             }
             bytRev = JXTSocket.getJXTsocket(bytSend, Constant.SMRESP);
             while (bytRev == null && Constant.CONNECTNUM - connectNum > 0)
@@ -3226,7 +3226,7 @@ namespace IXLETOR.DALFactory
                         else
                         {
                             bytSend = JXTMessageByte.subLongMitschsms(WinForm.JLogin.accountName,
-                                                                      WinForm.JLogin.accountPwd, 1, content, atTime,
+                                                                      WinForm.JLogin.accountPwd, 1, content, Convert.ToDateTime(atTime).ToString("yyyyMMddHHmmss"),
                                                                       sendCount, telSplits[k, 0]);
                         }
                         bytRev = JXTSocket.getJXTsocket(bytSend, Constant.LONGSMRESP);
@@ -3366,7 +3366,7 @@ namespace IXLETOR.DALFactory
                 }
                 else
                 {
-                    bytSend = JXTMessageByte.subLongMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, atTime, 1, tel);
+                    bytSend = JXTMessageByte.subLongMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, Convert.ToDateTime(atTime).ToString("yyyyMMddHHmmss"), 1, tel);
                 }
             }
             else
@@ -3377,7 +3377,7 @@ namespace IXLETOR.DALFactory
                 }
                 else
                 {
-                    bytSend = JXTMessageByte.subMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, atTime, 1, tel);
+                    bytSend = JXTMessageByte.subMitschsms(WinForm.JLogin.accountName, WinForm.JLogin.accountPwd, 1, con, Convert.ToDateTime(atTime).ToString("yyyyMMddHHmmss"), 1, tel);
                 }
             }
             bytRev = JXTSocket.getJXTsocket(bytSend, Constant.SMRESP);

@@ -453,9 +453,11 @@ namespace IXLETOR.Tests
             DataGridView dgv = Grid();
             SMBox.loadData(Constant.SMDRAFT, dgv, new Label(), new NumericUpDown());
             string vts = dgv.Rows[0].Cells["ViceTableSign"].Value.ToString();
-            // C7: 发送信息 on a draft of two numbers
-            Assert.True(sendMs.sendManySM(dgv.Rows[0].Cells["手机号码"].Value.ToString(), "明天开会", "明天开会", "", Constant.SMDRAFT, vts));
+            // C7: 发送信息 on a draft of two numbers, at the time the box's 定时时间 cell shows
+            DateTime at = DateTime.Today.AddDays(1).AddHours(8);
+            Assert.True(sendMs.sendManySM(dgv.Rows[0].Cells["手机号码"].Value.ToString(), "明天开会", "明天开会", at.ToString(), Constant.SMDRAFT, vts));
             string sent = gw.Submitted(acc).Single();
+            Assert.Contains("\"at\": \"" + at.ToString("yyyyMMddHHmmss") + "\"", sent);
             Assert.Contains("13800000001", sent);
             Assert.Contains("13900000002", sent);
             Assert.Equal(0, DbConnect.getRecordNum("select count(*) from JXT_SMDraftBox"));
