@@ -823,7 +823,7 @@ namespace IXLETOR.DALFactory
 
                         if (strr != Constant.okStr)
                         {
-                            NoteBox.saveBlog("发送成功", conBox, tel, WinForm.JLogin.accountName);
+                            NoteBox.saveBlog("发送成功", tel, conBox, WinForm.JLogin.accountName);
                         }
 
                     }
@@ -967,7 +967,7 @@ namespace IXLETOR.DALFactory
 
                 if (strr != Constant.okStr)
                 {
-                    NoteBox.saveBlog("发送成功", strName, tel, WinForm.JLogin.accountName);
+                    NoteBox.saveBlog("发送成功", tel, strName, WinForm.JLogin.accountName);
                 }
             }
             else if (strResult == Constant.networkException)

@@ -3098,7 +3098,7 @@ namespace IXLETOR.DALFactory
                 }
                 if (longsms != Constant.okStr)
                 {
-                    NoteBox.saveBlog("发送成功", con, tel, WinForm.JLogin.accountName);
+                    NoteBox.saveBlog("发送成功", tel, con, WinForm.JLogin.accountName);
                 }
             }
             else if (svr_resp == Constant.networkException)
@@ -3417,7 +3417,7 @@ namespace IXLETOR.DALFactory
                 }
                 if (result != Constant.okStr)
                 {
-                    NoteBox.saveBlog("信息存储失败！", conBox, tel, WinForm.JLogin.accountName);
+                    NoteBox.saveBlog("信息存储失败！", tel, conBox, WinForm.JLogin.accountName);
                 }
             }
             else if (strRev == Constant.networkException)
@@ -3515,7 +3515,7 @@ namespace IXLETOR.DALFactory
 
                 if (longsms != Constant.okStr)
                 {
-                    NoteBox.saveBlog("发送成功", con, tel, WinForm.JLogin.accountName);
+                    NoteBox.saveBlog("发送成功", tel, con, WinForm.JLogin.accountName);
                 }
             }
             else if (frombox == ""&&svr_resp == Constant.networkException)
@@ -3623,7 +3623,7 @@ namespace IXLETOR.DALFactory
                 }
                 if (result != Constant.okStr)
                 {
-                    NoteBox.saveBlog("发送成功", strName, tel, WinForm.JLogin.accountName);
+                    NoteBox.saveBlog("发送成功", tel, strName, WinForm.JLogin.accountName);
                 }
             }
             else if (strRev == Constant.networkException)
@@ -5155,7 +5155,7 @@ namespace IXLETOR.DALFactory
                 }
                 if (longsms != Constant.okStr)
                 {
-                    NoteBox.saveBlog("发送成功", conTrue, tel, WinForm.JLogin.accountName);
+                    NoteBox.saveBlog("发送成功", tel, conTrue, WinForm.JLogin.accountName);
                 }
             }
             else if (svr_resp == Constant.networkException)
