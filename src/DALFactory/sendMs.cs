@@ -2926,7 +2926,7 @@ namespace IXLETOR.DALFactory
                         while (recvBytes == null && Constant.CONNECTNUM - connectNum > 0)
                         {
                             System.Threading.Thread.Sleep(10000);
-                            string speak = JXTSocket.CmdPing("sms-gateway.example");
+                            string speak = JXTSocket.CmdPing(Constant.DOMAIN);
                             if (speak == "连接")
                                 recvBytes = JXTSocket.getJXTsocket(sendBytes, Constant.SMRESP);
                             else
