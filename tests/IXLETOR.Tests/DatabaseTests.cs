@@ -14,6 +14,8 @@ namespace IXLETOR.Tests
 {
     public class DatabaseTests
     {
+        public DatabaseTests() { StartTests.ProgramFiles(); }
+
         /// <summary>Deletes the program's database; the next connection makes it again from DB/JieXinTong.sql.</summary>
         public static void FreshDb()
         {
