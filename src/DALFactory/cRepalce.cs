@@ -42,6 +42,8 @@ namespace IXLETOR.DALFactory
             try
             {
                 iStr = DbConnect.updatedata(sql);
+                // updatedata answers "" when the text UPDATE fails (a Date/Time field): try it as dates.
+                if (iStr == "") throw new InvalidOperationException(sql);
                 if (iStr != "0")
                 {
                     mag = "替换成功！";

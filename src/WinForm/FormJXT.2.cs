@@ -158,7 +158,9 @@ namespace IXLETOR.WinForm
                 return;
             }
             // Child groups must be removed first, so a deletion never leaves orphaned subgroups.
-            if (treeViewNote.SelectedNode.Nodes.Count > 0)
+            IXLETOR.DALFactory.fMNote.gidStr = "";
+            IXLETOR.DALFactory.fMNote.getgroupID(parentID.ToString());
+            if (IXLETOR.DALFactory.fMNote.gidStr != "")
             {
                 PopupTip.tipError("请先删除子分组！");
                 return;
@@ -270,9 +272,9 @@ namespace IXLETOR.WinForm
                 PopupTip.tipOK("暂无记录可导出！");
                 return;
             }
-            // The default file name joins the short date with hour, minute and second, all without
+            // The default file name joins the date (yyyy-MM-dd) with hour, minute and second, all without
             // padding. For example, 9:05:07 adds "957".
-            saveFileDialogSMBox.FileName = DateTime.Now.ToShortDateString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
+            saveFileDialogSMBox.FileName = DateTime.Now.ToString("yyyy-MM-dd") + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
             // Above Constant.EXCELMAX rows the export switches to a text file instead of an Excel
             // file.
             if (dt.Rows.Count > Constant.EXCELMAX)
@@ -700,10 +702,10 @@ namespace IXLETOR.WinForm
                 {
                     return;
                 }
-                // Only the contacts in this group are removed. The group node stays, so the tree
-                // is not reloaded.
+                // Only the contacts in the right-clicked group are removed. The group node stays, so
+                // the tree is not reloaded, and the grid shows the selected group again.
+                IXLETOR.DALFactory.fMNote.delGroupData(parentID.ToString());
                 string groupid = treeViewNote.SelectedNode.Tag.ToString();
-                IXLETOR.DALFactory.fMNote.delGroupData(groupid);
 
                 IXLETOR.DALFactory.fMNote.fillDataGridView(cmbcustomlist.SelectedValue.ToString(), groupid, dataGridViewNote, lblcustomnum, rdbOnlyGroup.Checked);
 
@@ -819,7 +821,7 @@ namespace IXLETOR.WinForm
             }
             else
             {
-                saveFileDialogSMBox.FileName = DateTime.Now.ToShortDateString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
+                saveFileDialogSMBox.FileName = DateTime.Now.ToString("yyyy-MM-dd") + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
                 saveFileDialogSMBox.Filter = Constant.EXCELFILTER;
                 if (saveFileDialogSMBox.ShowDialog() == DialogResult.OK)
                 {

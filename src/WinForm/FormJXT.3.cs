@@ -123,9 +123,9 @@ namespace IXLETOR.WinForm
                 vtsList.Add(selectedRows[i].Cells["ViceTableSign"].Value.ToString());
             }
 
-            // The default file name is the short date followed by unpadded hour, minute and
+            // The default file name is the date (yyyy-MM-dd) followed by unpadded hour, minute and
             // second. 9:05:07 appends "957".
-            saveFileDialogSMBox.FileName = DateTime.Now.ToShortDateString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
+            saveFileDialogSMBox.FileName = DateTime.Now.ToString("yyyy-MM-dd") + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
 
             saveFileDialogSMBox.Filter = Constant.EXCELFILTER;
             if (saveFileDialogSMBox.ShowDialog() == DialogResult.OK)

@@ -304,19 +304,13 @@ namespace IXLETOR.WinForm
             AddCustom.isModify = false;
             cus.ShowDialog();
             // Passing the row count before the refill selects what was the last row. When the grid
-            // was empty, freshCustom does nothing.
+            // was empty, freshCustom refills it and selects nothing.
             freshCustom(dataGridViewNote.Rows.Count);
         }
 
         //刷新客户信息
         private void freshCustom(int intRowIndex)
         {
-            // Zero means the grid was empty before the dialog, so there is no row to reselect and
-            // the grid is not refilled either.
-            if (intRowIndex == 0)
-            {
-                return;
-            }
             try
             {
                 TreeNode select = treeViewNote.SelectedNode;
@@ -324,6 +318,11 @@ namespace IXLETOR.WinForm
                 DALFactory.fMNote.fillDataGridView(cmbcustomlist.SelectedValue.ToString(), groupName, dataGridViewNote, lblcustomnum, rdbOnlyGroup.Checked);
                 DALFactory.FormMain.setCMS(dataGridViewNote, contextMenuStripdgvNote);
                 dataGridViewNote.ClearSelection();
+                // Zero means the grid was empty before the dialog, so there is no row to reselect.
+                if (intRowIndex == 0)
+                {
+                    return;
+                }
                 // intRowIndex is a one-based row count, so the row at intRowIndex - 1 is selected.
                 // Callers pass Rows.Count to select the last row, or RowIndex + 1 to reselect the
                 // edited row.
@@ -769,9 +768,7 @@ namespace IXLETOR.WinForm
             {
                 DALFactory.dbManager.initializeDb();
             }
-            // This loads the picture-message tree into the same tree view that the other handlers
-            // fill with text messages.
-            DALFactory.SMBox.loadMmTree(treeViewMessage, imageListSM, cmbRegion);
+            DALFactory.SMBox.loadSmTree(treeViewMessage, imageListSM, cmbRegion);
             DateTimePicker[] dtpCtrl = new DateTimePicker[2] { dtpSMBegin, dtpSMEnd };
             DALFactory.FormMain.skinDtp(dtpCtrl);
             DALFactory.FormMain.setCMS(dataGridViewMessage, contextMenuStripSendM);

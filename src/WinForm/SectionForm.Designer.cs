@@ -16,6 +16,8 @@ namespace IXLETOR.WinForm
         private void InitializeComponent()
         {
             this.dataGridViewSection = new System.Windows.Forms.DataGridView();
+            this.txtSection = new System.Windows.Forms.TextBox();
+            this.btnAdd = new System.Windows.Forms.Button();
             this.btnDel = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
@@ -24,14 +26,33 @@ namespace IXLETOR.WinForm
             // 
             // dataGridViewSection
             // 
+            this.dataGridViewSection.AllowUserToAddRows = false;
             this.dataGridViewSection.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridViewSection.BackgroundColor = System.Drawing.Color.White;
             this.dataGridViewSection.Location = new System.Drawing.Point(8, 8);
             this.dataGridViewSection.Name = "dataGridViewSection";
             this.dataGridViewSection.RowTemplate.Height = 23;
             this.dataGridViewSection.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridViewSection.Size = new System.Drawing.Size(240, 280);
+            this.dataGridViewSection.Size = new System.Drawing.Size(240, 248);
             this.dataGridViewSection.TabIndex = 0;
+            // 
+            // txtSection
+            // 
+            this.txtSection.Location = new System.Drawing.Point(8, 266);
+            this.txtSection.MaxLength = 4;
+            this.txtSection.Name = "txtSection";
+            this.txtSection.Size = new System.Drawing.Size(157, 21);
+            this.txtSection.TabIndex = 4;
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.Location = new System.Drawing.Point(172, 262);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new System.Drawing.Size(75, 28);
+            this.btnAdd.TabIndex = 5;
+            this.btnAdd.Text = "添加";
+            this.btnAdd.UseVisualStyleBackColor = true;
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 
             // btnDel
             // 
@@ -68,6 +89,8 @@ namespace IXLETOR.WinForm
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(256, 332);
+            this.Controls.Add(this.btnAdd);
+            this.Controls.Add(this.txtSection);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnDel);
@@ -82,9 +105,12 @@ namespace IXLETOR.WinForm
             this.Load += new System.EventHandler(this.SectionForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewSection)).EndInit();
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         private System.Windows.Forms.DataGridView dataGridViewSection;
+        private System.Windows.Forms.TextBox txtSection;
+        private System.Windows.Forms.Button btnAdd;
         private System.Windows.Forms.Button btnDel;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnClose;

@@ -27,6 +27,13 @@ namespace IXLETOR.WinForm
             dataGridViewSection.DataSource = dtSection;
         }
 
+        // New segments are typed in the box: the grid's own new row fails under Mono's DataGridView.
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            dtSection.Rows.Add(txtSection.Text.Trim());
+            txtSection.Clear();
+        }
+
         private void btnDel_Click(object sender, EventArgs e)
         {
             foreach (DataGridViewRow row in dataGridViewSection.SelectedRows)

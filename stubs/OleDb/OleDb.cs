@@ -244,9 +244,21 @@ namespace System.Data.OleDb
             return Source == Kind.Excel ? JetSql.SheetName(name) : name;
         }
 
+        static readonly Regex TextCriteriaRe = new Regex(@"(\[[^\]]+\]|\w+)\s*(?:=|<>|<=|>=|<|>)\s*'", RegexOptions.IgnoreCase);
+
         string Prepare(string sql)
         {
             if (Source == Kind.Text) Book.LoadNamed(sql);
+            // Jet refuses a Date/Time column compared with a text literal in a WHERE clause.
+            Match where = Regex.Match(sql, @"\bwhere\b", RegexOptions.IgnoreCase);
+            if (Source == Kind.Access && Sql != null && where.Success)
+                foreach (Match m in TextCriteriaRe.Matches(sql, where.Index))
+                    using (SqliteCommand cmd = Sql.CreateCommand())
+                    {
+                        cmd.CommandText = "SELECT 1 FROM sqlite_master m, pragma_table_info(m.name) p WHERE m.type='table' AND p.name=? COLLATE NOCASE AND p.type LIKE 'DATETIME%'";
+                        cmd.Parameters.Add(new SqliteParameter { Value = JetSql.Unbracket(m.Groups[1].Value) });
+                        if (cmd.ExecuteScalar() != null) throw new InvalidOperationException("Data type mismatch in criteria expression.");
+                    }
             return JetSql.Translate(sql, Source == Kind.Excel);
         }
 

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
@@ -16,6 +17,8 @@ namespace IXLETOR.Tests
 {
     public class ContactsTests
     {
+        public ContactsTests() { StartTests.ProgramFiles(); }
+
         // Answers the modal boxes a handler opens: records each MessageBox text and presses Yes (or
         // OK), and types FilePath into a file dialog of the form under test.
         class Modal : IDisposable
@@ -327,6 +330,11 @@ namespace IXLETOR.Tests
                 using (Form host = new Form())
                 {
                     FormJXT main = Main(host);
+                    // B3 from the main window: a grid that was empty before 添加 is refilled.
+                    TreeView tree = (TreeView)Get(main, "treeViewNote");
+                    tree.SelectedNode = Node(tree, "客户");
+                    Call(main, "freshCustom", 0);
+                    Assert.Equal(2, ((DataGridView)Get(main, "dataGridViewNote")).Rows.Count);
                     DataGridView dgv = Browse(main, "客户");
                     dgv.SelectAll();
                     fMNote.delClient(dgv);
@@ -373,7 +381,19 @@ namespace IXLETOR.Tests
                     Click(cr, "btnReplace");
                 });
                 Assert.Equal("替换成功！", m.Last);
+                // A Date/Time field: the text UPDATE is refused as in Access, the dates are replaced.
+                DbConnect.updatedata("update JXT_ClientInfo set Birthday=#1980-01-01# where ClientName='张三'");
+                cr = new customReplace();
+                Run(cr, delegate
+                {
+                    ((ComboBox)Get(cr, "cmbField")).SelectedValue = "Birthday";
+                    ((TextBox)Get(cr, "txbOld")).Text = "1980-01-01";
+                    ((TextBox)Get(cr, "txbNew")).Text = "1981-02-02";
+                    Click(cr, "btnReplace");
+                });
+                Assert.Equal("替换成功！", m.Last);
             }
+            Assert.Equal(1, Q("select * from JXT_ClientInfo where Birthday=#1981-02-02#").Rows.Count);
             Assert.Equal(1, Q("select * from JXT_ClientInfo where CompanyName='丙公司'").Rows.Count);
             Assert.Equal(1, Q("select * from JXT_ClientInfo where CompanyName='乙公司'").Rows.Count);
         }
@@ -520,16 +540,18 @@ namespace IXLETOR.Tests
                 {
                     FormJXT main = Main(host);
                     TreeView tree = (TreeView)Get(main, "treeViewNote");
-                    // B16: empty a group.
-                    tree.SelectedNode = Node(tree, "客户");
+                    // B16: empty the right-clicked group, not the selected one.
+                    Contact("李四", "13912345678", Gid("好友"));
+                    tree.SelectedNode = Node(tree, "好友");
+                    FormJXT.parentID = gid;
                     Call(main, "删除组内数据ToolStripMenuItem_Click", null, null);
                     Assert.Equal("删除成功！", m.Last);
-                    Assert.Equal(0, Q("select * from JXT_ClientInfo").Rows.Count);
-                    // B14: a group with sub-groups is kept; a leaf goes.
-                    FormJXT.parentID = gid;
+                    Assert.Equal(new[] { "李四" }, Q("select ClientName from JXT_ClientInfo").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                    Assert.Equal(1, ((DataGridView)Get(main, "dataGridViewNote")).Rows.Count);
+                    // B14: a right-clicked group with sub-groups is kept, whichever is selected; a leaf goes.
                     Call(main, "toolStripMenuItemDelGroup_Click", null, null);
                     Assert.Equal("请先删除子分组！", m.Last);
-                    tree.SelectedNode = Node(tree, "好友");
+                    tree.SelectedNode = Node(tree, "客户");
                     FormJXT.parentID = Gid("好友");
                     Call(main, "toolStripMenuItemDelGroup_Click", null, null);
                     Assert.Equal("删除成功！", m.Last);

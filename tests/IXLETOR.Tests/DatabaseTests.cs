@@ -104,9 +104,12 @@ namespace IXLETOR.Tests
                 DbConnect.insertRow("insert into JXT_SMSentBox(ArticleCount,SmsContent,SendTime,ViceTableSign) values(1,'你好',#2024-01-02 10:00:00#,'v" + i + "')");
             DbConnect.insertRow("insert into JXT_ViceTableRecord(ViceTableSign,MobilePhone) values('v0','13800138000')");
             using (Boxes boxes = new Boxes())
+            using (FormJXT main = new FormJXT())
             {
-                Assert.True(dbManager.initializeDb());
+                ((MenuItem)Field(main, "mItemInitDb")).PerformClick();
                 Assert.Equal("初始化数据库成功！", boxes.Last);
+                // The SMS box tree is loaded again with the SMS boxes.
+                Assert.Equal(Constant.SMIn, ((TreeView)Field(main, "treeViewMessage")).Nodes[0].Nodes[0].Tag);
             }
             Assert.Equal(0, DbConnect.getRecordNum("select count(*) from JXT_SMSentBox"));
             Assert.Equal(0, DbConnect.getRecordNum("select count(*) from JXT_ViceTableRecord"));

@@ -22,7 +22,7 @@ namespace IXLETOR.Tests
         public SmsTests(GatewayFixture gw) { this.gw = gw; }
 
         // Answers the program's popups (records the text, presses Yes/OK) and types Path into the
-        // file dialog of the form under test.
+        // file dialog of the form under test (keeps the proposed name when Path is null).
         sealed class Popups : IDisposable
         {
             public readonly List<string> Texts = new List<string>();
@@ -42,7 +42,7 @@ namespace IXLETOR.Tests
                     }
                     if (Dialog != null && ((Form)Get(Dialog, "form")).Visible)
                     {
-                        ((ComboBox)Get(Dialog, "fileNameComboBox")).Text = Path;
+                        if (Path != null) ((ComboBox)Get(Dialog, "fileNameComboBox")).Text = Path;
                         typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Dialog, new object[] { null, EventArgs.Empty });
                     }
                 };
@@ -285,6 +285,18 @@ namespace IXLETOR.Tests
                     Click(detail, "btnSearch");
                     Assert.Equal(1, Ctl<DataGridView>(detail, "dataGridViewTel").Rows.Count);
                 });
+
+                // D7: the main window's 导出 of the box, saved under the file name it proposes.
+                string dir = Path.Combine(Path.GetTempPath(), "smsbox-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                using (FormJXT main = new FormJXT())
+                {
+                    FormJXT.BoxName = Constant.SMDRAFT;
+                    p.Dialog = Ctl<SaveFileDialog>(main, "saveFileDialogSMBox");
+                    p.Dialog.InitialDirectory = dir;
+                    main.GetType().GetMethod("ToolStripMenuItemImport_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Single(Directory.GetFiles(dir));
 
                 // D9: 按时间导出 (the SMS box names its table, the MMS box leaves it in BoxName2)
                 SelectTime st = new SelectTime(Constant.SMDRAFT);
@@ -549,8 +561,8 @@ namespace IXLETOR.Tests
                 SectionForm sf = new SectionForm();
                 Run(sf, delegate
                 {
-                    DataTable dt = (DataTable)Ctl<DataGridView>(sf, "dataGridViewSection").DataSource;
-                    dt.Rows.Add("199");
+                    Ctl<TextBox>(sf, "txtSection").Text = "199";
+                    Click(sf, "btnAdd");
                     Click(sf, "btnSave");
                     Assert.Equal("保存成功！", p.Last);
                 });
