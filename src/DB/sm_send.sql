@@ -1,8 +1,8 @@
-insert into JXT_SmsGroup (GroupName,ParentID) values ('DM ç›´æŠ•ä¿ƒé”€æ–¹å¼',0)
-insert into JXT_SmsLibrary (SmsContent,ParentID) select 'æœ¬åº—æ–°å“åˆ°è´§ï¼Œå‡­æ­¤çŸ­ä¿¡åˆ°åº—è´­ç‰©äº«ä¹æŠ˜ä¼˜æƒ ï¼Œæ¬¢è¿å…‰ä¸´ï¼',PID from JXT_SmsGroup where GroupName='DM ç›´æŠ•ä¿ƒé”€æ–¹å¼'
-insert into JXT_SmsLibrary (SmsContent,ParentID) select 'å‘¨æœ«å…¨åœºæ»¡200å‡50ï¼Œæ´»åŠ¨æˆªæ­¢æœ¬å‘¨æ—¥ï¼Œè¯¦æƒ…è¯·åˆ°åº—å’¨è¯¢ã€‚',PID from JXT_SmsGroup where GroupName='DM ç›´æŠ•ä¿ƒé”€æ–¹å¼'
-insert into JXT_SmsLibrary (SmsContent,ParentID) select 'ä¼šå‘˜æ—¥åˆ°äº†ï¼ä¼šå‘˜å‡­å¡æ¶ˆè´¹åŒå€ç§¯åˆ†ï¼Œæ„Ÿè°¢æ‚¨ä¸€ç›´ä»¥æ¥çš„æ”¯æŒã€‚',PID from JXT_SmsGroup where GroupName='DM ç›´æŠ•ä¿ƒé”€æ–¹å¼'
-insert into JXT_SmsGroup (GroupName,ParentID) values ('èŠ‚æ—¥ç¥ç¦',0)
-insert into JXT_SmsLibrary (SmsContent,ParentID) select 'æ–°æ˜¥å¿«ä¹ï¼ç¥æ‚¨æ–°çš„ä¸€å¹´èº«ä½“å¥åº·ï¼Œä¸‡äº‹å¦‚æ„ï¼',PID from JXT_SmsGroup where GroupName='èŠ‚æ—¥ç¥ç¦'
-insert into JXT_SmsLibrary (SmsContent,ParentID) select 'ä¸­ç§‹ä½³èŠ‚ï¼Œæœˆåœ†äººå›¢åœ†ï¼Œç¥æ‚¨å’Œå®¶äººå¹¸ç¦å®‰åº·ï¼',PID from JXT_SmsGroup where GroupName='èŠ‚æ—¥ç¥ç¦'
-insert into JXT_SmsLibrary (SmsContent,ParentID) select 'ç¥æ‚¨ç”Ÿæ—¥å¿«ä¹ï¼Œå¿ƒæƒ³äº‹æˆï¼Œå¤©å¤©å¼€å¿ƒï¼',PID from JXT_SmsGroup where GroupName='èŠ‚æ—¥ç¥ç¦'
+insert into JXT_SmsGroup (GroupName,ParentID) values ('DM Ö±Í¶´ÙÏú·½Ê½',0)
+insert into JXT_SmsLibrary (SmsContent,ParentID) select '±¾µêĞÂÆ·µ½»õ£¬Æ¾´Ë¶ÌĞÅµ½µê¹ºÎïÏí¾ÅÕÛÓÅ»İ£¬»¶Ó­¹âÁÙ£¡',PID from JXT_SmsGroup where GroupName='DM Ö±Í¶´ÙÏú·½Ê½'
+insert into JXT_SmsLibrary (SmsContent,ParentID) select 'ÖÜÄ©È«³¡Âú200¼õ50£¬»î¶¯½ØÖ¹±¾ÖÜÈÕ£¬ÏêÇéÇëµ½µê×ÉÑ¯¡£',PID from JXT_SmsGroup where GroupName='DM Ö±Í¶´ÙÏú·½Ê½'
+insert into JXT_SmsLibrary (SmsContent,ParentID) select '»áÔ±ÈÕµ½ÁË£¡»áÔ±Æ¾¿¨Ïû·ÑË«±¶»ı·Ö£¬¸ĞĞ»ÄúÒ»Ö±ÒÔÀ´µÄÖ§³Ö¡£',PID from JXT_SmsGroup where GroupName='DM Ö±Í¶´ÙÏú·½Ê½'
+insert into JXT_SmsGroup (GroupName,ParentID) values ('½ÚÈÕ×£¸£',0)
+insert into JXT_SmsLibrary (SmsContent,ParentID) select 'ĞÂ´º¿ìÀÖ£¡×£ÄúĞÂµÄÒ»ÄêÉíÌå½¡¿µ£¬ÍòÊÂÈçÒâ£¡',PID from JXT_SmsGroup where GroupName='½ÚÈÕ×£¸£'
+insert into JXT_SmsLibrary (SmsContent,ParentID) select 'ÖĞÇï¼Ñ½Ú£¬ÔÂÔ²ÈËÍÅÔ²£¬×£ÄúºÍ¼ÒÈËĞÒ¸£°²¿µ£¡',PID from JXT_SmsGroup where GroupName='½ÚÈÕ×£¸£'
+insert into JXT_SmsLibrary (SmsContent,ParentID) select '×£ÄúÉúÈÕ¿ìÀÖ£¬ĞÄÏëÊÂ³É£¬ÌìÌì¿ªĞÄ£¡',PID from JXT_SmsGroup where GroupName='½ÚÈÕ×£¸£'

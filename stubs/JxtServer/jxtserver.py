@@ -12,7 +12,8 @@ and answers every command from its own state in a data folder:
                   {"account": "...", "mobile": "...", "text": "...", "time": "yyyyMMddHHmmss"}
 
 Billing: every balance starts at 0; only the recharge command below credits an account.
-Text is UTF-8, as Encoding.Default is under Mono.
+Text on the wire is GBK (code page 936), as Encoding.Default is on the Chinese Windows the
+client was written for (and under Mono with LC_ALL=zh_CN.GBK); the data files are UTF-8.
 
   jxtserver.py serve    --data DIR [--port 8000] [--parent PID]
                         (port 0: a free one; the first line printed is "listening 127.0.0.1:PORT";
@@ -27,6 +28,7 @@ import argparse, fcntl, hashlib, json, math, os, socket, socketserver, struct, s
 from contextlib import contextmanager
 
 ENC = "utf-8"
+WIRE = "gbk"
 OK, PARAM, AUTH, NOBALANCE = 0, 101, 102, 103
 DEFAULT_STATE = {
     "accounts": {"test": {"password": "123456"}},
@@ -47,7 +49,7 @@ _lock = threading.Lock()
 
 
 def token(password):
-    return hashlib.md5(password.encode(ENC)).hexdigest().upper()
+    return hashlib.md5(password.encode(WIRE)).hexdigest().upper()
 
 
 @contextmanager
@@ -75,14 +77,14 @@ def locked_state(data, write=True):
 
 
 def text(b):
-    return b.split(b"\0", 1)[0].decode(ENC, "replace") if b"\0" in b else b.decode(ENC, "replace")
+    return b.split(b"\0", 1)[0].decode(WIRE, "replace") if b"\0" in b else b.decode(WIRE, "replace")
 
 
 def put(buf, off, size, s):
-    b = s.encode(ENC)
+    b = s.encode(WIRE)
     while len(b) > size:                      # cut on a character boundary
         s = s[:-1]
-        b = s.encode(ENC)
+        b = s.encode(WIRE)
     buf[off:off + len(b)] = b
 
 
@@ -190,7 +192,7 @@ class Gateway:
 
     def submit(self, cmd, req, st, name, acc, kind, fmt, content, at, numbers_at, mms=None):
         count = struct.unpack_from(">I", req, numbers_at - 4)[0]
-        numbers = [n.strip() for n in req[numbers_at:].decode(ENC, "replace").split(",") if n.strip()]
+        numbers = [n.strip() for n in req[numbers_at:].decode(WIRE, "replace").split(",") if n.strip()]
         if not numbers:
             return reply(cmd, PARAM, 16)
         if mms is None:

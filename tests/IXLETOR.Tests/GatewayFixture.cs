@@ -71,9 +71,10 @@ namespace IXLETOR.Tests
             XmlOperate.netLoaded = true;
         }
 
+        // Mono hands the arguments on in UTF-8 whatever the locale: -X utf8 reads them so.
         string Run(string args)
         {
-            Process p = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" " + args)
+            Process p = Process.Start(new ProcessStartInfo("python3", "-X utf8 \"" + script + "\" " + args)
             { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             string o = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
             p.WaitForExit();

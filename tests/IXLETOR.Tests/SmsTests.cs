@@ -390,7 +390,7 @@ namespace IXLETOR.Tests
         {
             FreshDb();
             DbConnect.insertRow("insert into JXT_Black (BlacPhone) values('13800000002')");
-            string acc = Account();
+            string acc = Account(), text = string.Concat(Enumerable.Repeat("会议通知：", 14));
             using (Popups p = new Popups())
             {
                 SendMs send = new SendMs();
@@ -401,12 +401,21 @@ namespace IXLETOR.Tests
                         Ctl<TextBox>(send, "txbNewTel").Text = t;
                         Click(send, "btnAddnewTel");
                     }
-                    Ctl<TextBox>(send, "txbMsContent").Text = "会议通知";
+                    // A word of blackdict.txt is refused; 71 characters ask for long mode; 70 Chinese
+                    // characters (140 GBK bytes) are one SMS.
+                    Ctl<TextBox>(send, "txbMsContent").Text = "六合彩开奖";
+                    Click(send, "btnSendMs");
+                    Assert.Equal("内容有非法字符'六合彩',请在提示的字符间加特殊符号或空格隔开。", p.Last);
+                    Ctl<TextBox>(send, "txbMsContent").Text = text + "。";
+                    Click(send, "btnSendMs");
+                    Assert.Equal("短信内容超过70字，请选择长短信模式发送！", p.Last);
+                    Ctl<TextBox>(send, "txbMsContent").Text = text;
                     Click(send, "btnSendMs");
                 });
                 Assert.Equal("短信发送完毕！成功1条，失败0条，未操作0条，黑名单过滤1条，扣费1条。", p.Last);
             }
             string sent = gw.Submitted(acc).Single();
+            Assert.Contains("\"content\": \"" + text + "\"", sent);
             Assert.Contains("13800000001", sent);
             Assert.DoesNotContain("13800000002", sent);
             Assert.Equal(1, DbConnect.getRecordNum("select count(*) from JXT_SMSentBox"));

@@ -251,29 +251,31 @@ namespace IXLETOR.Tests
             }
         }
 
-        // K1, K2: 帮助文档 and 升级明细 hand the help file and the change log to the help viewer.
+        // K1, K2: 帮助文档 and 升级明细 hand the help file and the change log to the help viewer, the
+        // stand-in chmsee of stubs/helpviewer on PATH, started in the program's folder.
         [Fact]
         public void HelpMenuOpensTheHelpFileAndTheChangeLog()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "helpviewer-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            string viewer = Path.Combine(dir, "viewer"), log = Path.Combine(dir, "opened");
-            File.WriteAllText(viewer, "#!/bin/sh\necho \"$@\" >> \"" + log + "\"\n");
-            Process.Start("chmod", "+x \"" + viewer + "\"").WaitForExit();
-            string before = Environment.GetEnvironmentVariable("MONO_HELP_VIEWER");
-            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+            string path = Environment.GetEnvironmentVariable("PATH"), cwd = Environment.CurrentDirectory;
+            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/helpviewer")) + ":" + path);
+            Environment.CurrentDirectory = Application.StartupPath;
             FormJXT main = new FormJXT();
+            // Mono names a process started through a script by its path.
+            Func<Process[]> viewers = () => Process.GetProcesses().Where(p => Path.GetFileName(p.ProcessName) == "xmessage").ToArray();
             try
             {
                 C<MenuItem>(main, "mItemHelpDoc").PerformClick();
                 C<MenuItem>(main, "menuItem16").PerformClick();
-                for (int i = 0; i < 100 && (!File.Exists(log) || File.ReadAllLines(log).Length < 2); i++) Thread.Sleep(50);
-                // Each viewer runs in a process of its own, so the two lines may come in either order.
-                Assert.Equal(new[] { "ModifyList.txt", "捷信通短彩合一版帮助文档.chm" }, File.ReadAllLines(log).OrderBy(l => l, StringComparer.Ordinal));
+                for (int i = 0; i < 100 && viewers().Length < 2; i++) Thread.Sleep(50);
+                Thread.Sleep(500);   // a viewer that can't read its file exits
+                Assert.Equal(new[] { "ModifyList.txt", "捷信通短彩合一版帮助文档.chm" },
+                    viewers().Select(p => File.ReadAllText("/proc/" + p.Id + "/cmdline").TrimEnd('\0').Split('\0').Last()).OrderBy(l => l, StringComparer.Ordinal));
             }
             finally
             {
-                Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", before);
+                Environment.SetEnvironmentVariable("PATH", path);
+                Environment.CurrentDirectory = cwd;
+                foreach (Process p in viewers()) p.Kill();
                 main.Dispose();
             }
         }
