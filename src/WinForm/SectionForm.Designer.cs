@@ -39,7 +39,6 @@ namespace IXLETOR.WinForm
             // txtSection
             // 
             this.txtSection.Location = new System.Drawing.Point(8, 266);
-            this.txtSection.MaxLength = 4;
             this.txtSection.Name = "txtSection";
             this.txtSection.Size = new System.Drawing.Size(157, 21);
             this.txtSection.TabIndex = 4;
