@@ -4228,7 +4228,7 @@ namespace IXLETOR.DALFactory
                 }
                 catch
                 {
-                    PopupTip.tipError(balanceInfo[10]);
+                    PopupTip.tipError(balanceInfo[0]);
                     return false;
                 }
                 if (msCount > balance)

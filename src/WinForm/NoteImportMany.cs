@@ -64,7 +64,7 @@ namespace IXLETOR.WinForm
                 File.Delete(path);
                 foreach (TreeNode node in nodes)
                 {
-                    DataTable dt = Note.dtNoteGroup(fields, node.Tag.ToString());
+                    DataTable dt = Note.dtNote(fields, node.Tag.ToString());
                     if (rbTxt.Checked)
                     {
                         if (all == null)

@@ -30,6 +30,8 @@ namespace IXLETOR.WinForm
         // New segments are typed in the box: the grid's own new row fails under Mono's DataGridView.
         private void btnAdd_Click(object sender, EventArgs e)
         {
+            if (txtSection.Text.Trim() == "")
+                return;
             dtSection.Rows.Add(txtSection.Text.Trim());
             txtSection.Clear();
         }

@@ -745,6 +745,8 @@ namespace IXLETOR.Tests
             Assert.Equal("李四", one.Rows[1]["姓名"].ToString());
             Assert.Equal(2, Note.getExcelSheetData(many, "Yes", "客户$").Rows.Count);
             Assert.Equal("王五", Note.getExcelSheetData(many, "Yes", "同事$").Rows[0]["姓名"].ToString());
+            Assert.Equal("客户", Note.getExcelSheetData(many, "Yes", "客户$").Rows[0]["分组"].ToString());
+            Assert.Equal("同事", Note.getExcelSheetData(many, "Yes", "同事$").Rows[0]["分组"].ToString());
         }
 
         [Fact]

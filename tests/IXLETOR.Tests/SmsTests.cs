@@ -570,6 +570,9 @@ namespace IXLETOR.Tests
                 SectionForm sf = new SectionForm();
                 Run(sf, delegate
                 {
+                    int rows = Ctl<DataGridView>(sf, "dataGridViewSection").Rows.Count;
+                    Click(sf, "btnAdd");
+                    Assert.Equal(rows, Ctl<DataGridView>(sf, "dataGridViewSection").Rows.Count);
                     Ctl<TextBox>(sf, "txtSection").Text = "199";
                     Click(sf, "btnAdd");
                     Click(sf, "btnSave");
@@ -579,6 +582,37 @@ namespace IXLETOR.Tests
             Assert.Contains("199", FormJXT.arr.Cast<string>());
             Assert.Contains("199", new XmlOperate().getSectionNo().Rows.Cast<DataRow>().Select(r => r["号段名称"].ToString()));
             Assert.True(Custom.IsTel("19900000000"));
+            Assert.DoesNotContain("", new XmlOperate().getSectionNo().Rows.Cast<DataRow>().Select(r => r["号段名称"].ToString().Trim()));
+        }
+
+        [Fact]
+        public void SendMsShowsTheGatewayErrorWhenTheBalanceCannotBeRead()
+        {
+            FreshDb();
+            string acc = Account();
+            System.Net.Sockets.TcpListener closed = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            closed.Start();
+            Constant.PORT = ((System.Net.IPEndPoint)closed.LocalEndpoint).Port.ToString();
+            closed.Stop();
+            try
+            {
+                using (Popups p = new Popups())
+                {
+                    SendMs send = new SendMs();
+                    Run(send, delegate
+                    {
+                        Ctl<TextBox>(send, "txbNewTel").Text = "13800000001";
+                        Click(send, "btnAddnewTel");
+                        Ctl<TextBox>(send, "txbMsContent").Text = "会议通知";
+                        Click(send, "btnSendMs");
+                        Assert.Equal("查询余额失败！", p.Last);
+                        Assert.True(send.Visible);
+                    });
+                }
+            }
+            finally { gw.PointClient(); }
+            Assert.Empty(gw.Submitted(acc));
+            Assert.Equal(0, DbConnect.getRecordNum("select count(*) from JXT_SMSentBox"));
         }
     }
 }
