@@ -260,8 +260,9 @@ namespace IXLETOR.Tests
             Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/helpviewer")) + ":" + path);
             Environment.CurrentDirectory = Application.StartupPath;
             FormJXT main = new FormJXT();
-            // Mono names a process started through a script by its path.
-            Func<Process[]> viewers = () => Process.GetProcesses().Where(p => Path.GetFileName(p.ProcessName) == "xmessage").ToArray();
+            // Mono names a process started through a script by its path; a process that ends while
+            // listed (one of the script's helpers) has no name.
+            Func<Process[]> viewers = () => Process.GetProcesses().Where(p => { try { return Path.GetFileName(p.ProcessName) == "xmessage"; } catch (InvalidOperationException) { return false; } }).ToArray();
             try
             {
                 C<MenuItem>(main, "mItemHelpDoc").PerformClick();
