@@ -75,6 +75,14 @@ namespace IXLETOR.WinForm
 
         private void dataGridView1_CurrentCellChanged(object sender, EventArgs e)
         {
+            showFieldBox(dataGridView1, cmbField);
+        }
+
+        /// <summary>
+        /// 勾选行的第二列上显示字段下拉框，其余位置隐藏它（ExcelMs 也用）
+        /// </summary>
+        internal static void showFieldBox(DataGridView dataGridView1, ComboBox cmbField)
+        {
             try
             {
                 int cIndex = dataGridView1.CurrentCell.ColumnIndex;
@@ -101,6 +109,14 @@ namespace IXLETOR.WinForm
 
         private void cmbField_SelectedIndexChanged(object sender, EventArgs e)
         {
+            setField(dataGridView1, cmbField, "字段不能重复！");
+        }
+
+        /// <summary>
+        /// 把下拉框选的字段写入当前行；已被其他行选用时提示 repeated（ExcelMs 也用）
+        /// </summary>
+        internal static void setField(DataGridView dataGridView1, ComboBox cmbField, string repeated)
+        {
             if (dataGridView1.CurrentCell == null || cmbField.SelectedIndex == -1)
                 return;
             int rowIndex = dataGridView1.CurrentCell.RowIndex;
@@ -108,7 +124,7 @@ namespace IXLETOR.WinForm
             {
                 if (i != rowIndex && cmbField.Text == dataGridView1[1, i].Value.ToString())
                 {
-                    PopupTip.tipOK("字段不能重复！");
+                    PopupTip.tipOK(repeated);
                     return;
                 }
             }

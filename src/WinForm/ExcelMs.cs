@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using IXLETOR.Business;
 using IXLETOR.DALFactory;
@@ -98,44 +97,12 @@ namespace IXLETOR.WinForm
 
         private void dataGridView1_CurrentCellChanged(object sender, EventArgs e)
         {
-            try
-            {
-                int cIndex = dataGridView1.CurrentCell.ColumnIndex;
-                int rIndex = dataGridView1.CurrentCell.RowIndex;
-                if (cIndex == 1 && (bool)dataGridView1[0, rIndex].Value)
-                {
-                    Rectangle rec = dataGridView1.GetCellDisplayRectangle(cIndex, rIndex, false);
-                    cmbField.Left = dataGridView1.Left + rec.Left;
-                    cmbField.Top = dataGridView1.Top + rec.Top;
-                    cmbField.Width = rec.Width;
-                    cmbField.Visible = true;
-                    cmbField.BringToFront();
-                }
-                else
-                {
-                    cmbField.Visible = false;
-                }
-            }
-            catch
-            {
-                cmbField.Visible = false;
-            }
+            ExcelColSelect.showFieldBox(dataGridView1, cmbField);
         }
 
         private void cmbField_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (dataGridView1.CurrentCell == null || cmbField.SelectedIndex == -1)
-                return;
-            int rowIndex = dataGridView1.CurrentCell.RowIndex;
-            for (int i = 0; i < dataGridView1.Rows.Count; i++)
-            {
-                if (i != rowIndex && cmbField.Text == dataGridView1[1, i].Value.ToString())
-                {
-                    PopupTip.tipOK("系统字段不能重复！");
-                    return;
-                }
-            }
-            dataGridView1[1, rowIndex].Value = cmbField.Text;
+            ExcelColSelect.setField(dataGridView1, cmbField, "系统字段不能重复！");
         }
 
         private void ckbPage_CheckedChanged(object sender, EventArgs e)
