@@ -32,8 +32,8 @@ namespace IXLETOR.Business
         public static FileInfo tipClose;
 
         /// <summary>
-        /// Set per reminder row inside customdtTip's loop, so the last row read decides whether
-        /// custompopWindows attaches a click handler.
+        /// Set by customdtTip: true when any reminder that matched today allows clicking, which
+        /// decides whether custompopWindows attaches a click handler.
         /// </summary>
         public static bool conClick = false;
         public static string atTime = System.DateTime.Now.ToString();
@@ -236,7 +236,7 @@ namespace IXLETOR.Business
             taskbarPopuptip.SetCloseBitmap(new Bitmap(tipClose.FullName), Color.FromArgb(255, 0, 255), new Point(127, 8));
             taskbarPopuptip.TitleRectangle = new Rectangle(40, 9, 70, 25);
             taskbarPopuptip.ContentRectangle = new Rectangle(8, 41, 133, 68);
-            // The handler is attached only when the last reminder row read allowed it. Without it,
+            // The handler is attached only when a matching reminder allowed it. Without it,
             // the click does nothing even though ContentClickable is true.
             if(conClick)
             taskbarPopuptip.ContentClick += new EventHandler(CustomContentClick);
@@ -901,6 +901,7 @@ namespace IXLETOR.Business
             string sMonth = "";
             string sContent = "";
             cds = new DataSet();
+            conClick = false;
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {
@@ -929,19 +930,22 @@ namespace IXLETOR.Business
                 }
 
 
+                bool rowClick;
                 if (dt.Rows[i][4].ToString().ToLower() == "false")
                 {
-                    conClick = false;
+                    rowClick = false;
                 }
                 else
                 {
-                    conClick = true;
+                    rowClick = true;
                 }
                 
                 DataTable dtTip = DbConnect.gettable(sql);
                 if (dtTip.Rows.Count > 0)
                 {
                     stip = stip + sContent + ",";
+                    if (rowClick)
+                        conClick = true;
                     // Tables are added only for reminders that matched. The index of a table in
                     // cds is therefore its position among today's matches, not among all reminder
                     // rows.
