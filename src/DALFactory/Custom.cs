@@ -134,6 +134,7 @@ namespace IXLETOR.DALFactory
         public static int noteInsertDb(ArrayList noteField, ArrayList noteData)
         {
             ArrayList noteFieldDB = getField(noteField);
+            ArrayList noteDataDB = getFieldData(noteField, noteData);
             int leng = noteFieldDB.Count;
             string noteInsertNote;
             noteInsertNote = "insert into JXT_ClientInfo (" + noteFieldDB[0].ToString();
@@ -141,13 +142,13 @@ namespace IXLETOR.DALFactory
             {
                 noteInsertNote = noteInsertNote + "," + noteFieldDB[i].ToString();
             }
-            noteInsertNote = noteInsertNote + ") values('" + Note.escapeSql(noteData[0].ToString());
+            noteInsertNote = pulic.ToDBC(noteInsertNote);
+            noteInsertNote = noteInsertNote + ") values('" + Note.escapeSql(pulic.ToDBC(noteDataDB[0].ToString()));
             for (int i = 1; i < leng; i++)
             {
-                noteInsertNote = noteInsertNote + "','" + Note.escapeSql(noteData[i].ToString());
+                noteInsertNote = noteInsertNote + "','" + Note.escapeSql(pulic.ToDBC(noteDataDB[i].ToString()));
             }
             noteInsertNote += "')";
-            noteInsertNote = pulic.ToDBC(noteInsertNote);
             int isSucc = AddCopy(noteInsertNote);
             return isSucc;
         }
@@ -164,6 +165,7 @@ namespace IXLETOR.DALFactory
             try
             {
                 ArrayList noteFieldDB = getField(noteField);
+                ArrayList noteDataDB = getFieldData(noteField, noteData);
                 int leng = noteFieldDB.Count;
                 cmd.Connection = conn;//使cmd对象与conn相关联
                 string sqlDelect = "delete from JXT_ClientInfo where CID=" + cid;
@@ -178,13 +180,13 @@ namespace IXLETOR.DALFactory
                 {
                     noteInsertNote = noteInsertNote + "," + noteFieldDB[i].ToString();
                 }
-                noteInsertNote = noteInsertNote + ") values(" + cid + ",'" + Note.escapeSql(noteData[0].ToString());
+                noteInsertNote = pulic.ToDBC(noteInsertNote);
+                noteInsertNote = noteInsertNote + ") values(" + cid + ",'" + Note.escapeSql(pulic.ToDBC(noteDataDB[0].ToString()));
                 for (int i = 1; i < leng; i++)
                 {
-                    noteInsertNote = noteInsertNote + "','" + Note.escapeSql(noteData[i].ToString());
+                    noteInsertNote = noteInsertNote + "','" + Note.escapeSql(pulic.ToDBC(noteDataDB[i].ToString()));
                 }
                 noteInsertNote = noteInsertNote + "')";
-                noteInsertNote = pulic.ToDBC(noteInsertNote);
                 cmd.CommandText = noteInsertNote;
                 cmd.ExecuteNonQuery();
                 cmd.Transaction.Commit();//提交对数据的修改
@@ -229,16 +231,56 @@ namespace IXLETOR.DALFactory
             }
             catch
             {
-                insertsql = insertsql.Replace("''", "null");
-                insertsql = insertsql.Replace("false", "0");
-                insertsql = insertsql.Replace("False", "0");
-                insertsql = insertsql.Replace("true", "-1");
-                insertsql = insertsql.Replace("True", "-1");
+                insertsql = convertLiterals(insertsql);
                 objCommand.CommandText = insertsql;
                 objCommand.ExecuteNonQuery();
             }
             conn.Close();
             return 1;
+        }
+        /// <summary>
+        /// 将整个空字符串值转为null，将整个true/false值转为-1/0
+        /// </summary>
+        /// <param name="sql"></param>
+        /// <returns></returns>
+        private static string convertLiterals(string sql)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            int i = 0;
+            while (i < sql.Length)
+            {
+                if (sql[i] != '\'')
+                {
+                    sb.Append(sql[i++]);
+                    continue;
+                }
+                int j = i + 1;
+                while (j < sql.Length && (sql[j] != '\'' || (j + 1 < sql.Length && sql[j + 1] == '\'')))
+                    j += sql[j] == '\'' ? 2 : 1;
+                string lit = sql.Substring(i, Math.Min(j + 1, sql.Length) - i);
+                if (lit == "''") lit = "null";
+                else if (lit == "'false'" || lit == "'False'") lit = "'0'";
+                else if (lit == "'true'" || lit == "'True'") lit = "'-1'";
+                sb.Append(lit);
+                i = j + 1;
+            }
+            return sb.ToString();
+        }
+        /// <summary>
+        /// 取有数据库字段的标题对应的值，与getField的结果一一对应
+        /// </summary>
+        /// <param name="noteField"></param>
+        /// <param name="noteData"></param>
+        /// <returns></returns>
+        private static ArrayList getFieldData(ArrayList noteField, ArrayList noteData)
+        {
+            ArrayList noteDataDB = new ArrayList();
+            for (int i = 0; i < noteField.Count; i++)
+            {
+                if (getField(new ArrayList() { noteField[i] }).Count > 0)
+                    noteDataDB.Add(noteData[i]);
+            }
+            return noteDataDB;
         }
         /// <summary>
         ///  将Execl字段转数据库字段
