@@ -40,7 +40,7 @@ namespace IXLETOR.DALFactory
             //excel 2007
             if (fPath.EndsWith(".xlsx"))
             {
-                connectionString = @"Provider=Microsoft.Ace.OleDb.12.0;Data Source=" + fPath + @";Extended Properties='Excel 8.0;HDR=" + hdr + @";IMEX=1'";
+                connectionString = @"Provider=Microsoft.Ace.OleDb.12.0;Data Source=" + fPath + @";Extended Properties='Excel 12.0 Xml;HDR=" + hdr + @";IMEX=1'";
             }
             else
             {
@@ -59,7 +59,7 @@ namespace IXLETOR.DALFactory
             //excel 2007
             if (fPath.EndsWith(".xlsx"))
             {
-                connectionString = @"Provider=Microsoft.Ace.OleDb.12.0;Data Source=" + fPath + @";Extended Properties='Excel 8.0;HDR=no;IMEX=1'";
+                connectionString = @"Provider=Microsoft.Ace.OleDb.12.0;Data Source=" + fPath + @";Extended Properties='Excel 12.0 Xml;HDR=no;IMEX=1'";
             }
             else
             {

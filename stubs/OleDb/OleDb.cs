@@ -4,7 +4,7 @@
 //   Access database (.mdb)   -> SQLite file through Mono.Data.Sqlite, Jet SQL translated (JetSql.cs);
 //                               a missing X.mdb is made from the script X.sql beside it (or, for DB/X.mdb,
 //                               from DB/X.sql under the application's base folder);
-//   Excel 8.0 (.xls/.xlsx)   -> the workbook read/written with NPOI through an in-memory SQLite copy (Sheets.cs);
+//   Excel (.xls/.xlsx)       -> the workbook read/written with NPOI through an in-memory SQLite copy (Sheets.cs);
 //   Extended Properties=TEXT -> the folder's delimited text files read into an in-memory SQLite copy.
 using System.Collections;
 using System.Collections.Generic;
