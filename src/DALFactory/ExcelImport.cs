@@ -168,7 +168,7 @@ namespace IXLETOR.DALFactory
                 strFieldName = getImportFieldName(dgv);
                 if (strFieldName.GetLength(0) < 1)
                 {
-                    ErrorString = strFieldName[0, 0];
+                    ErrorString = "没有选择导入列！";
                     return "没有选择导入列！";
                 }
                 countF = strFieldName.GetLength(0);
@@ -335,7 +335,7 @@ namespace IXLETOR.DALFactory
                 strFieldName = getImportFieldNameMould(dgv);
                 if (strFieldName.GetLength(0) < 1)
                 {
-                    ErrorString = strFieldName[0, 0];
+                    ErrorString = "没有选择导入列！";
                     return "没有选择导入列！";
                 }
                 countF = strFieldName.GetLength(0);
