@@ -588,7 +588,9 @@ namespace IXLETOR.DALFactory
             }
             catch
             {
-                // This early return leaves the connection open.
+                // The reader and the connection are closed before this early return.
+                dr.Close();
+                conn.Close();
                 PopupTip.tipError("手机号码不合法！无法发送短信！");
                 return null;               
             }
@@ -626,6 +628,8 @@ namespace IXLETOR.DALFactory
                 }
                 catch
                 {
+                    dr.Close();
+                    conn.Close();
                     PopupTip.tipError("手机号码不合法！无法发送短信！");
                     return null;
                 }
