@@ -30,6 +30,8 @@ namespace IXLETOR.DALFactory
         public static extern int SHGetFileInfo(string pszPath, uint dwFileAttributes, ref SHFILEINFO psfi, uint cbFileInfo, uint uFlags);
         [DllImport("KERNEL32.dll")]
         public static extern int GetDriveType(string pf);
+        [DllImport("User32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
         /// <summary>
         /// TreeImageList stays null until InitList2, or the directory branch of InitList2Sub, has
         /// run. geticon must only be called after one of them.
@@ -58,7 +60,7 @@ namespace IXLETOR.DALFactory
                 // The icon index counts within the given file. The comments further down use 3 for
                 // a closed folder and 4 for an open one in shell32.dll.
                 IntPtr dd = (IntPtr)ExtractIcon(ha, FileName, iIndex);
-                if (!dd.Equals(null))
+                if (dd != IntPtr.Zero)
                 {
                     Icon icon = Icon.FromHandle(dd);
                     return icon;
@@ -104,6 +106,7 @@ namespace IXLETOR.DALFactory
                         // keeps the depth its caller set.
                         imageList.ColorDepth = ColorDepth.Depth32Bit;
                         imageList.Images.Add(icon);
+                        DestroyIcon(shfi.hIcon);
                     }
                 }
                 catch (Exception e)
@@ -128,6 +131,7 @@ namespace IXLETOR.DALFactory
                         Icon icon = Icon.FromHandle(shfi.hIcon);
 
                         imageList.Images.Add(icon);
+                        DestroyIcon(shfi.hIcon);
                     }
                 }
                 catch (Exception e)
@@ -306,7 +310,7 @@ namespace IXLETOR.DALFactory
             // strings, so earlier rows keep their text.
             string[] lvi2 = new string[4];
             int FileIconNum = 0;
-            int p = 0;
+            int p = 1;
             string fName2 = "";
             string fName = "";
             foreach (FileInfo item in fileArr)
@@ -437,7 +441,7 @@ namespace IXLETOR.DALFactory
                 }
                 string[] lvi2 = new string[4];
                 int FileIconNum = 0;
-                int p = 0;
+                int p = 1;
                 string fName2 = "";
                 string fName = "";
                 foreach (FileInfo item in fileArr)

@@ -61,3 +61,11 @@ int SHGetFileInfo(const char *path, unsigned attrs, SHFILEINFO_HEAD *info, unsig
         return 0;
     return 1;
 }
+
+/* user32.dll's DestroyIcon for the icons above: frees the libgdiplus image behind the handle. */
+int DestroyIcon(void *hIcon)
+{
+    void *gdip = dlopen("libgdiplus.so.0", RTLD_LAZY);
+    int (*dispose)(void *) = gdip ? dlsym(gdip, "GdipDisposeImage") : 0;
+    return hIcon && dispose && dispose(hIcon) == 0;
+}

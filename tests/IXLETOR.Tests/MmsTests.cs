@@ -319,6 +319,7 @@ namespace IXLETOR.Tests
                     Assert.Equal("该文件名已经存在！", m.Last);
                 });
 
+                File.WriteAllText(Path.Combine(Application.StartupPath, "MMSimple", group, "单页.smil"), "<smil/>");
                 lib = new MMsLibrary();
                 Run(lib, delegate
                 {
@@ -326,8 +327,9 @@ namespace IXLETOR.Tests
                     foreach (TreeNode n in tv.Nodes[0].Nodes)
                         if (n.Text == group) tv.SelectedNode = n;
                     ListView lv = (ListView)Get(lib, "listViewMMs");
-                    Assert.Equal("贺卡", lv.Items[0].Text);
-                    lv.Items[0].Selected = true;
+                    // index 0 is the folder icon; the file's own icon follows it
+                    Assert.Equal(1, lv.FindItemWithText("单页.smil").ImageIndex);
+                    lv.FindItemWithText("贺卡").Selected = true;
                     Assert.EndsWith("贺卡/mms.smil", lib.selectedSmil().Replace('\\', '/'));
                 });
             }
