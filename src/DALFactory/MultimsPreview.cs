@@ -133,12 +133,13 @@ namespace IXLETOR.DALFactory
 			{
 				tb.Visible=false;
 			}
-			else if(i>alimge.Count)
+			else if(!(pos<altxt.Count))
 			{
 				tb.Visible=false;
 			}
 			else 
 			{	
+				tb.Visible=true;
 				if (altxt[pos]!="")
 				{
 					//用StreamReader
