@@ -553,7 +553,7 @@ namespace IXLETOR.DALFactory
                     {
                         if (arryPhone[0].ToString().Length == 11)
                         {
-                            phoneArryList.Add(strTel + "   " + strName);
+                            phoneArryList.Add(arryPhone[0].ToString() + "   " + strName);
                         }
                     }
 
