@@ -488,6 +488,10 @@ namespace IXLETOR.DALFactory
                             mscon[msconCount, 1] = sContetn;
                             msconCount++;
                         }
+                        else
+                        {
+                            continue;
+                        }
                     }
                     else
                     {
@@ -1455,9 +1459,9 @@ namespace IXLETOR.DALFactory
                     string telo = "";
                     for (int i = 0; i < selNum; i++)
                     {
-                        // The number comes from Items by position, not from CheckedItems, so it
-                        // lines up with the selection only when all items are checked in order.
-                        string tel=clb.Items[i].ToString();
+                        // The number comes from CheckedItems by position, so it lines up with the
+                        // selection.
+                        string tel=clb.GetItemText(clb.CheckedItems[i]);
                         // Single quotes are doubled so the number remains one SQL string literal.
                         telo = tel.Replace("'", "''") + "\' ";                        
                         DataTable dt = DbConnect.gettable(fieldStr + telo);
@@ -1495,11 +1499,11 @@ namespace IXLETOR.DALFactory
                 }
                 else
                 {
-                    for (int i = 0; i < clb.Items.Count; i++)
+                    for (int i = 0; i < selNum; i++)
                     {
                         if (commonOperate.checkContent(txbContent))
                         {
-                            sendMsContent[i, 0] = clb.Items[i].ToString();
+                            sendMsContent[i, 0] = clb.GetItemText(clb.CheckedItems[i]);
                             sendMsContent[i, 1] = txbContent;
                         }
                         else
