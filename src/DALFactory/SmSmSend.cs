@@ -351,8 +351,8 @@ namespace IXLETOR.DALFactory
                 return;
             }
 
-            // The end bound is compared at midnight, so an equal begin and end day is widened by
-            // one day to include that day. When they differ, the end day itself is excluded.
+            // The end bound is compared at midnight, so the end day is widened by one day to
+            // include that day.
             if (beginTime == endTime)
             {
                 DateTime da = Convert.ToDateTime(endTime);
@@ -361,7 +361,7 @@ namespace IXLETOR.DALFactory
             }
             else
             {
-                endTime = Convert.ToDateTime(endTime).ToShortDateString();
+                endTime = Convert.ToDateTime(endTime).AddDays(1).ToShortDateString();
             }
             beginTime = Convert.ToDateTime(beginTime).ToShortDateString();
             // Quotes are doubled because the key is spliced into the SQL literal; a null key
