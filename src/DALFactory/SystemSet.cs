@@ -240,7 +240,7 @@ namespace IXLETOR.DALFactory
                 }
                 string strs = str;
                 char[] charsToTrim = { ',' };
-                strs.TrimEnd(charsToTrim);
+                str = strs.TrimEnd(charsToTrim);
             }
             // Returns null when no group matches.
             return str;
