@@ -123,9 +123,8 @@ namespace IXLETOR.DALFactory
             DataTable dt = DbConnect.gettable("select CID,AFieldCaption from JXT_CustomFields ");
                 foreach (DataRow r in dt.Rows)
                 {
-                    // Hashtable.Add throws on a duplicate caption, so two custom fields with the
-                    // same AFieldCaption make this method fail.
-                    h.Add(r[1], r[0]);
+                    // A duplicate caption keeps the ID of the last custom field read with it.
+                    h[r[1]] = r[0];
                 }
 
                 for (int i = 0; i < cName.Count; i++)
