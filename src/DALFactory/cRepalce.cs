@@ -156,6 +156,8 @@ namespace IXLETOR.DALFactory
         public static void findD(string dataStr, string fieldName, string vName, string begin, string end, DataGridView dgv, Label lb)
         {
             DataTable dt = DbConnect.gettable("select AFieldName,AFieldCaption from JXT_CustomFields where CID in (select FieldID from JXT_ViewInfo where ViewName='" + EscapeSql(vName) + "' and Display=-1 order by DisplayOrder) ");
+            if (dt.Rows.Count == 0)
+                return;
             string strsql = " select  CID," + dt.Rows[0][0].ToString() + " as " + dt.Rows[0][1];
             for (int i = 1; i < dt.Rows.Count; i++)
             {
