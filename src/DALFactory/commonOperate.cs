@@ -221,13 +221,14 @@ namespace IXLETOR.DALFactory
                 DataView dv = new DataView(dt);
                 dv.Sort = "ParentID ASC";
                 DataTable ndt = dv.ToTable();
+                dt = ndt;
                 //先添加根节点
                 TreeNode tn01 = new TreeNode();
                 tn01.Text = "全部";
                 tn01.Tag = "-1";
                 tv.Nodes.Add(tn01);
-                // The loop walks dt and not the sorted ndt. A child row that comes before its
-                // parent is placed under no node and is dropped.
+                // The loop walks the rows sorted by ParentID. A child row that still comes before
+                // its parent is placed under no node and is dropped.
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     //只有是一级节点的，以全部为父节点
