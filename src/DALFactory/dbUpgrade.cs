@@ -13,8 +13,7 @@ namespace IXLETOR.DALFactory
     {
         /// <summary>
         /// Returns the InstallLocation of the first uninstall entry whose DisplayName starts with
-        /// softname and has a non-empty location. When nothing matches, it returns the location
-        /// read from the last entry opened, which may be empty or may belong to another program.
+        /// softname and has a non-empty location. When nothing matches, it returns an empty string.
         /// </summary>
         public static string searchKey(string softname)
         {
@@ -32,7 +31,7 @@ namespace IXLETOR.DALFactory
                             if (inKey != null)
                             {
                                 var DisplayName = inKey.GetValue("DisplayName", "").ToString();
-                                installPath = inKey.GetValue("InstallLocation", "").ToString();
+                                installPath = DisplayName.StartsWith(softname) ? inKey.GetValue("InstallLocation", "").ToString() : "";
                                 if (!string.IsNullOrEmpty(installPath))
                                     if (DisplayName.StartsWith(softname))
                                         return installPath;
@@ -220,8 +219,8 @@ namespace IXLETOR.DALFactory
                     // with "'," and not "'", so this trim normally changes nothing.
                     strSql2 = strSql2.TrimEnd('\'');
                     // Numeric and boolean values are inlined without quotes or escaping. An empty
-                    // value yields ",," and the insert fails.
-                    strSql2 = strSql2 + dtOldClient.Rows[i][20] + ",";
+                    // GroupID or custom number becomes null; an empty boolean yields ",," and the insert fails.
+                    strSql2 = strSql2 + (dtOldClient.Rows[i][20].ToString() == "" ? "null" : dtOldClient.Rows[i][20].ToString()) + ",";
                     for (int j = 21; j < 29; j++)
                     {
                         strSql2 = strSql2 + "'" + sqlEscape(dtOldClient.Rows[i][j]) + "',";
@@ -229,7 +228,7 @@ namespace IXLETOR.DALFactory
                     strSql2 = strSql2.TrimEnd('\'');
                     for (int j = 29; j < 37; j++)
                     {
-                        strSql2 = strSql2 + dtOldClient.Rows[i][j] + ","; //自定义数字结尾处加逗号
+                        strSql2 = strSql2 + (dtOldClient.Rows[i][j].ToString() == "" ? "null" : dtOldClient.Rows[i][j].ToString()) + ","; //自定义数字结尾处加逗号
                     }//到37结束
                     for (int j = 37; j < 45; j++)
                     {
