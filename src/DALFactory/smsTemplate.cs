@@ -126,6 +126,7 @@ namespace IXLETOR.DALFactory
             }
             catch (Exception e)
             {
+                PopupTip.tipError("系统异常！");
             }
             finally
             {
