@@ -11,8 +11,8 @@ namespace IXLETOR.WinForm
     {
         /// <summary>
         /// These flags are static, so the caller sets them before creating the form and every
-        /// instance sees the same values. Load clears isLook, but this form never clears isModify
-        /// or cc.
+        /// instance sees the same values. Load clears isLook, and isModify and cc are cleared only
+        /// before opening a new form to add another customer.
         /// </summary>
         public static bool isModify;   //修改标识
         public static bool isLook; //查看标识
@@ -419,11 +419,13 @@ namespace IXLETOR.WinForm
                     }
                 }
 
-                // This form closes before the next one opens, and the new instance reads the same
-                // static flags as this one.
+                // This form closes before the next one opens; the modify flag and id are cleared
+                // first so the new instance adds a customer.
                 this.Close();
                 if (checkBoxAdd.Checked)
                 {
+                    isModify = false;
+                    cc = null;
                     AddCustom acs = new AddCustom();
                     acs.ShowDialog();
                 }

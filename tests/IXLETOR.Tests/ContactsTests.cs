@@ -291,10 +291,13 @@ namespace IXLETOR.Tests
                     DateTimePicker birth = (DateTimePicker)Get(add, "dtpBirth");
                     birth.Checked = true;
                     birth.Value = new DateTime(1990, 5, 1);
+                    // a full-width quote is stored half-width, inside its literal
+                    ((TextBox)Get(add, "txbRemark")).Text = "老＇客户";
                     Click(add, "btnSave");
                 });
                 Assert.Equal("保存成功！", m.Last);
-                DataTable dt = Q("select CID, ClientName, Lunarbirthday, GroupID from JXT_ClientInfo");
+                DataTable dt = Q("select CID, ClientName, Lunarbirthday, GroupID, Remark from JXT_ClientInfo");
+                Assert.Equal("老'客户", dt.Rows[0]["Remark"].ToString());
                 Assert.Equal(1, dt.Rows.Count);
                 Assert.Equal("庚午年四月初七", dt.Rows[0]["Lunarbirthday"].ToString());
                 Assert.Equal(gid.ToString(), dt.Rows[0]["GroupID"].ToString());
@@ -309,14 +312,36 @@ namespace IXLETOR.Tests
                     Assert.Equal("修改客户信息", edit.Text);
                     Assert.Equal("张三", ((TextBox)Get(edit, "txbName")).Text);
                     ((TextBox)Get(edit, "txbName")).Text = "张三丰";
+                    ((TextBox)Get(edit, "txbRemark")).Text = "新＇客户";
+                    // 继续添加 opens an empty form for a new contact, not this one again
+                    ((CheckBox)Get(edit, "checkBoxAdd")).Checked = true;
+                    Timer next = new Timer();
+                    next.Interval = 50;
+                    next.Tick += delegate
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f is AddCustom && f != edit && f.Visible)
+                            {
+                                next.Stop();
+                                Assert.Equal("添加客户信息", f.Text);
+                                Assert.Equal("", ((TextBox)Get(f, "txbName")).Text);
+                                f.Close();
+                                return;
+                            }
+                    };
+                    next.Start();
                     Click(edit, "btnSave");
+                    Assert.False(next.Enabled);
                 });
                 Assert.Equal("修改成功！", m.Last);
                 Assert.Equal("张三丰", Q("select ClientName from JXT_ClientInfo where CID=" + cid).Rows[0][0].ToString());
+                Assert.Equal("新'客户", Q("select Remark from JXT_ClientInfo where CID=" + cid).Rows[0][0].ToString());
 
                 // B5: details, read-only.
                 AddCustom look = new AddCustom();
+                AddCustom.isModify = true;
                 AddCustom.isLook = true;
+                AddCustom.cc = cid;
                 ((Button)Get(look, "btnSave")).Enabled = false;
                 Run(look, delegate
                 {
