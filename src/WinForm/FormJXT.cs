@@ -297,8 +297,13 @@ namespace IXLETOR.WinForm
 
         private void btnAddCustom_Click(object sender, EventArgs e)
         {
-            // The selected node's Tag must hold an integer group id. With no node selected this
-            // line throws before the dialog opens.
+            // The selected node's Tag must hold an integer group id. With no node selected the
+            // dialog does not open.
+            if (treeViewNote.SelectedNode == null)
+            {
+                DALFactory.PopupTip.tipOK("请先选择分组！");
+                return;
+            }
             intTag = Convert.ToInt32(treeViewNote.SelectedNode.Tag.ToString());
             AddCustom cus = new AddCustom();
             AddCustom.isModify = false;
