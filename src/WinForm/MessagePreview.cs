@@ -31,6 +31,14 @@ namespace IXLETOR.WinForm
         /// </summary>
         Loading ldFrm = new Loading();
         /// <summary>
+        /// Set on the UI thread once closeLdFm has run, so a later show of ldFrm is skipped.
+        /// </summary>
+        private bool ldClosed;
+        /// <summary>
+        /// The thread started by the last Send click; a new click is ignored while it is alive.
+        /// </summary>
+        private Thread sendThread;
+        /// <summary>
         /// Fills the preview list from the static fields of the form that matches msType. Those
         /// fields must already hold the data to be sent, since smSend reads the same fields later.
         /// </summary>
@@ -92,6 +100,10 @@ namespace IXLETOR.WinForm
             }
             else
             {
+                if (this.ldClosed)
+                {
+                    return;
+                }
                 this.ldFrm.Text = "信息发送";
                 this.ldFrm.lbInfo.Text = "正在发送信息...";
                 this.ldFrm.ShowDialog(this);
@@ -100,6 +112,7 @@ namespace IXLETOR.WinForm
         }
         private void closeLdFm()
         {
+            this.ldClosed = true;
             this.ldFrm.Close();
         }
         /// <summary>
@@ -129,7 +142,12 @@ namespace IXLETOR.WinForm
                 return;
             }
 
+            if (this.sendThread != null && this.sendThread.IsAlive)
+            {
+                return;
+            }
             Thread SendSmsThread = new Thread(new ThreadStart(smSend));//新开一个线程，防止出错
+            this.sendThread = SendSmsThread;
             SendSmsThread.Start();
         }
         /// <summary>
@@ -218,10 +236,11 @@ namespace IXLETOR.WinForm
                 default:
                     break;
             }
-            // The close runs on its own thread. If the dialog has not appeared yet, closing it
-            // here may not take effect before the form closes.
+            // The close runs on its own thread and is awaited before the form closes. If the
+            // dialog has not appeared yet, it is not shown afterwards.
             Thread shutdown = new Thread(new ThreadStart(this.closeLd));//执行完毕之后，短信发送界面自动关闭
             shutdown.Start();
+            shutdown.Join();
 
             // Invoke is needed because this method runs on a worker thread, not the UI thread.
             this.closeMainfm = new CloseMainfm(closeMain);

@@ -465,6 +465,30 @@ namespace IXLETOR.Tests
         }
 
         [Fact]
+        public void PreviewSendsOnceWhenSendIsPressedTwice()
+        {
+            FreshDb();
+            FormJXT.blRdb = true;
+            string gid = Group("客户", "张三", "13800000001");
+            string acc = Account();
+            List<Exception> errors = new List<Exception>();
+            using (Popups p = new Popups())
+            {
+                personalMs.PersonalDt = FormMain.SendGroupSM(gid);
+                personalMs pm = new personalMs();
+                Run(pm, delegate
+                {
+                    Ctl<TextBox>(pm, "txbMsContent").Text = "<%姓名%>您好";
+                    When<MessagePreview>(errors, mp => { Click(mp, "btnSend"); Click(mp, "btnSend"); });
+                    Click(pm, "btnPreview");
+                });
+                Assert.StartsWith("短信发送完毕！成功1条", p.Last);
+            }
+            Assert.Empty(errors);
+            Assert.Single(gw.Submitted(acc));
+        }
+
+        [Fact]
         public void DraftIsResentFromTheBoxToAllItsNumbers()
         {
             FreshDb();
