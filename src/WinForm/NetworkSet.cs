@@ -262,8 +262,9 @@ namespace IXLETOR.WinForm
                     }
                 default:
                     {
-                        // For no proxy or no selection, nothing is validated and type is not set
+                        // For no proxy or no selection, nothing is validated and type is cleared
                         // here.
+                        this.type = "";
                         flag = true;///此种情况不使用对代理
                         break;
                     }
