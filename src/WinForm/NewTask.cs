@@ -1048,6 +1048,7 @@ namespace IXLETOR.WinForm
                 this.dateTimePicker1.Enabled = false;
                 this.numericUpDownHour.Enabled = false;
                 this.radioButtonDay.Checked = true;
+                this.radioButtonDay_Click(this.radioButtonDay, EventArgs.Empty);
             }
             else
             {
