@@ -74,9 +74,13 @@ namespace IXLETOR.WinForm
                 }
                 if (ckbPage.Checked)
                 {
-                    // ft is assigned only when page numbers are checked. As a static field, an
-                    // earlier value otherwise stays.
+                    // ft holds the page format only when page numbers are checked. Otherwise it is
+                    // cleared.
                     ft = comboBoxPage.Text;
+                }
+                else
+                {
+                    ft = "";
                 }
                 // With no signature, the sent text and the signature-free text are the same array.
                 if (JLogin.ss.Trim().Length == 0)
