@@ -247,10 +247,10 @@ namespace IXLETOR.Tests
                 Assert.Equal(2, dgv.Rows.Count);
                 Assert.StartsWith("共2行", count.Text);
                 Assert.Equal("手机号码", dgv.Columns[2].HeaderText);
-                // B1: with 显示子分组信息 the sub-group's contacts are listed too.
+                // With 显示子分组信息 the sub-group's contacts are listed too.
                 ((RadioButton)Get(main, "rdbOnlyGroup")).Checked = false;
                 Assert.Equal(3, Browse(main, "客户").Rows.Count);
-                // B2: all, none, invert.
+                // All, none, invert.
                 Call(main, "linkLabelAllCustom_LinkClicked", null, null);
                 Assert.Equal(3, dgv.SelectedRows.Count);
                 Call(main, "linkLabelInvertCustom_LinkClicked", null, null);
@@ -260,7 +260,7 @@ namespace IXLETOR.Tests
                 Assert.Equal(2, dgv.SelectedRows.Count);
                 Call(main, "linkLabelNoCustom_LinkClicked", null, null);
                 Assert.Equal(0, dgv.SelectedRows.Count);
-                // B7: quick find in the current group; the placeholder is no search.
+                // Quick find in the current group; the placeholder is no search.
                 TextBox find = (TextBox)Get(main, "txtCustomFind");
                 find.Text = "输入查找内容";
                 Call(main, "btnFindCustom_Click", null, null);
@@ -278,7 +278,7 @@ namespace IXLETOR.Tests
             int gid = FreshDb();
             using (Modal m = new Modal())
             {
-                // B3: add, with a lunar birthday, into the group chosen in the tree.
+                // Add, with a lunar birthday, into the group chosen in the tree.
                 FormJXT.intTag = gid;
                 AddCustom.isModify = false;
                 AddCustom add = new AddCustom();
@@ -303,7 +303,7 @@ namespace IXLETOR.Tests
                 Assert.Equal(gid.ToString(), dt.Rows[0]["GroupID"].ToString());
                 string cid = dt.Rows[0]["CID"].ToString();
 
-                // B4: edit.
+                // Edit.
                 AddCustom.isModify = true;
                 AddCustom.cc = cid;
                 AddCustom edit = new AddCustom();
@@ -337,7 +337,7 @@ namespace IXLETOR.Tests
                 Assert.Equal("张三丰", Q("select ClientName from JXT_ClientInfo where CID=" + cid).Rows[0][0].ToString());
                 Assert.Equal("新'客户", Q("select Remark from JXT_ClientInfo where CID=" + cid).Rows[0][0].ToString());
 
-                // B5: details, read-only.
+                // Details, read-only.
                 AddCustom look = new AddCustom();
                 AddCustom.isModify = true;
                 AddCustom.isLook = true;
@@ -350,12 +350,12 @@ namespace IXLETOR.Tests
                     Assert.False(((TextBox)Get(look, "txbName")).Enabled);
                 });
 
-                // B6: delete the selected rows.
+                // Delete the selected rows.
                 Contact("李四", "13912345678", gid);
                 using (Form host = new Form())
                 {
                     FormJXT main = Main(host);
-                    // B3 from the main window: a grid that was empty before 添加 is refilled.
+                    // Added from the main window: a grid that was empty before 添加 is refilled.
                     TreeView tree = (TreeView)Get(main, "treeViewNote");
                     tree.SelectedNode = Node(tree, "客户");
                     Call(main, "freshCustom", 0);
@@ -532,7 +532,7 @@ namespace IXLETOR.Tests
             Contact("张三", "13800138000", gid);
             using (Modal m = new Modal())
             {
-                // B13: add under the right-clicked group; an existing name is refused.
+                // Add under the right-clicked group; an existing name is refused.
                 FormJXT.parentID = gid;
                 AddGroup add = new AddGroup();
                 Run(add, delegate
@@ -548,7 +548,7 @@ namespace IXLETOR.Tests
                 Assert.Equal("创建分组成功！", m.Last);
                 Assert.Equal(gid.ToString(), Q("select ParentID from JXT_GroupInfo where GroupName='朋友'").Rows[0][0].ToString());
 
-                // B15: rename the right-clicked group.
+                // Rename the right-clicked group.
                 FormJXT.parentID = Gid("朋友");
                 GroupReName rn = new GroupReName();
                 Run(rn, delegate
@@ -565,7 +565,7 @@ namespace IXLETOR.Tests
                 {
                     FormJXT main = Main(host);
                     TreeView tree = (TreeView)Get(main, "treeViewNote");
-                    // B16: empty the right-clicked group, not the selected one.
+                    // Empty the right-clicked group, not the selected one.
                     Contact("李四", "13912345678", Gid("好友"));
                     tree.SelectedNode = Node(tree, "好友");
                     FormJXT.parentID = gid;
@@ -573,7 +573,7 @@ namespace IXLETOR.Tests
                     Assert.Equal("删除成功！", m.Last);
                     Assert.Equal(new[] { "李四" }, Q("select ClientName from JXT_ClientInfo").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
                     Assert.Equal(1, ((DataGridView)Get(main, "dataGridViewNote")).Rows.Count);
-                    // B14: a right-clicked group with sub-groups is kept, whichever is selected; a leaf goes.
+                    // A right-clicked group with sub-groups is kept, whichever is selected; a leaf goes.
                     Call(main, "toolStripMenuItemDelGroup_Click", null, null);
                     Assert.Equal("请先删除子分组！", m.Last);
                     tree.SelectedNode = Node(tree, "客户");

@@ -119,7 +119,7 @@ namespace IXLETOR.Tests
                 if (m != today.Month && today.Day <= DateTime.DaysInMonth(year, m)) return new DateTime(year, m, today.Day);
         }
 
-        // G1: the main window's reminder thread pops each of the day's reminders in turn.
+        // The main window's reminder thread pops each of the day's reminders in turn.
         [Fact]
         public void StartupRemindersPopUpOneAfterAnother()
         {
@@ -254,7 +254,7 @@ namespace IXLETOR.Tests
             Assert.Equal("", Notify.balanceTip("100", 5));
         }
 
-        // G5: 任务 → 新建任务 opens the task window.
+        // 任务 → 新建任务 opens the task window.
         [Fact]
         public void NewTaskOpensFromTheTaskMenu()
         {

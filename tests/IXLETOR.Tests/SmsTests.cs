@@ -187,7 +187,7 @@ namespace IXLETOR.Tests
                 Assert.Equal("添加成功！", library.AddGroup("节日", "-1"));
                 string pid = DbConnect.gettable("select PID from JXT_SmsGroup where GroupName='节日'").Rows[0][0].ToString();
 
-                // F2: 添加短语 into the chosen group
+                // 添加短语 into the chosen group
                 AddMs add = new AddMs();
                 Run(add, delegate
                 {
@@ -198,7 +198,7 @@ namespace IXLETOR.Tests
                 });
                 Assert.Equal("添加成功！", p.Last);
 
-                // F1/C1: opened from a send dialog, 确定 hands back the picked phrase
+                // Opened from a send dialog, 确定 hands back the picked phrase
                 MsLibary lib = new MsLibary();
                 lib.btnSave.Text = "确定";
                 MsLibary.IsSend = true;
@@ -217,7 +217,7 @@ namespace IXLETOR.Tests
                 Run(lib2, delegate { });
                 Assert.Equal("", MsLibary.msContent);
 
-                // F3: 保存到短语库 asks for the group
+                // 保存到短语库 asks for the group
                 msLibGroupSelect sel = new msLibGroupSelect();
                 DialogResult r = DialogResult.None;
                 sel.FormClosed += delegate { r = sel.DialogResult; };
@@ -265,11 +265,11 @@ namespace IXLETOR.Tests
             File.Delete(xls);
             using (Popups p = new Popups())
             {
-                // C8: 保存至草稿箱
+                // 保存至草稿箱
                 sendMs.SaveMessage(new[] { "13800000001   张三", "13800000002" }, new[] { "草稿内容" }, "", null, "", new[] { "草稿内容" });
                 Assert.Equal("保存至草稿箱成功 ！", p.Last);
 
-                // D2: the box lists one row; its detail shows both numbers
+                // The box lists one row; its detail shows both numbers
                 DataGridView dgv = Grid();
                 Label lbl = new Label();
                 SMBox.loadData(Constant.SMDRAFT, dgv, lbl, new NumericUpDown());
@@ -286,7 +286,7 @@ namespace IXLETOR.Tests
                     Assert.Equal(1, Ctl<DataGridView>(detail, "dataGridViewTel").Rows.Count);
                 });
 
-                // D7: the main window's 导出 of the box, saved under the file name it proposes.
+                // The main window's 导出 of the box, saved under the file name it proposes.
                 string dir = Path.Combine(Path.GetTempPath(), "smsbox-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(dir);
                 using (FormJXT main = new FormJXT())
@@ -298,7 +298,7 @@ namespace IXLETOR.Tests
                 }
                 Assert.Single(Directory.GetFiles(dir));
 
-                // D9: 按时间导出 (the SMS box names its table, the MMS box leaves it in BoxName2)
+                // 按时间导出 (the SMS box names its table, the MMS box leaves it in BoxName2)
                 SelectTime st = new SelectTime(Constant.SMDRAFT);
                 p.Dialog = Ctl<SaveFileDialog>(st, "saveFileDialogTime");
                 p.Path = xls;
@@ -428,7 +428,7 @@ namespace IXLETOR.Tests
             FreshDb();
             string g1 = Group("同事", "张三", "13800000001", "李四", "13900000002");
             string g2 = Group("家人", "王五", "15000000003", "张三", "13800000001");
-            // C4: 多分组发送短信
+            // 多分组发送短信
             SendMs.BirthDt = FormMain.GroupSM(new[] { g1, g2 });
             SendMs send = new SendMs();
             Run(send, delegate
@@ -498,7 +498,7 @@ namespace IXLETOR.Tests
             DataGridView dgv = Grid();
             SMBox.loadData(Constant.SMDRAFT, dgv, new Label(), new NumericUpDown());
             string vts = dgv.Rows[0].Cells["ViceTableSign"].Value.ToString();
-            // C7: 发送信息 on a draft of two numbers, at the time the box's 定时时间 cell shows
+            // 发送信息 on a draft of two numbers, at the time the box's 定时时间 cell shows
             DateTime at = DateTime.Today.AddDays(1).AddHours(8);
             Assert.True(sendMs.sendManySM(dgv.Rows[0].Cells["手机号码"].Value.ToString(), "明天开会", "明天开会", at.ToString(), Constant.SMDRAFT, vts));
             string sent = gw.Submitted(acc).Single();

@@ -192,7 +192,7 @@ namespace IXLETOR.Tests
             finally { main.Dispose(); }
         }
 
-        // A5: 切换用户 logs in again; the new main window replaces the old one.
+        // 切换用户 logs in again; the new main window replaces the old one.
         [Fact]
         public void SwitchUserReplacesTheMainWindow()
         {
