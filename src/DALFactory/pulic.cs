@@ -118,7 +118,7 @@ namespace IXLETOR.DALFactory
         #endregion
 
         /// <summary>
-        /// 启动时的提醒(FormJXT.5.cs 的线程逐条弹出)：按 JXT_SystemSet 的开关取今天的生日、明天的生日、
+        /// 启动时的提醒(FormJXT.NotifyThread.cs 的线程逐条弹出)：按 JXT_SystemSet 的开关取今天的生日、明天的生日、
         /// 节日、自定义提醒和余额提醒。键为提示种类(Constant.BIRTHTIP 等；自定义提醒为
         /// Constant.JXTCUSTOMTIP 加序号 1-9，序号对应 Notify.cds 的表)，值为提示文字。
         /// </summary>
