@@ -139,7 +139,7 @@ namespace IXLETOR.Tests
             return main;
         }
 
-        // 0.1-0.3: Program.Main applies the skin, runs the login window; the login opens the main
+        // Program.Main applies the skin, runs the login window; the login opens the main
         // window, which fills its tree and list views from the database and starts its timers.
         [Fact]
         public void StartLogsInAndOpensTheMainWindowFilledFromTheDatabase()
@@ -169,7 +169,7 @@ namespace IXLETOR.Tests
             Assert.Equal(user, JLogin.accountName);
         }
 
-        // 0.5: closing hides the window to the tray; a click on the icon or 显示主屏幕 restores it.
+        // Closing hides the window to the tray; a click on the icon or 显示主屏幕 restores it.
         [Fact]
         public void CloseHidesToTrayAndTheTrayRestores()
         {
@@ -227,7 +227,7 @@ namespace IXLETOR.Tests
             }
         }
 
-        // I2: each of the seven skin items applies its skin, saves it for the next start and checks itself.
+        // Each of the seven skin items applies its skin, saves it for the next start and checks itself.
         [Fact]
         public void SkinMenuSavesTheChosenSkinAndChecksItsItem()
         {
@@ -251,7 +251,7 @@ namespace IXLETOR.Tests
             }
         }
 
-        // K1, K2: 帮助文档 and 升级明细 hand the help file and the change log to the help viewer, the
+        // 帮助文档 and 升级明细 hand the help file and the change log to the help viewer, the
         // stand-in chmsee of stubs/helpviewer on PATH, started in the program's folder.
         [Fact]
         public void HelpMenuOpensTheHelpFileAndTheChangeLog()
@@ -281,7 +281,7 @@ namespace IXLETOR.Tests
             }
         }
 
-        // K3: 关于 shows the version from systemv.dll and the company's details from the settings.
+        // 关于 shows the version from systemv.dll and the company's details from the settings.
         [Fact]
         public void AboutShowsTheVersionAndTheCompanysDetails()
         {
@@ -304,7 +304,7 @@ namespace IXLETOR.Tests
             Assert.Equal("3.0.1.1001|IXLETOR|http://notice.example|400-000-0000|service@mail.example", seen);
         }
 
-        // K5: 联系我们 mails the message to the service mailbox through the mail server the settings
+        // 联系我们 mails the message to the service mailbox through the mail server the settings
         // name (the SMTP receiver on this machine); an empty message is refused.
         [Fact]
         public void ContactUsMailsTheMessageAndRefusesAnEmptyOne()

@@ -27,7 +27,7 @@ namespace IXLETOR.Tests
             return null;
         }
 
-        // 0.4: the reminder thread sends each notice to the main window as MyThread.ThreadFunc does;
+        // The reminder thread sends each notice to the main window as MyThread.ThreadFunc does;
         // SendMessage returns only after FormJXT.DefWndProc has read the struct on the UI thread and
         // shown the popup.
         [Fact]
