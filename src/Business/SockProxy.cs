@@ -25,22 +25,22 @@ namespace IXLETOR.Business
         {
             get
             {
-                return m_pass;
+                return m_user;
             }
             set
             {
-                m_pass = value;
+                m_user = value;
             }
         }
         public string Password
         {
             get
             {
-                return m_user;
+                return m_pass;
             }
             set
             {
-                m_user = value;
+                m_pass = value;
             }
         }
         
