@@ -145,16 +145,15 @@ namespace IXLETOR.Business
 
 
 			// Only the low 8 bits of msFMT are kept.
-			byte acountbuff = (byte)msFMT;
 
 
 			//message fmt
-			reByte[k] = acountbuff;
+			reByte[k] = (byte)msFMT;
 			k += 1;
 
 			////message Content
-			byte[] mCodesByte1 = System.Text.Encoding.Default.GetBytes(msgContent);
-			Array.Copy(mCodesByte1, 0, reByte, k, mCodesByte1.Length);
+			byte[] contentBytes = System.Text.Encoding.Default.GetBytes(msgContent);
+			Array.Copy(contentBytes, 0, reByte, k, contentBytes.Length);
 			// The content field is zero-padded to 140 bytes and the cursor always moves 140, so
 			// content must encode to no more than that.
 			k += 140;
@@ -191,16 +190,15 @@ namespace IXLETOR.Business
 			k += 69;
 
 
-			byte acountbuff = (byte)msFMT;
-			reByte[k] = acountbuff;
+			reByte[k] = (byte)msFMT;
 			k += 1;
 
 			// Content travels as hex text, two characters per byte, so the 140-byte field holds 70
 			// bytes of original text.
 			string GB2312HEX = ConvertStringToHex(msgContent);
 
-			byte[] mCodesByte1 = System.Text.Encoding.Default.GetBytes(GB2312HEX);
-			Array.Copy(mCodesByte1, 0, reByte, k, mCodesByte1.Length);
+			byte[] contentBytes = System.Text.Encoding.Default.GetBytes(GB2312HEX);
+			Array.Copy(contentBytes, 0, reByte, k, contentBytes.Length);
 			k += 140;
 
 			JXTMessageByte.UnsignedInt4ToByte(byte4, mCodesCt);
@@ -233,13 +231,12 @@ namespace IXLETOR.Business
 			Array.Copy(head, 0, reByte, k, head.Length);
 			k += 69;
 
-			byte acountbuff = (byte)msFMT;
-			reByte[k] = acountbuff;
+			reByte[k] = (byte)msFMT;
 			k += 1;
 
 
-			byte[] mCodesByte1 = System.Text.Encoding.Default.GetBytes(msgContent);
-			Array.Copy(mCodesByte1, 0, reByte, k, mCodesByte1.Length);
+			byte[] contentBytes = System.Text.Encoding.Default.GetBytes(msgContent);
+			Array.Copy(contentBytes, 0, reByte, k, contentBytes.Length);
 			k += 1000;
 
 			JXTMessageByte.UnsignedInt4ToByte(byte4, mCodesCt);
@@ -274,13 +271,12 @@ namespace IXLETOR.Business
 			Array.Copy(head, 0, reByte, k, head.Length);
 			k += 69;
 
-			byte acountbuff = (byte)msFMT;
-			reByte[k] = acountbuff;
+			reByte[k] = (byte)msFMT;
 			k += 1;
 
 
-			byte[] mCodesByte1 = System.Text.Encoding.Default.GetBytes(msgContent);
-			Array.Copy(mCodesByte1, 0, reByte, k, mCodesByte1.Length);
+			byte[] contentBytes = System.Text.Encoding.Default.GetBytes(msgContent);
+			Array.Copy(contentBytes, 0, reByte, k, contentBytes.Length);
 			k += 140;
 
 			byte[] byteAtTime = System.Text.Encoding.Default.GetBytes(atTime);
@@ -320,15 +316,14 @@ namespace IXLETOR.Business
 			Array.Copy(head, 0, reByte, k, head.Length);
 			k += 69;
 
-			byte acountbuff = (byte)msFMT;
-			reByte[k] = acountbuff;
+			reByte[k] = (byte)msFMT;
 			k += 1;
 
 			// Hex text again, so at most 70 bytes of original text fit.
 			string GB2312HEX = ConvertStringToHex(msgContent);
 
-			byte[] mCodesByte1 = System.Text.Encoding.Default.GetBytes(GB2312HEX);
-			Array.Copy(mCodesByte1, 0, reByte, k, mCodesByte1.Length);
+			byte[] contentBytes = System.Text.Encoding.Default.GetBytes(GB2312HEX);
+			Array.Copy(contentBytes, 0, reByte, k, contentBytes.Length);
 			k += 140;
 
 			byte[] byteAtTime = System.Text.Encoding.Default.GetBytes(atTime);
@@ -350,7 +345,7 @@ namespace IXLETOR.Business
         public static byte[] subLongMitschsms(string acountID, string authenticationCode, int msFMT, string msgContent, string atTime, long mCodesCt,string mCodes)
 		{
 			byte[] reByte;
-			long command_ID = 0x14;
+			long command_ID = Constant.BCS_SUBMITSCHLONGSMS;
 			long total_Length;
 			byte[] byte4 = new byte[4];
 
@@ -369,13 +364,12 @@ namespace IXLETOR.Business
 			Array.Copy(head, 0, reByte, k, head.Length);
 			k += 69;
 
-			byte acountbuff = (byte)msFMT;
-			reByte[k] = acountbuff;
+			reByte[k] = (byte)msFMT;
 			k += 1;
 
 
-			byte[] mCodesByte1 = System.Text.Encoding.Default.GetBytes(msgContent);
-			Array.Copy(mCodesByte1, 0, reByte, k, mCodesByte1.Length);
+			byte[] contentBytes = System.Text.Encoding.Default.GetBytes(msgContent);
+			Array.Copy(contentBytes, 0, reByte, k, contentBytes.Length);
 			k += 1000;
 
 			byte[] byteAtTime = System.Text.Encoding.Default.GetBytes(atTime);
@@ -624,10 +618,10 @@ namespace IXLETOR.Business
 		public static byte[] subMSMitsms(string acountID, string authenticationCode, string strName, byte[] bt, long mCodesCt,string mCodes)
 		{
 			long file_Bytes_Length = bt.Length;
-			byte[] t_v = new byte[4];
-			byte[] bytesfy = new byte[200];
+			byte[] fileLengthBytes = new byte[4];
+			byte[] nameField = new byte[200];
 
-			UnsignedInt4ToByte(t_v, file_Bytes_Length);
+			UnsignedInt4ToByte(fileLengthBytes, file_Bytes_Length);
 			byte[] reByte;
 			long command_ID = Constant.BCS_SUBMITMMS;
 			long total_Length;
@@ -651,12 +645,12 @@ namespace IXLETOR.Business
 
 			byte[] bName = System.Text.Encoding.Default.GetBytes(strName);
 
-			// bytesfy zero-pads the name to 200 bytes; a longer name makes this copy throw.
-			Array.Copy(bName, 0, bytesfy, 0, bName.Length);
-			Array.Copy(bytesfy, 0, reByte, k, 200);//200
+			// nameField zero-pads the name to 200 bytes; a longer name makes this copy throw.
+			Array.Copy(bName, 0, nameField, 0, bName.Length);
+			Array.Copy(nameField, 0, reByte, k, 200);//200
 			k += 200;
 
-			Array.Copy(t_v, 0, reByte, k, 4);//4
+			Array.Copy(fileLengthBytes, 0, reByte, k, 4);//4
 			k += 4;
 
 			Array.Copy(bt, 0, reByte, k, bt.Length);//bt
@@ -676,10 +670,10 @@ namespace IXLETOR.Business
 		public static byte[] subMSMitschsms(string acountID, string authenticationCode, string strName, byte[] bt, string atTime, long mCodesCt,string mCodes)
 		{
 			long file_Bytes_Length = bt.Length;
-			byte[] t_v = new byte[4];
-			byte[] bytesfy = new byte[200];
+			byte[] fileLengthBytes = new byte[4];
+			byte[] nameField = new byte[200];
 
-			UnsignedInt4ToByte(t_v, file_Bytes_Length);
+			UnsignedInt4ToByte(fileLengthBytes, file_Bytes_Length);
 			byte[] reByte;
 			long command_ID = Constant.BCS_SUBMITSCHMMS;
 			long total_Length;
@@ -707,11 +701,11 @@ namespace IXLETOR.Business
 
 			byte[] bName = System.Text.Encoding.Default.GetBytes(strName);
 
-			Array.Copy(bName, 0, bytesfy, 0, bName.Length);
-			Array.Copy(bytesfy, 0, reByte, k, 200);//200
+			Array.Copy(bName, 0, nameField, 0, bName.Length);
+			Array.Copy(nameField, 0, reByte, k, 200);//200
 			k += 200;
 
-			Array.Copy(t_v, 0, reByte, k, 4);//4
+			Array.Copy(fileLengthBytes, 0, reByte, k, 4);//4
 			k += 4;
 
 			Array.Copy(bt, 0, reByte, k, bt.Length);//bt

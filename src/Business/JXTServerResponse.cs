@@ -200,10 +200,10 @@ namespace IXLETOR.Business
                 if (CommandStatues(status) == Constant.successOk)
                 {
                     Byte[] breqBytes1 = new Byte[11];
-                    Array.Copy((Byte[])balancersp, 16, breqBytes1, 0, 11);
+                    Array.Copy(balancersp, 16, breqBytes1, 0, 11);
                     string b1 = System.Text.Encoding.Default.GetString(breqBytes1);
 
-                    Array.Copy((Byte[])balancersp, 27, breqBytes1, 0, 11);
+                    Array.Copy(balancersp, 27, breqBytes1, 0, 11);
                     string b2 = System.Text.Encoding.Default.GetString(breqBytes1);
 
                     double d1 = Convert.ToDouble(b1) * 100;
@@ -244,9 +244,9 @@ namespace IXLETOR.Business
                 Byte[] breqBytes1 = new Byte[6];
                 Byte[] breqBytes2 = new Byte[4];
                 Byte[] breqBytes3 = new Byte[4];
-                Array.Copy((Byte[])smcostresp, 16, breqBytes1, 0, 6);
-                Array.Copy((Byte[])smcostresp, 22, breqBytes2, 0, 4);
-                Array.Copy((Byte[])smcostresp, 26, breqBytes3, 0, 4);
+                Array.Copy(smcostresp, 16, breqBytes1, 0, 6);
+                Array.Copy(smcostresp, 22, breqBytes2, 0, 4);
+                Array.Copy(smcostresp, 26, breqBytes3, 0, 4);
 
                 costcame = new decimal[3];
                 costcame[0] = Convert.ToDecimal(System.Text.Encoding.Default.GetString(breqBytes1).Replace("\0", "")) * 10;
@@ -271,10 +271,10 @@ namespace IXLETOR.Business
                 Byte[] breqBytes2 = new Byte[4];
                 Byte[] breqBytes3 = new Byte[4];
                 Byte[] breqBytes4 = new Byte[4];
-                Array.Copy((Byte[])smcostresp, 16, breqBytes1, 0, 4);
-                Array.Copy((Byte[])smcostresp, 20, breqBytes2, 0, 4);
-                Array.Copy((Byte[])smcostresp, 24, breqBytes3, 0, 4);
-                Array.Copy((Byte[])smcostresp, 28, breqBytes4, 0, 4);
+                Array.Copy(smcostresp, 16, breqBytes1, 0, 4);
+                Array.Copy(smcostresp, 20, breqBytes2, 0, 4);
+                Array.Copy(smcostresp, 24, breqBytes3, 0, 4);
+                Array.Copy(smcostresp, 28, breqBytes4, 0, 4);
 
                 costcame = new string[4];
 
@@ -301,14 +301,14 @@ namespace IXLETOR.Business
             {
                 Byte[] breqBytes1 = new Byte[4];
                 Byte[] breqBytes2 = new Byte[4];
-                Array.Copy((Byte[])longsmresp, 16, breqBytes1, 0, 4);
+                Array.Copy(longsmresp, 16, breqBytes1, 0, 4);
                 long msedail = JXTMessageByte.ByteToUnsignedInt4(breqBytes1);
                 if (msedail == 0)
                 {
                     statuscame = new string[1];
                     return statuscame;
                 }
-                Array.Copy((Byte[])longsmresp, 20, breqBytes2, 0, 4);
+                Array.Copy(longsmresp, 20, breqBytes2, 0, 4);
 
                 statuscame = new string[2];
                 //短信状态码
@@ -341,15 +341,15 @@ namespace IXLETOR.Business
 
 
                 Byte[] breqBytes1 = new Byte[140];
-                Array.Copy((Byte[])resm_resp, offset, breqBytes1, 0, 140);
+                Array.Copy(resm_resp, offset, breqBytes1, 0, 140);
                 offset = offset + 140;
 
                 Byte[] breqBytes2 = new Byte[14];
-                Array.Copy((Byte[])resm_resp, offset, breqBytes2, 0, 14);
+                Array.Copy(resm_resp, offset, breqBytes2, 0, 14);
                 offset = offset + 14;
 
                 Byte[] breqBytes3 = new Byte[21];
-                Array.Copy((Byte[])resm_resp, offset, breqBytes3, 0, 21);
+                Array.Copy(resm_resp, offset, breqBytes3, 0, 21);
                 offset = offset + 21;
 
                 string istr = System.Text.Encoding.Default.GetString(breqBytes1);
@@ -396,7 +396,7 @@ namespace IXLETOR.Business
             if (CommandStatues(status) == Constant.successOk)
             {
                 Byte[] breqBytes = new Byte[120];
-                Array.Copy((Byte[])agentresp, 12, breqBytes, 0, 120);
+                Array.Copy(agentresp, 12, breqBytes, 0, 120);
                 agentinfo = System.Text.Encoding.Default.GetString(breqBytes);
             }
 
@@ -416,7 +416,7 @@ namespace IXLETOR.Business
             {
                 int type = verresp[16];
                 Byte[] breqBytes = new Byte[160];
-                Array.Copy((Byte[])verresp, 17, breqBytes, 0, 160);
+                Array.Copy(verresp, 17, breqBytes, 0, 160);
 
                 switch (type)
                 {
@@ -466,7 +466,7 @@ namespace IXLETOR.Business
         {
 
             Byte[] breqBytes1 = new Byte[4];
-            Array.Copy((Byte[])osep, 12, breqBytes1, 0, 4);
+            Array.Copy(osep, 12, breqBytes1, 0, 4);
             long msedail = JXTMessageByte.ByteToUnsignedInt4(breqBytes1);
             if (msedail == 0)
             {
@@ -500,11 +500,8 @@ namespace IXLETOR.Business
                 if (CommandStatues(status) == Constant.successOk)
                 {
                     Byte[] breqBytes1 = new Byte[1000];
-                    Array.Copy((Byte[])Noticersp, 16, breqBytes1, 0, 1000);
-                    string b1 = System.Text.Encoding.Default.GetString(breqBytes1);
-
-
-                    notice = b1;
+                    Array.Copy(Noticersp, 16, breqBytes1, 0, 1000);
+                    notice = System.Text.Encoding.Default.GetString(breqBytes1);
                 }
             }
             catch (Exception ke)

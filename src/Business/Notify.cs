@@ -78,7 +78,7 @@ namespace IXLETOR.Business
             taskbarPopuptip.Show(title, content, Constant.nTimeToShow, nShowTime, Constant.nTimeToHide);
         }
 
-        #region bbb
+        #region 提示框
         /// <summary>
         /// 节日提醒框
         /// </summary>
@@ -273,31 +273,30 @@ namespace IXLETOR.Business
                 dtnew.Columns.Add("手机号码");
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    string stringName = dt.Rows[i][0].ToString();
+                    string phone = dt.Rows[i][0].ToString();
 
                     string name = dt.Rows[i][1].ToString();
 
                     DataRow rownew = dtnew.NewRow();
                     // Values up to 11 characters are treated as a single phone. "138" becomes
                     // "138" plus 8 spaces plus the name.
-                    if (stringName.Length <= 11)
+                    if (phone.Length <= 11)
                     {
                         for (int j = 0; j < 11 - dt.Rows[i][0].ToString().Length; j++)
                         {
-                            stringName = stringName + " ";
+                            phone = phone + " ";
                         }
 
-                        string strName = stringName + dt.Rows[i][1].ToString();
+                        string strName = phone + dt.Rows[i][1].ToString();
 
                         rownew[0] = strName;
                         dtnew.Rows.Add(rownew);
 
                     }
 
-                    else if (stringName.Length > 11)
+                    else if (phone.Length > 11)
                     {
-                        string strTel = stringName.ToString();
-                        string[] number = strTel.Split(',');
+                        string[] number = phone.Split(',');
                         if (number.Length == 2)
                         {
                             string telOne = number[0].ToString();
@@ -431,28 +430,25 @@ namespace IXLETOR.Business
                     dtnew.Columns.Add("手机号码");
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        string stringName = dt.Rows[i][0].ToString();
+                        string phone = dt.Rows[i][0].ToString();
 
 
                         DataRow rownew = dtnew.NewRow();
-                        if (stringName.Length <= 11)
+                        if (phone.Length <= 11)
                         {
                             for (int j = 0; j < 11 - dt.Rows[i][0].ToString().Length; j++)
                             {
-                                stringName = stringName + " ";
+                                phone = phone + " ";
                             }
 
-                            string strName = stringName;
-
-                            rownew[0] = strName;
+                            rownew[0] = phone;
                             dtnew.Rows.Add(rownew);
 
                         }
 
-                        else if (stringName.Length > 11)
+                        else if (phone.Length > 11)
                         {
-                            string strTel = stringName.ToString();
-                            string[] number = strTel.Split(',');
+                            string[] number = phone.Split(',');
                             if (number.Length == 2)
                             {
                                 string telOne = number[0].ToString();
@@ -588,9 +584,9 @@ namespace IXLETOR.Business
                 // The stored group list may end with a comma. "1,2," becomes "1,2" so that the IN
                 // clause stays valid.
                 strGroup = strGroup.TrimEnd(new Char[] { ','});
-                string sDD = System.DateTime.Now.Month.ToString();
-                string sEE = System.DateTime.Now.Day.ToString();
-                string sql = "select MobilePhone,ClientName from JXT_ClientInfo where ((Month(Birthday) ='" + sDD + "') and (Day(Birthday) = '" + sEE + "')and (GroupID in(" + strGroup + ")))";
+                string sMM = System.DateTime.Now.Month.ToString();
+                string sDay = System.DateTime.Now.Day.ToString();
+                string sql = "select MobilePhone,ClientName from JXT_ClientInfo where ((Month(Birthday) ='" + sMM + "') and (Day(Birthday) = '" + sDay + "')and (GroupID in(" + strGroup + ")))";
                 dt = null;
                 dt = DbConnect.gettable(sql);
               
@@ -693,8 +689,8 @@ namespace IXLETOR.Business
        public static bool birthTip()
         {
             bool flag = false;
-            string sDD = System.DateTime.Now.Month.ToString();
-            string sEE = System.DateTime.Now.Day.ToString();
+            string sMM = System.DateTime.Now.Month.ToString();
+            string sDay = System.DateTime.Now.Day.ToString();
             string strGroup = GetGroupID();
             string sql;
             if (strGroup.Length != 0)
@@ -702,7 +698,7 @@ namespace IXLETOR.Business
                 strGroup = strGroup.TrimEnd(new Char[] { ',' });
                 // Settings are joined without a condition, so each contact row carries ZhuFuYu.
                 // Only the first row's greeting text is used below.
-                sql = "select MobilePhone,ClientName, JXT_SystemSet.ZhuFuYu from JXT_ClientInfo,JXT_SystemSet where ((Month(Birthday) ='" + sDD + "') and (Day(Birthday) = '" + sEE + "') and JXT_ClientInfo.GroupID in (" + strGroup + ") )  ";
+                sql = "select MobilePhone,ClientName, JXT_SystemSet.ZhuFuYu from JXT_ClientInfo,JXT_SystemSet where ((Month(Birthday) ='" + sMM + "') and (Day(Birthday) = '" + sDay + "') and JXT_ClientInfo.GroupID in (" + strGroup + ") )  ";
                 dt = null;
                 dt = DbConnect.gettable(sql);
                 if (dt.Rows.Count > 0)
@@ -771,9 +767,9 @@ namespace IXLETOR.Business
             strGroup = GetGroupID();
             {
                 strGroup = strGroup.TrimEnd(new Char[] { ',' });
-                string sDD = System.DateTime.Now.Month.ToString();
-                string sEE = System.DateTime.Now.Day.ToString();
-                string sql = "select MobilePhone,ClientName from JXT_ClientInfo where ((Month(Birthday) ='" + sDD + "') and (Day(Birthday) = '" + sEE + "')" + (strGroup.Length != 0 ? "and (GroupID not in(" + strGroup + "))" : "") + ")";
+                string sMM = System.DateTime.Now.Month.ToString();
+                string sDay = System.DateTime.Now.Day.ToString();
+                string sql = "select MobilePhone,ClientName from JXT_ClientInfo where ((Month(Birthday) ='" + sMM + "') and (Day(Birthday) = '" + sDay + "')" + (strGroup.Length != 0 ? "and (GroupID not in(" + strGroup + "))" : "") + ")";
                 dt = null;
                 dt = DbConnect.gettable(sql);
                 if (dt.Rows.Count > 0)
@@ -809,9 +805,9 @@ namespace IXLETOR.Business
             string tip = "";
             //加一天
             DateTime tomorrow = System.DateTime.Now.AddDays(1);
-            string sDD = tomorrow.Month.ToString();
+            string sMM = tomorrow.Month.ToString();
             int days = tomorrow.Day;
-            string sql = "select MobilePhone,ClientName from JXT_ClientInfo where ((Month(Birthday) ='" + sDD + "') and (Day(Birthday) = '" + days + "'))  ";
+            string sql = "select MobilePhone,ClientName from JXT_ClientInfo where ((Month(Birthday) ='" + sMM + "') and (Day(Birthday) = '" + days + "'))  ";
             dt = null;
             dt = DbConnect.gettable(sql);
             if (dt.Rows.Count > 0)
@@ -893,9 +889,9 @@ namespace IXLETOR.Business
         {
             string stip = "";
             DataTable dt = DbConnect.gettable("SELECT  JXT_CustomFields.AFieldName as 字段名称,JXT_CustomNotify.CIgnoreYear as 忽略年份,JXT_CustomNotify.CIgnoreMonth as 忽略月份,JXT_CustomNotify.CContent as 提醒内容,JXT_CustomNotify.ViewForm FROM JXT_CustomFields INNER JOIN JXT_CustomNotify ON JXT_CustomFields.CID = JXT_CustomNotify.CCustomfieldID ");
-            string sDD = System.DateTime.Now.Month.ToString();
+            string sMM = System.DateTime.Now.Month.ToString();
             string sYYYY = System.DateTime.Now.Year.ToString();
-            string sEE = System.DateTime.Now.Day.ToString();
+            string sDay = System.DateTime.Now.Day.ToString();
             string sAfield = "";
             string sqlYear = "";
             string sMonth = "";
@@ -912,7 +908,7 @@ namespace IXLETOR.Business
                 sAfield = dt.Rows[i][0].ToString();
                 // The day always has to match. Year and month are added as filters only when they
                 // are not ignored.
-                sql += "where Day(" + sAfield + ")='" + sEE + "' ";
+                sql += "where Day(" + sAfield + ")='" + sDay + "' ";
                 sContent = dt.Rows[i][3].ToString();
                 // When the year is not ignored, the stored date must fall in the current year, so
                 // only dates from this year can ever match.
@@ -924,7 +920,7 @@ namespace IXLETOR.Business
                 if (dt.Rows[i][2].ToString().ToLower() == "false")
                 {
 
-                    sMonth = "and Month(" + sAfield + ") ='" + sDD + "'";
+                    sMonth = "and Month(" + sAfield + ") ='" + sMM + "'";
                     sql = sql + sMonth + " ";
 
                 }
