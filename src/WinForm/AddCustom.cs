@@ -53,8 +53,7 @@ namespace IXLETOR.WinForm
             }
             catch (Exception ex)
             {
-                string callClassName = "添加联系人界面Load事件！";
-                NoteImport.WriteErrLog(callClassName, ex);    //异常处理
+                NoteImport.WriteErrLog("添加联系人界面Load事件！", ex);    //异常处理
             }
         }
 
@@ -632,12 +631,11 @@ namespace IXLETOR.WinForm
         {
             // Spaces become commas, so "138 139" turns into "138,139". The assignment below raises
             // TextChanged again.
-            string email = txbMobliePhone.Text.Replace(" ", ",");    //转化成",“用逗号隔开
-            email = pulic.ToDBC(email);                              //全角转半角
-            txbMobliePhone.Text = email;                             //重新赋值
-            int nn = txbMobliePhone.Text.Length;
+            string phones = txbMobliePhone.Text.Replace(" ", ",");    //转化成",“用逗号隔开
+            phones = pulic.ToDBC(phones);                             //全角转半角
+            txbMobliePhone.Text = phones;                            //重新赋值
             // Assigning Text resets the caret, so it is moved to the end to keep typing in place.
-            txbMobliePhone.SelectionStart = nn;                     //光标移到最后
+            txbMobliePhone.SelectionStart = txbMobliePhone.Text.Length;  //光标移到最后
         }
 
         /// <summary>

@@ -252,8 +252,8 @@ namespace IXLETOR.WinForm
                     str = Convert.ToString(dataGridViewMessage.SelectedRows[select].Cells[2].Value);
                     int num = Convert.ToInt32(dataGridViewMessage.SelectedRows[select].Cells[0].Value); //对应条数
 
-                    int longsm = Convert.ToInt32(IXLETOR.Business.Constant.longSmCost);
-                    int singalsm = Convert.ToInt32(IXLETOR.Business.Constant.smsfeelen);
+                    int longsm = IXLETOR.Business.Constant.longSmCost;
+                    int singalsm = IXLETOR.Business.Constant.smsfeelen;
 
                     // Texts longer than 70 characters are counted as long messages and divided by
                     // longSmCost. Shorter ones are divided by smsfeelen.
@@ -263,14 +263,14 @@ namespace IXLETOR.WinForm
                         // and that is multiplied by the copy count. For example, 150 characters
                         // with a divisor of 60 gives ceil(2.5) = 3, and 2 copies add 6 to the
                         // total.
-                        sms_count = sms_count + (int)Math.Ceiling(Convert.ToDouble(((Convert.ToDouble(str.Length) / Convert.ToDouble(longsm)))))*num;
+                        sms_count = sms_count + (int)Math.Ceiling(Convert.ToDouble(str.Length) / Convert.ToDouble(longsm)) * num;
                         // 长信
                     }
 
                     else
                     {
                         // 短信
-                        sms_count = sms_count + (int)Math.Ceiling(Convert.ToDouble(((Convert.ToDouble(str.Length) / Convert.ToDouble(singalsm)))))*num;
+                        sms_count = sms_count + (int)Math.Ceiling(Convert.ToDouble(str.Length) / Convert.ToDouble(singalsm)) * num;
                     }
                 }
                 // If any cell fails to convert, the exception below is swallowed and no total is
@@ -442,8 +442,7 @@ namespace IXLETOR.WinForm
             }
             catch (Exception ex)
             {
-                subject = "信息转发异常！";
-                NoteImport.WriteErrLog(subject, ex);
+                NoteImport.WriteErrLog("信息转发异常！", ex);
             }
         }
 
@@ -466,7 +465,7 @@ namespace IXLETOR.WinForm
                     // The copy count in 条数 is the fee checked against the balance before anything
                     // is sent.
                     int rowid = dataGridViewMessage2.CurrentRow.Index; //获得其当前行
-                    int bizfee = Convert.ToInt32(dataGridViewMessage2.Rows[rowid].Cells["条数"].Value);
+                    int smcount = Convert.ToInt32(dataGridViewMessage2.Rows[rowid].Cells["条数"].Value);
 
                     string telnumber = dataGridViewMessage2.Rows[rowid].Cells["手机号码"].Value.ToString();
                     // The text "未添加号码" is what the grid shows for a message saved without a
@@ -478,7 +477,7 @@ namespace IXLETOR.WinForm
                     }
 
                     // balanceOK reports its own failure, so the handler just returns here.
-                    if (!IXLETOR.DALFactory.MultiMs.balanceOK(bizfee))
+                    if (!IXLETOR.DALFactory.MultiMs.balanceOK(smcount))
                     {
                         return;
                     }

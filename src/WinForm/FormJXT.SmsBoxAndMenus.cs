@@ -599,31 +599,31 @@ namespace IXLETOR.WinForm
 
             switch (m.Msg)
             {
-                case 1281://修改信息用
+                case MYMESSAGE://修改信息用
                     // The struct is copied out of the memory that lParam points to, using the
                     // struct's own type.
                     dataStruct1 = (SENDDATASTRUCT)m.GetLParam(datatype);
                     Business.Notify.custompopWindows(cusTipdekey, dataStruct1.lpData, Constant.nTimeToStay);
                     break;
-                case 1282:
+                case BIRTHMESSAGE:
                     dataStruct1 = (SENDDATASTRUCT)m.GetLParam(datatype);
                     //系统统一的背景、顶部、中间、底部色、静态文本显示。
                     Notify.poupWindows(Constant.BIRTHTIP, dataStruct1.lpData, Constant.nTimeToStay);
                     break;
-                case 1283:
+                case BIRTHMESSAGE1:
                     dataStruct1 = (SENDDATASTRUCT)m.GetLParam(datatype);
                     //系统统一的背景、顶部、中间、底部色、静态文本显示。
                     Notify.poup11Windows(Constant.BIRTHTIP1, dataStruct1.lpData, Constant.nTimeToStay);
                     break;
-                case 1286:
+                case BIRTHADVANCEMESSAGE:
                     dataStruct1 = (SENDDATASTRUCT)m.GetLParam(datatype);
                     Notify.AdvanceWindows(Constant.BIRTHTADVANCE, dataStruct1.lpData, Constant.nTimeToStay);
                     break;
-                case 1284:
+                case FESTIVALMESSAGE:
                     dataStruct1 = (SENDDATASTRUCT)m.GetLParam(datatype);
                     Notify.festTip(Constant.FESTIVAL, dataStruct1.lpData, Constant.nTimeToStay);
                     break;
-                case 1285:
+                case BALANCEMESSAGE:
                     dataStruct1 = (SENDDATASTRUCT)m.GetLParam(datatype);
                     Notify.banTip(Constant.BALANCESHORT, dataStruct1.lpData, Constant.nTimeToStay);
                     break;
@@ -1034,8 +1034,8 @@ namespace IXLETOR.WinForm
         {
             try
             {
-                ArrayList LFAL = new ArrayList();
-                ArrayList timL = new ArrayList();
+                ArrayList telItems = new ArrayList();
+                ArrayList seenTels = new ArrayList();
                 System.Windows.Forms.DataGridViewSelectedRowCollection dgsr = dataGridViewMessage.SelectedRows;
 
                 for (int i = 0; i < dgsr.Count; i++)
@@ -1044,28 +1044,28 @@ namespace IXLETOR.WinForm
                     string ysTel = dgsr[i].Cells["手机号码"].Value.ToString().Trim();//原始值
                     // An 11-character number goes in as it is. The second list holds bare numbers
                     // only, so each number is added once even when several selected rows share it.
-                    if ((ysTel.Length == 11) && (!timL.Contains(ysTel)))
+                    if ((ysTel.Length == 11) && (!seenTels.Contains(ysTel)))
                     {
                         //添加
-                        LFAL.Add(ysTel);
-                        timL.Add(ysTel);
+                        telItems.Add(ysTel);
+                        seenTels.Add(ysTel);
                     }
                     else if (ysTel.Length > 11)//带星号
                     {
                         string str_0 = ysTel.Substring(0, ysTel.Length - 11).Trim();
                         string str_1 = ysTel.Substring(ysTel.Length - 11, 11);
 
-                        if (!timL.Contains(str_1))
+                        if (!seenTels.Contains(str_1))
                         {
-                            LFAL.Add(str_1 + "   " + str_0);
-                            timL.Add(str_1);
+                            telItems.Add(str_1 + "   " + str_0);
+                            seenTels.Add(str_1);
                         }
                     }
                 }
 
                 SendMs retmp = new SendMs();
 
-                string[] tstr = (string[])LFAL.ToArray(typeof(string));
+                string[] tstr = (string[])telItems.ToArray(typeof(string));
 
 
                 // BeginUpdate and EndUpdate wrap the add-and-check loop, so the list is redrawn
@@ -1094,13 +1094,13 @@ namespace IXLETOR.WinForm
 
             string path1 = gpath + jxt;
 
-            string sss = dbUpgrade.checkDB(path1);
+            string msg = dbUpgrade.checkDB(path1);
             // A result ending in "?" is a question to confirm the migration. Any other result is a
             // plain message to show.
-            if (sss.EndsWith("?"))
+            if (msg.EndsWith("?"))
             {
                 //回复成功返回信息
-                if (PopupTip.tipInformation(sss))
+                if (PopupTip.tipInformation(msg))
                 {
 
                     // The old database at the registry-found path is migrated into the current
@@ -1112,7 +1112,7 @@ namespace IXLETOR.WinForm
             }
             else
             {
-                PopupTip.tipOK(sss);
+                PopupTip.tipOK(msg);
             }
         }
 

@@ -181,7 +181,7 @@ namespace IXLETOR.WinForm
         private void toolStripComboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             ArrayList columncaption = new ArrayList();
-            ArrayList caption = new ArrayList();
+            ArrayList fieldValues = new ArrayList();
             ArrayList sqlList = new ArrayList();
 
             string custInformation = "";//自定义信息
@@ -292,7 +292,7 @@ namespace IXLETOR.WinForm
                 // columns are appended explicitly further down.
                 string sqlfield = string.Format("SELECT CID, Display,AFieldCaption,AFieldType,afieldname  from JXT_CustomFields where BasicField=0");
                 DataTable dtField2 = DbConnect.gettable(sqlfield);
-                // Every case adds one caption and one value, so columncaption[k] and caption[k]
+                // Every case adds one fieldValues and one value, so columncaption[k] and fieldValues[k]
                 // always describe the same field. Custom.getField and the SQL built below rely on
                 // this pairing by index.
                 DataRow[] select2 = dtField2.Select("AFieldType='文本'");
@@ -304,42 +304,42 @@ namespace IXLETOR.WinForm
                         case "CustomFieldStr0":
                             CustomFieldStr0 = dt.Rows[i]["CustomFieldStr0"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldStr0);
+                            fieldValues.Add(CustomFieldStr0);
                             break;
                         case "CustomFieldStr1":
                             CustomFieldStr1 = dt.Rows[i]["CustomFieldStr1"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldStr1);
+                            fieldValues.Add(CustomFieldStr1);
                             break;
                         case "CustomFieldStr2":
                             CustomFieldStr2 = dt.Rows[i]["CustomFieldStr2"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldStr2);
+                            fieldValues.Add(CustomFieldStr2);
                             break;
                         case "CustomFieldStr3":
                             CustomFieldStr3 = dt.Rows[i]["CustomFieldStr3"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldStr3);
+                            fieldValues.Add(CustomFieldStr3);
                             break;
                         case "CustomFieldStr4":
                             CustomFieldStr4 = dt.Rows[i]["CustomFieldStr4"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldStr4);
+                            fieldValues.Add(CustomFieldStr4);
                             break;
                         case "CustomFieldStr5":
                             CustomFieldStr5 = dt.Rows[i]["CustomFieldStr5"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldStr5);
+                            fieldValues.Add(CustomFieldStr5);
                             break;
                         case "CustomFieldStr6":
                             CustomFieldStr6 = dt.Rows[i]["CustomFieldStr6"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldStr6);
+                            fieldValues.Add(CustomFieldStr6);
                             break;
                         case "CustomFieldStr7":
                             CustomFieldStr7 = dt.Rows[i]["CustomFieldStr7"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldStr7);
+                            fieldValues.Add(CustomFieldStr7);
                             break;
                     }
                 }
@@ -352,42 +352,42 @@ namespace IXLETOR.WinForm
                         case "CustomFieldInt0":
                             CustomFieldInt0 = dt.Rows[i]["CustomFieldInt0"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldInt0);
+                            fieldValues.Add(CustomFieldInt0);
                             break;
                         case "CustomFieldInt1":
                             CustomFieldInt1 = dt.Rows[i]["CustomFieldInt1"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldInt1);
+                            fieldValues.Add(CustomFieldInt1);
                             break;
                         case "CustomFieldInt2":
                             CustomFieldInt2 = dt.Rows[i]["CustomFieldInt2"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldInt2);
+                            fieldValues.Add(CustomFieldInt2);
                             break;
                         case "CustomFieldInt3":
                             CustomFieldInt3 = dt.Rows[i]["CustomFieldInt3"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldInt3);
+                            fieldValues.Add(CustomFieldInt3);
                             break;
                         case "CustomFieldInt4":
                             CustomFieldInt4 = dt.Rows[i]["CustomFieldInt4"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldInt4);
+                            fieldValues.Add(CustomFieldInt4);
                             break;
                         case "CustomFieldInt5":
                             CustomFieldInt5 = dt.Rows[i]["CustomFieldInt5"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldInt5);
+                            fieldValues.Add(CustomFieldInt5);
                             break;
                         case "CustomFieldInt6":
                             CustomFieldInt6 = dt.Rows[i]["CustomFieldInt6"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldInt6);
+                            fieldValues.Add(CustomFieldInt6);
                             break;
                         case "CustomFieldInt7":
                             CustomFieldInt7 = dt.Rows[i]["CustomFieldInt7"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldInt7);
+                            fieldValues.Add(CustomFieldInt7);
                             break;
                     }
                 } 
@@ -400,42 +400,42 @@ namespace IXLETOR.WinForm
                         case "CustomFieldDT0":
                             CustomFieldDT0 = dt.Rows[i]["CustomFieldDT0"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldDT0);
+                            fieldValues.Add(CustomFieldDT0);
                             break;
                         case "CustomFieldDT1":
                             CustomFieldDT1 = dt.Rows[i]["CustomFieldDT1"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldDT1);
+                            fieldValues.Add(CustomFieldDT1);
                             break;
                         case "CustomFieldDT2":
                             CustomFieldDT2 = dt.Rows[i]["CustomFieldDT2"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldDT2);
+                            fieldValues.Add(CustomFieldDT2);
                             break;
                         case "CustomFieldDT3":
                             CustomFieldDT3 = dt.Rows[i]["CustomFieldDT3"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldDT3);
+                            fieldValues.Add(CustomFieldDT3);
                             break;
                         case "CustomFieldDT4":
                             CustomFieldDT4 = dt.Rows[i]["CustomFieldDT4"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldDT4);
+                            fieldValues.Add(CustomFieldDT4);
                             break;
                         case "CustomFieldDT5":
                             CustomFieldDT5 = dt.Rows[i]["CustomFieldDT5"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldDT5);
+                            fieldValues.Add(CustomFieldDT5);
                             break;
                         case "CustomFieldDT6":
                             CustomFieldDT6 = dt.Rows[i]["CustomFieldDT6"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldDT6);
+                            fieldValues.Add(CustomFieldDT6);
                             break;
                         case "CustomFieldDT7":
                             CustomFieldDT7 = dt.Rows[i]["CustomFieldDT7"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldDT7);
+                            fieldValues.Add(CustomFieldDT7);
                             break;
                     }
                 }  
@@ -448,42 +448,42 @@ namespace IXLETOR.WinForm
                         case "CustomFieldBL0":
                             CustomFieldBL0 = dt.Rows[i]["CustomFieldBL0"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldBL0);
+                            fieldValues.Add(CustomFieldBL0);
                             break;
                         case "CustomFieldBL1":
                             CustomFieldBL1 = dt.Rows[i]["CustomFieldBL1"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldBL1);
+                            fieldValues.Add(CustomFieldBL1);
                             break;
                         case "CustomFieldBL2":
                             CustomFieldBL2 = dt.Rows[i]["CustomFieldBL2"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldBL2);
+                            fieldValues.Add(CustomFieldBL2);
                             break;
                         case "CustomFieldBL3":
                             CustomFieldBL3 = dt.Rows[i]["CustomFieldBL3"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldBL3);
+                            fieldValues.Add(CustomFieldBL3);
                             break;
                         case "CustomFieldBL4":
                             CustomFieldBL4 = dt.Rows[i]["CustomFieldBL4"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldBL4);
+                            fieldValues.Add(CustomFieldBL4);
                             break;
                         case "CustomFieldBL5":
                             CustomFieldBL5 = dt.Rows[i]["CustomFieldBL5"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldBL5);
+                            fieldValues.Add(CustomFieldBL5);
                             break;
                         case "CustomFieldBL6":
                             CustomFieldBL6 = dt.Rows[i]["CustomFieldBL6"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldBL6);
+                            fieldValues.Add(CustomFieldBL6);
                             break;
                         case "CustomFieldBL7":
                             CustomFieldBL7 = dt.Rows[i]["CustomFieldBL7"].ToString();
                             columncaption.Add(dr["AFieldCaption"].ToString());
-                            caption.Add(CustomFieldBL7);
+                            fieldValues.Add(CustomFieldBL7);
                             break;
                     }
                 } 
@@ -513,59 +513,59 @@ namespace IXLETOR.WinForm
                 compostcode = dt.Rows[i]["CompanyPostalCode"].ToString();
                 birthday2 = dt.Rows[i]["Lunarbirthday"].ToString();
                 columncaption.Add("姓名");
-                caption.Add(gname);
+                fieldValues.Add(gname);
                 columncaption.Add("身份证号");
-                caption.Add(nation);
+                fieldValues.Add(nation);
                 columncaption.Add("手机号码");
-                caption.Add(yddh);
+                fieldValues.Add(yddh);
                 columncaption.Add("QQ号码");
-                caption.Add(qq);
+                fieldValues.Add(qq);
                 columncaption.Add("分组");
                 // The original group of the contact is discarded. Writing GroupR is what places
                 // the copy in the target group.
-                caption.Add(GroupR);
+                fieldValues.Add(GroupR);
                 columncaption.Add("家庭地址");
-                caption.Add(address);
+                fieldValues.Add(address);
                 columncaption.Add("公司名称");
-                caption.Add(company);
+                fieldValues.Add(company);
                 columncaption.Add("部门");
-                caption.Add(dept);
+                fieldValues.Add(dept);
                 columncaption.Add("职务");
-                caption.Add(duty);
+                fieldValues.Add(duty);
                 columncaption.Add("公司电话");
-                caption.Add(comphone);
+                fieldValues.Add(comphone);
                 columncaption.Add("公司地址");
-                caption.Add(comaddress);
+                fieldValues.Add(comaddress);
                 columncaption.Add("备注");
-                caption.Add(remark);
+                fieldValues.Add(remark);
 
                 columncaption.Add("性别");
-                caption.Add(sex);
+                fieldValues.Add(sex);
                 columncaption.Add("出生日期");
-                caption.Add(birthday.ToString());
+                fieldValues.Add(birthday.ToString());
                 columncaption.Add("私人电话");
-                caption.Add(ddh);
+                fieldValues.Add(ddh);
                 columncaption.Add("私人MSN");
-                caption.Add(msn);
+                fieldValues.Add(msn);
                 columncaption.Add("电子邮箱");
-                caption.Add(email);
+                fieldValues.Add(email);
                 columncaption.Add("公司传真");
-                caption.Add(comfax);
+                fieldValues.Add(comfax);
                 columncaption.Add("公司邮箱");
-                caption.Add(comemail);
+                fieldValues.Add(comemail);
                 columncaption.Add("公司网址");
-                caption.Add(comweb);
+                fieldValues.Add(comweb);
                 columncaption.Add("公司邮编");
-                caption.Add(compostcode);
+                fieldValues.Add(compostcode);
 
                 columncaption.Add("农历生日");
-                caption.Add(birthday2);
+                fieldValues.Add(birthday2);
                 // Custom.getField maps the display captions to column names in the same order.
-                // chname[j] pairs with caption[j].
+                // chname[j] pairs with fieldValues[j].
                 ArrayList chname = Custom.getField(columncaption);
                 int length = chname.Count;
                 // The column list and the values list are both driven by length = chname.Count.
-                // This assumes getField returns one name per caption.
+                // This assumes getField returns one name per fieldValues.
                 string sql = "insert into JXT_ClientInfo (" + chname[0].ToString();
                 for (int j = 1; j < length; j++)
                 {
@@ -573,10 +573,10 @@ namespace IXLETOR.WinForm
                 }
                 // Each value is converted with ToDBC and then has its single quotes doubled before
                 // being wrapped in quotes. A value O'Neil becomes 'O''Neil'.
-                sql = sql + ") values('" + pulic.ToDBC(caption[0].ToString()).Replace("'", "''");
+                sql = sql + ") values('" + pulic.ToDBC(fieldValues[0].ToString()).Replace("'", "''");
                 for (int j = 1; j < length; j++)
                 {
-                    sql = sql + "','" + pulic.ToDBC(caption[j].ToString()).Replace("'", "''");
+                    sql = sql + "','" + pulic.ToDBC(fieldValues[j].ToString()).Replace("'", "''");
                 }
                 sql = sql + "')";
                 // The whole statement passes through ToDBC once more after the values were
@@ -585,10 +585,10 @@ namespace IXLETOR.WinForm
                 sqlList.Add(sql);
                 count++;
 
-                // The lists are reset so the next contact starts with empty, aligned caption and
+                // The lists are reset so the next contact starts with empty, aligned fieldValues and
                 // value lists.
                 columncaption = new ArrayList();
-                caption = new ArrayList();
+                fieldValues = new ArrayList();
                 chname = new ArrayList();
             }
             string[] sqlSb = (string[])sqlList.ToArray(typeof(string));
@@ -794,7 +794,7 @@ namespace IXLETOR.WinForm
                 return;
             }
             tranAtTime = "";
-            string username = "";
+            string contentTrue = "";
            
             // intChb == -1 means offline. Sending is refused before any grid access.
             if (JLogin.intChb == -1)
@@ -821,16 +821,16 @@ namespace IXLETOR.WinForm
                         PopupTip.tipOK("此条为收件箱中记录，不支持直接发送！");
                         return;
                     }
-                    // When a signature is set, it is appended in 【】 to the sent text. username
+                    // When a signature is set, it is appended in 【】 to the sent text. contentTrue
                     // always keeps the bare content.
                     if (JLogin.ss.Trim() != "")
                     {
-                        username = dataGridViewMessage.Rows[RowsIndex].Cells["短信内容"].Value.ToString();
+                        contentTrue = dataGridViewMessage.Rows[RowsIndex].Cells["短信内容"].Value.ToString();
                         FormJXT.transmitContent = dataGridViewMessage.Rows[RowsIndex].Cells["短信内容"].Value.ToString() + "【" + JLogin.ss.Trim() + "】";
                     }
                     else
                     {
-                        username = dataGridViewMessage.Rows[RowsIndex].Cells["短信内容"].Value.ToString();
+                        contentTrue = dataGridViewMessage.Rows[RowsIndex].Cells["短信内容"].Value.ToString();
                         FormJXT.transmitContent = dataGridViewMessage.Rows[RowsIndex].Cells["短信内容"].Value.ToString();
                     }
                     FormJXT.tranTel = dataGridViewMessage.Rows[RowsIndex].Cells["手机号码"].Value.ToString();
@@ -857,7 +857,7 @@ namespace IXLETOR.WinForm
                                 list.Add(dttsc.Rows[i][0].ToString());
                             }
                             string[] num1 = (string[])list.ToArray(typeof(string));
-                            if (sendMs.sendMessageBoxLong(num1, FormJXT.transmitContent, tranAtTime, this, FormJXT.tranAtTime, username, CurrentBox, dataGridViewMessage.Rows[RowsIndex].Cells["ViceTableSign"].Value.ToString()))
+                            if (sendMs.sendMessageBoxLong(num1, FormJXT.transmitContent, tranAtTime, this, FormJXT.tranAtTime, contentTrue, CurrentBox, dataGridViewMessage.Rows[RowsIndex].Cells["ViceTableSign"].Value.ToString()))
                             {
                                 PopupTip.tipOK("发送成功！");
                             }
@@ -869,7 +869,7 @@ namespace IXLETOR.WinForm
                         }
                         else
                         {
-                            if (sendMs.sendManySM(FormJXT.tranTel, FormJXT.transmitContent, username, tranAtTime, CurrentBox, dataGridViewMessage.Rows[RowsIndex].Cells["ViceTableSign"].Value.ToString()))
+                            if (sendMs.sendManySM(FormJXT.tranTel, FormJXT.transmitContent, contentTrue, tranAtTime, CurrentBox, dataGridViewMessage.Rows[RowsIndex].Cells["ViceTableSign"].Value.ToString()))
                             {
                                 PopupTip.tipOK("发送成功！");
                             }
@@ -889,7 +889,7 @@ namespace IXLETOR.WinForm
 
                         if (FormJXT.transmitContent.Length > Constant.smsfeelen)//长短信
                         {
-                            if (sendMs.sendPerSMLong(FormJXT.tranTel, FormJXT.transmitContent, username, tranAtTime, CurrentBox, dataGridViewMessage.Rows[RowsIndex].Cells["ViceTableSign"].Value.ToString()))
+                            if (sendMs.sendPerSMLong(FormJXT.tranTel, FormJXT.transmitContent, contentTrue, tranAtTime, CurrentBox, dataGridViewMessage.Rows[RowsIndex].Cells["ViceTableSign"].Value.ToString()))
                             {
                                 PopupTip.tipOK("发送成功！");
                             }
@@ -903,7 +903,7 @@ namespace IXLETOR.WinForm
                         }
                         else
                         {
-                            if (FormMain.sendPerSM(FormJXT.tranTel, FormJXT.transmitContent, username, tranAtTime, CurrentBox, dataGridViewMessage.Rows[RowsIndex].Cells["ViceTableSign"].Value.ToString()))
+                            if (FormMain.sendPerSM(FormJXT.tranTel, FormJXT.transmitContent, contentTrue, tranAtTime, CurrentBox, dataGridViewMessage.Rows[RowsIndex].Cells["ViceTableSign"].Value.ToString()))
                             {
                                 PopupTip.tipOK("发送成功！");
                             }

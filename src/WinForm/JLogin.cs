@@ -37,7 +37,7 @@ namespace IXLETOR.WinForm
         public static string accountName = "";
         public static string accountPwd = "";
 
-        XmlOperate bp = new XmlOperate();
+        XmlOperate xmlop = new XmlOperate();
         public static int intISSOUND;
         public static int intISIMAGETEXT;
 
@@ -54,8 +54,8 @@ namespace IXLETOR.WinForm
             this.Size = new Size(449, 288);
            
             skinContainer.skinAllControl(this);
-            txbUser.Text = bp.getUname();
-            strPwd = bp.getUpwd();
+            txbUser.Text = xmlop.getUname();
+            strPwd = xmlop.getUpwd();
 
             if (txbUser.Text.Trim() == "")
             {
@@ -145,8 +145,7 @@ namespace IXLETOR.WinForm
                         catch (Exception ex)
                         {
                             result = true;
-                            string strBackupLog = "检测版本时出现错误！";
-                            NoteImport.WriteErrLog(strBackupLog, ex);
+                            NoteImport.WriteErrLog("检测版本时出现错误！", ex);
                         }
                         if (!result) return;
                         #endregion
@@ -173,8 +172,8 @@ namespace IXLETOR.WinForm
                         /// <summary>
                         /// 打开账号配置信息文件(存储在Config目录下，文件名为：UName.xml)
                         /// </summary>
-                        bp.saveUname(txbUser.Text.Trim());
-                        bp.saveUpwd(password);
+                        xmlop.saveUname(txbUser.Text.Trim());
+                        xmlop.saveUpwd(password);
                         formJXT.Show();
                         this.Hide();
                         formJXT.Focus();
@@ -204,8 +203,8 @@ namespace IXLETOR.WinForm
                     /// <summary>
                     /// 打开账号配置信息文件(存储在Config目录下，文件名为：UName.xml)
                     /// </summary>
-                    bp.saveUname(txbUser.Text.Trim());
-                    bp.saveUpwd(password);
+                    xmlop.saveUname(txbUser.Text.Trim());
+                    xmlop.saveUpwd(password);
                     formJXT.Show();
                     formJXT.Focus();
                     Application.DoEvents();

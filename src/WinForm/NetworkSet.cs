@@ -20,7 +20,7 @@ namespace IXLETOR.WinForm
         private string port = "";     ///端口
         private string user = "";     ///账户
         private string pwd = "";      ///密码
-        IXLETOR.Business.XmlOperate xpe = new XmlOperate(); 
+        IXLETOR.Business.XmlOperate xmlop = new XmlOperate(); 
         private void NetworkSet_Load(object sender, EventArgs e)
         {
             IXLETOR.Business.skinContainer.skinAllControl(this);   /////背肩色
@@ -115,7 +115,7 @@ namespace IXLETOR.WinForm
             // closes. On false the form stays open with the error already shown.
             if (this.testSave() == true)
             {
-                xpe.saveNetwork(this.type, this.ip, this.port.ToString(), this.user, this.pwd); 
+                xmlop.saveNetwork(this.type, this.ip, this.port.ToString(), this.user, this.pwd); 
                 // proxyFlag is cleared here only when type is still empty.
                 if (this.type == "")
                 { IXLETOR.Business.Constant.proxyFlag = false;}                
@@ -207,7 +207,7 @@ namespace IXLETOR.WinForm
             }
             catch (System.Exception error)
             {
-                string aaa=error.Message;
+                string message=error.Message;
             }
         }
         /// <summary>

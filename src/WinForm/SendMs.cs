@@ -83,9 +83,9 @@ namespace IXLETOR.WinForm
             if (prepareSendMs())
             {
                 this.Cursor = Cursors.Arrow;//推送消息的时候，指针总是转圈圈。而且不光是指针，其他的窗口也会不相应。原因是所有线程的cursor被SET到WAIT状态
-                MessagePreview msContent = new MessagePreview();
+                MessagePreview msPreview = new MessagePreview();
                 MessagePreview.msType = 1;
-                msContent.ShowDialog();
+                msPreview.ShowDialog();
             }
         }
 

@@ -93,10 +93,10 @@ namespace IXLETOR.WinForm
                         // recipient stopped the batch.
                         if (msTelContent == null)
                         {
-                            string barName = DALFactory.sendMs.strBlacName;
+                            string blackName = DALFactory.sendMs.strBlacName;
                             for (int j = 0; j < checkedListBox1.Items.Count; j++)
                             {
-                                if (checkedListBox1.Items[j].ToString().Contains(barName))
+                                if (checkedListBox1.Items[j].ToString().Contains(blackName))
                                 {
                                     checkedListBox1.SetSelected(j, true);
                                 }
@@ -119,10 +119,10 @@ namespace IXLETOR.WinForm
                         msTelContent = DALFactory.sendMs.getmsContent(checkedListBox1, txbMsContent.Text.Trim() + "【" + JLogin.ss.Trim() + "】");
                         if (msTelContent == null)
                         {
-                            string barName = DALFactory.sendMs.strBlacName;
+                            string blackName = DALFactory.sendMs.strBlacName;
                             for (int j = 0; j < checkedListBox1.Items.Count; j++)
                             {
-                                if (checkedListBox1.Items[j].ToString().Contains(barName))
+                                if (checkedListBox1.Items[j].ToString().Contains(blackName))
                                 {
                                     checkedListBox1.SetSelected(j, true);
                                 }
