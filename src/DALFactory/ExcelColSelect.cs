@@ -148,12 +148,12 @@ namespace IXLETOR.DALFactory
                 return null;
             }
         }
-        public static DataTable getName(int mobliePos, DataTable dataDt)     //按名称去重
+        public static DataTable getName(int namePos, DataTable dataDt)     //按名称去重
         {
             try
             {
                 DataView dv = dataDt.DefaultView;
-                DataTable dtB = dv.ToTable(true, dataDt.Columns[mobliePos].ColumnName);
+                DataTable dtB = dv.ToTable(true, dataDt.Columns[namePos].ColumnName);
                 return dtB;
             }
             catch

@@ -129,14 +129,13 @@ namespace IXLETOR.DALFactory
 
             //导入列的个数
             int len = alField.Count;
-            string[] str = strFieldA;
             // Column 0 holds the database field and column 1 holds the source column index as
             // text. Checking rows 0 and 3 gives {{f0,"0"},{f3,"3"}}.
             strName = new string[len, 2];
             int n = 0;
             while (n < len)
             {
-                strName[n, 0] = str[n].ToString();
+                strName[n, 0] = strFieldA[n];
                 strName[n, 1] = alIndex[n].ToString();
                 n++;
             }
@@ -490,12 +489,11 @@ namespace IXLETOR.DALFactory
 
             //导入列的个数
             int len = alField.Count;
-            string[] str = strFieldA;
             strName = new string[len, 2];
             int n = 0;
             while (n < len)
             {
-                strName[n, 0] = str[n].ToString();
+                strName[n, 0] = strFieldA[n];
                 strName[n, 1] = alIndex[n].ToString();
                 n++;
             }

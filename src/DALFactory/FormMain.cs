@@ -911,12 +911,10 @@ namespace IXLETOR.DALFactory
 
             }
             //去除首位的逗号
-            string strte = tel;
             // The comma-joined list starts with a comma, which is trimmed here. If every recipient
             // is blacklisted, the send goes out with an empty list.
-            tel = strte.TrimStart(new Char[] { ',' });
-            string strt2 = tel;
-            tel = strt2.TrimEnd(new Char[] { ',' });
+            tel = tel.TrimStart(',');
+            tel = tel.TrimEnd(',');
             //调用解析短信内容的方法
             if (atTime == "")
             {

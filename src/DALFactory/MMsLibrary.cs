@@ -59,7 +59,7 @@ namespace IXLETOR.DALFactory
             {
                 // The icon index counts within the given file. The comments further down use 3 for
                 // a closed folder and 4 for an open one in shell32.dll.
-                IntPtr dd = (IntPtr)ExtractIcon(ha, FileName, iIndex);
+                IntPtr dd = ExtractIcon(ha, FileName, iIndex);
                 if (dd != IntPtr.Zero)
                 {
                     Icon icon = Icon.FromHandle(dd);
@@ -372,10 +372,9 @@ namespace IXLETOR.DALFactory
             else if (strName.EndsWith(".jpg") || strName.EndsWith(".gif"))
             {
                 Process testPro = new Process();
-                string fileArgs = strName;
                 // The image itself is the file to start. With UseShellExecute, the shell opens it
                 // in the program associated with its extension.
-                testPro.StartInfo.FileName = fileArgs;//文件名
+                testPro.StartInfo.FileName = strName;//文件名
                 testPro.StartInfo.Arguments = "rundll32.exe C:\\WINDOWS\\system32\\shimgvw.dll,ImageView_Fullscreen";
                 testPro.StartInfo.UseShellExecute = true;
                 testPro.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;//不显示exe窗体

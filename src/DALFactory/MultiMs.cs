@@ -368,8 +368,7 @@ namespace IXLETOR.DALFactory
 
             try
             {
-                string str = sr.ReadToEnd();
-                RtbTxt.Text = str.ToString();  //以文本形式操作                
+                RtbTxt.Text = sr.ReadToEnd();  //以文本形式操作                
                 // Moves the caret to the start so the box shows the top of the text.
                 RtbTxt.Select(0, 0);
             }
@@ -387,11 +386,11 @@ namespace IXLETOR.DALFactory
         /// <summary>
         /// Here the string is the text itself, not a path.
         /// </summary>
-        public static void viewTxt2(string file, RichTextBox rtbText)
+        public static void viewTxt2(string text, RichTextBox rtbText)
         {
             try
             {
-                rtbText.Text = file;
+                rtbText.Text = text;
                 rtbText.Select(0, 0);
             }
             catch

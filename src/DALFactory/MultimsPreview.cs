@@ -110,7 +110,7 @@ namespace IXLETOR.DALFactory
             else
             {
                 // An empty src hides the picture box instead of loading a file.
-                if (((string)alimge[pos]).ToString()!="")
+                if ((string)alimge[pos]!="")
                 {
                     pic.Visible = true;
                     ImgTObyte(picpath + alimge[pos].ToString(), pic);

@@ -31,9 +31,9 @@ namespace IXLETOR.DALFactory
         /// <returns></returns>
         public static string nameTogid(string strGname)
         {
-            DataTable gidName = DbConnect.gettable("SELECT GID FROM JXT_GroupInfo where GroupName='" + escapeSql(strGname) + "'");
-            string gname = gidName.Rows[0][0].ToString();
-            return gname;
+            DataTable gidTable = DbConnect.gettable("SELECT GID FROM JXT_GroupInfo where GroupName='" + escapeSql(strGname) + "'");
+            string gid = gidTable.Rows[0][0].ToString();
+            return gid;
         }
         /// <summary>
         /// 获取excel字段名称

@@ -15,9 +15,9 @@ namespace IXLETOR.DALFactory
         /// <summary>
         /// 修改发送箱
         /// </summary>
-        public static string InsertviceTable(string[] telNum, string unicode)
+        public static string InsertviceTable(string[] telNum, string viceTableSign)
         {
-            // One recipient row is inserted per number under the sign unicode, each as its own
+            // One recipient row is inserted per number under the sign viceTableSign, each as its own
             // statement with no transaction. An empty array opens and closes the connection and
             // still returns Constant.okStr.
             string flag = "";
@@ -28,7 +28,7 @@ namespace IXLETOR.DALFactory
 
                 oledbcmd.Connection = oledbcon;
 
-                string strsql1 = "insert into  JXT_ViceTableRecord (ViceTableSign,MobilePhone) values('" + EscapeSql(unicode) + "','";
+                string strsql1 = "insert into  JXT_ViceTableRecord (ViceTableSign,MobilePhone) values('" + EscapeSql(viceTableSign) + "','";
 
                 oledbcon.Open();
                 for (int i = 0; i < telNum.Length; i++)
@@ -724,7 +724,7 @@ namespace IXLETOR.DALFactory
         /// <summary>
         /// 将马上发送的短信记录马上写入已发送箱，同时从未发送箱删除(2009-04-11)
         /// </summary>
-        public static string AddandDel(string boxName, string unicode)
+        public static string AddandDel(string boxName, string viceTableSign)
         {
             // This copies the outbox row with the given sign into boxName with the send time set
             // to now, then deletes it from JXT_SMOutBox. The two steps are not in a transaction.
@@ -736,7 +736,7 @@ namespace IXLETOR.DALFactory
             try
             {
                 //查出数据
-                string strSql = "SELECT ArticleCount,SmsContent,AtTime FROM JXT_SMOutBox where ViceTableSign='" + EscapeSql(unicode) + "' ";
+                string strSql = "SELECT ArticleCount,SmsContent,AtTime FROM JXT_SMOutBox where ViceTableSign='" + EscapeSql(viceTableSign) + "' ";
 
                 // The row is read on a separate call before this connection opens. If nothing
                 // matches, Rows[0] throws, and the catch logs the error and returns the error
@@ -770,14 +770,14 @@ namespace IXLETOR.DALFactory
                     // AtTime is passed as the text of the stored value. The provider converts it
                     // back to a date.
                     oledbcmd.Parameters.Add("@AtTime", OleDbType.Date).Value = dataTable.Rows[0][2].ToString();
-                    oledbcmd.Parameters.Add("@ViceTableSign", OleDbType.VarChar).Value = unicode;
+                    oledbcmd.Parameters.Add("@ViceTableSign", OleDbType.VarChar).Value = viceTableSign;
                 }
                 else
                 {
                     oledbcmd.Parameters.Add("@ArticleCount", OleDbType.Integer).Value = dataTable.Rows[0][0].ToString();
                     oledbcmd.Parameters.Add("@SmsContent", OleDbType.VarChar).Value = dataTable.Rows[0][1].ToString();
                     oledbcmd.Parameters.Add("@SendTime", OleDbType.Date).Value = GetTime.DataTimeNow();
-                    oledbcmd.Parameters.Add("@ViceTableSign", OleDbType.VarChar).Value = unicode;
+                    oledbcmd.Parameters.Add("@ViceTableSign", OleDbType.VarChar).Value = viceTableSign;
 
                 }
 
@@ -785,7 +785,7 @@ namespace IXLETOR.DALFactory
                 oledbcmd.ExecuteNonQuery();
 
                 //删除发送箱
-                string strsql = "delete FROM JXT_SMOutBox where ViceTableSign='" + EscapeSql(unicode) + "' ";
+                string strsql = "delete FROM JXT_SMOutBox where ViceTableSign='" + EscapeSql(viceTableSign) + "' ";
                 oledbcmd.CommandText = strsql;
                 oledbcmd.ExecuteNonQuery();
                 flag = Constant.okStr;
@@ -1400,7 +1400,7 @@ namespace IXLETOR.DALFactory
         /// <summary>
         /// 将马上发送的彩信记录马上写入已发送箱，同时从未发送箱删除
         /// </summary>
-        public static string AddandDelMMS(string boxName, string unicode, Byte[] bt)
+        public static string AddandDelMMS(string boxName, string viceTableSign, Byte[] bt)
         {
             // This is the MMS form of AddandDel. It reads from JXT_MMOutBox, copies the row to
             // boxName with the send time set to now, and deletes the original without a
@@ -1412,7 +1412,7 @@ namespace IXLETOR.DALFactory
             try
             {
                 //查出数据
-                string strSql = "SELECT MsTitle,ArticleCount,SmsContent,AtTime FROM JXT_MMOutBox where ViceTableSign='" + EscapeSql(unicode) + "' ";
+                string strSql = "SELECT MsTitle,ArticleCount,SmsContent,AtTime FROM JXT_MMOutBox where ViceTableSign='" + EscapeSql(viceTableSign) + "' ";
 
                 DataTable dataTable = DbConnect.gettable(strSql);
                 string InsertSql = "";
@@ -1442,7 +1442,7 @@ namespace IXLETOR.DALFactory
                     oledbcmd.Parameters.Add("@SmsContent", OleDbType.Binary).Value = bt;
                     oledbcmd.Parameters.Add("@SendTime", OleDbType.Date).Value = GetTime.DataTimeNow();
                     oledbcmd.Parameters.Add("@AtTime", OleDbType.Date).Value = Convert.ToDateTime(dataTable.Rows[0][3].ToString());
-                    oledbcmd.Parameters.Add("@ViceTableSign", OleDbType.VarChar).Value = unicode;
+                    oledbcmd.Parameters.Add("@ViceTableSign", OleDbType.VarChar).Value = viceTableSign;
                 }
                 else
                 {
@@ -1450,7 +1450,7 @@ namespace IXLETOR.DALFactory
                     oledbcmd.Parameters.Add("@ArticleCount", OleDbType.Integer).Value = dataTable.Rows[0][1].ToString();
                     oledbcmd.Parameters.Add("@SmsContent", OleDbType.Binary).Value = bt;
                     oledbcmd.Parameters.Add("@SendTime", OleDbType.Date).Value = GetTime.DataTimeNow();
-                    oledbcmd.Parameters.Add("@ViceTableSign", OleDbType.VarChar).Value = unicode;
+                    oledbcmd.Parameters.Add("@ViceTableSign", OleDbType.VarChar).Value = viceTableSign;
 
                 }
 
@@ -1458,7 +1458,7 @@ namespace IXLETOR.DALFactory
                 oledbcmd.ExecuteNonQuery();
 
                 //删除发送箱
-                string strsql = "delete FROM JXT_MMOutBox where ViceTableSign='" + EscapeSql(unicode) + "' ";
+                string strsql = "delete FROM JXT_MMOutBox where ViceTableSign='" + EscapeSql(viceTableSign) + "' ";
                 oledbcmd.CommandText = strsql;
                 oledbcmd.ExecuteNonQuery();
                 flag = Constant.okStr;

@@ -177,14 +177,12 @@ namespace IXLETOR.DALFactory
                 //添加数据之前就已经对列进行了验证，所以不会出现不存在列。
                 foreach (DataRow dr in newDt.Tables[i].Select(Filter))
                 {
-                    DataRow oriDr = dr;
-
                     DataRow drr = target_dtbl.NewRow();
                     string kk;
                     foreach (DataColumn d in newDt.Tables[i].Columns)
                     {
                         kk = d.ColumnName;
-                        drr[kk] = oriDr[kk];
+                        drr[kk] = dr[kk];
 
                     }
                     string sendCotent = drr["短信内容"].ToString();
@@ -301,14 +299,12 @@ namespace IXLETOR.DALFactory
                 //添加数据之前就已经对列进行了验证，所以不会出现不存在列。
                 foreach (DataRow dr in newDt.Tables[i].Select(Filter))
                 {
-                    DataRow oriDr = dr;
-
                     DataRow drr = target_dtbl.NewRow();
                     string kk;
                     foreach (DataColumn d in newDt.Tables[i].Columns)
                     {
                         kk = d.ColumnName;
-                        drr[kk] = oriDr[kk];
+                        drr[kk] = dr[kk];
 
                     }
                     // The title column is created as Char, so it is cut to 255 characters like the
@@ -339,8 +335,7 @@ namespace IXLETOR.DALFactory
             {
 
                 sPath = fileLocation.getRootlogFile() + "\\log\\" + System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Day.ToString();
-                string ss = sPath;
-                sPath = ss + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString() + ".txt";
+                sPath = sPath + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString() + ".txt";
                 FileStream fs = new FileStream(sPath, FileMode.Create);
                 StreamWriter sw = new StreamWriter(fs);
                 sw.WriteLine("错误标题:" + errTitle + "\r\n");
@@ -353,8 +348,7 @@ namespace IXLETOR.DALFactory
             catch
             {
                 sPath = fileLocation.getRootlogFile() + "\\log\\" + System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Day.ToString();
-                string ss = sPath;
-                sPath = ss + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString() + ".txt";
+                sPath = sPath + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString() + ".txt";
                 FileStream fs = new FileStream(sPath, FileMode.Create);
                 StreamWriter sw = new StreamWriter(fs);
                 sw.WriteLine("错误标题:" + errTitle + "\r\n");
@@ -376,8 +370,7 @@ namespace IXLETOR.DALFactory
                 // This overload uses an "Err" prefix and FileMode.Append, so errors in the same
                 // second go to one file instead of replacing each other.
                 sPath = fileLocation.getRootlogFile() + "\\log\\Err" + System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Day.ToString();
-                string ss = sPath;
-                sPath = ss + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString() + ".txt";
+                sPath = sPath + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString() + ".txt";
                 FileStream fs = new FileStream(sPath, FileMode.Append);
                 StreamWriter sw = new StreamWriter(fs);
                 sw.WriteLine("错误标题:" + errTitle + "\r\n");
@@ -389,8 +382,7 @@ namespace IXLETOR.DALFactory
             catch
             {
                 sPath = fileLocation.getRootlogFile() + "\\log\\Err" + System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Day.ToString();
-                string ss = sPath;
-                sPath = ss + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString() + ".txt";
+                sPath = sPath + System.DateTime.Now.Hour.ToString() + System.DateTime.Now.Minute.ToString() + System.DateTime.Now.Second.ToString() + ".txt";
                 FileStream fs = new FileStream(sPath, FileMode.Append);
                 StreamWriter sw = new StreamWriter(fs);
                 sw.WriteLine("错误标题:" + errTitle + "\r\n");
@@ -636,7 +628,7 @@ namespace IXLETOR.DALFactory
         /// OleDb parameter types for SqlInsert. They follow the same mapping as GetDataType, except
         /// that Decimal stays Decimal.
         /// </summary>
-        private static OleDbType StringToOleDbType(Type i)
+        private static OleDbType TypeToOleDbType(Type i)
         {
             OleDbType TypeShow;
             switch (i.Name)
@@ -733,7 +725,7 @@ namespace IXLETOR.DALFactory
                 // Size 0 and the SourceColumn dc.Caption make the adapter take each value from the
                 // row column whose name equals the caption. Caption defaults to the column name
                 // when it is not set.
-                cmd.Parameters.Add("@" + dc.Caption, StringToOleDbType(dc.DataType), 0, dc.Caption);
+                cmd.Parameters.Add("@" + dc.Caption, TypeToOleDbType(dc.DataType), 0, dc.Caption);
             }
 
 

@@ -29,7 +29,7 @@ namespace IXLETOR.DALFactory
                 // An empty group list leaves the tree as it is and skips node matching.
                 if (Convert.ToString(dt.Rows[0][10]) != "")
                 {
-                    string sst = Convert.ToString(dt.Rows[0][10]).ToString();
+                    string sst = Convert.ToString(dt.Rows[0][10]);
                     // Only the first root node is searched for the saved group IDs.
                     NodesTag(selectTreeView.Nodes[0], sst);
                 }
@@ -54,8 +54,7 @@ namespace IXLETOR.DALFactory
         {
             // Saved IDs are comma separated; each piece is trimmed before comparing with node
             // tags.
-            string strT = Convert.ToString(str1);
-            string[] strarry = strT.Split(',');
+            string[] strarry = str1.Split(',');
 
             // Checks at most three levels below the root: children, grandchildren and
             // great-grandchildren.
@@ -128,7 +127,6 @@ namespace IXLETOR.DALFactory
                 string e = "0";
                 string f = "0";
                 string notetip = "";
-                TreeView trwselect = SelectTreeView;
                 List<string> ss = new List<string>();
                 string groupidstr = null;
                 string groupidtv = null;
@@ -136,7 +134,7 @@ namespace IXLETOR.DALFactory
                 {
                     b = "-1";
                 }
-                string int1 = nplBalance.Value.ToString();
+                string balanceNum = nplBalance.Value.ToString();
 
 
                 if (clbBir.Checked)
@@ -160,7 +158,7 @@ namespace IXLETOR.DALFactory
                     f = "-1";
                 }
 
-                int count = trwselect.GetNodeCount(true);//节点总数
+                int count = SelectTreeView.GetNodeCount(true);//节点总数
                 // The static buffer s is reset before collecting, since GetTreeView keeps
                 // appending to it.
                 s = null;
@@ -192,7 +190,7 @@ namespace IXLETOR.DALFactory
 
                 // Checked flags are written as -1 and unchecked as 0; quotes in text values are
                 // doubled before going into the SQL string.
-                string str = "update JXT_SystemSet set IsBalanceNotify=" + b + ",BalanceNum=" + int1 + ",IsBirthNotify=" + c + ",IsFestival=" + d + ",isClose=" + e + ",showTime=" + showTime + ",IsBirthAdvance=" + f + ",IsAutomatic=' " + groupidstr.Replace("'", "''") + "',ZhuFuYu='" + notetip.Replace("'", "''") + "',GroupID='" + tvgroup.Replace("'", "''") + "'";
+                string str = "update JXT_SystemSet set IsBalanceNotify=" + b + ",BalanceNum=" + balanceNum + ",IsBirthNotify=" + c + ",IsFestival=" + d + ",isClose=" + e + ",showTime=" + showTime + ",IsBirthAdvance=" + f + ",IsAutomatic=' " + groupidstr.Replace("'", "''") + "',ZhuFuYu='" + notetip.Replace("'", "''") + "',GroupID='" + tvgroup.Replace("'", "''") + "'";
                 DbConnect.updatedata(str);
 
                 msg = "保存成功！";
@@ -215,8 +213,7 @@ namespace IXLETOR.DALFactory
             string str = null;
             DataTable dt = new DataTable();
             string[] tvGroup = new string[5];
-            string zz = Group;
-            tvGroup = zz.Split(',');
+            tvGroup = Group.Split(',');
             string sql = "select * from JXT_GroupInfo where ((JXT_GroupInfo.GroupName) In (";
             string tempstr = "";
             for (int i = 0; i < tvGroup.Length; i++)
@@ -238,9 +235,7 @@ namespace IXLETOR.DALFactory
                 {
                     str += (dt.Rows[i][0] + ",");
                 }
-                string strs = str;
-                char[] charsToTrim = { ',' };
-                str = strs.TrimEnd(charsToTrim);
+                str = str.TrimEnd(',');
             }
             // Returns null when no group matches.
             return str;

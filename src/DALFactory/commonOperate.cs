@@ -49,10 +49,10 @@ namespace IXLETOR.DALFactory
 
         public static bool IsQQ(string qq)
         {
-            bool isPho;
+            bool isQQ;
             string s_reg = Constant.QQpattern;
-            isPho = checkReg(qq, s_reg);
-            return isPho;
+            isQQ = checkReg(qq, s_reg);
+            return isQQ;
         }
 
         public static bool IsEmail(string em)
@@ -220,8 +220,7 @@ namespace IXLETOR.DALFactory
                 //对数据表进行排序,根据父节点排序
                 DataView dv = new DataView(dt);
                 dv.Sort = "ParentID ASC";
-                DataTable ndt = dv.ToTable();
-                dt = ndt;
+                dt = dv.ToTable();
                 //先添加根节点
                 TreeNode tn01 = new TreeNode();
                 tn01.Text = "全部";

@@ -389,8 +389,7 @@ namespace IXLETOR.DALFactory
         }
         public static void getgroupID(string gid)//递归获得群组编号
         {
-            string str = gid;
-            DataTable dt = DbConnect.gettable(" select GID from JXT_GroupInfo where ParentID=" + str + " ");
+            DataTable dt = DbConnect.gettable(" select GID from JXT_GroupInfo where ParentID=" + gid + " ");
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 gidStr = (gidStr + "," + dt.Rows[i][0].ToString());
@@ -401,20 +400,20 @@ namespace IXLETOR.DALFactory
         {
             DataGridViewSelectedRowCollection rows = dgv.SelectedRows;
             int iNum = 0;
-            string msg = "";
+            string cidList = "";
             try
             {
                 string strSql;
                 if (rows.Count < 500)
                 {
                     #region
-                    msg = rows[0].Cells[0].Value.ToString();
+                    cidList = rows[0].Cells[0].Value.ToString();
                     int j;
                     for (j = 1; j < rows.Count; j++)
                     {
-                        msg = msg + "," + rows[j].Cells[0].Value.ToString();
+                        cidList = cidList + "," + rows[j].Cells[0].Value.ToString();
                     }
-                    strSql = "delete from JXT_ClientInfo where CID in (" + msg + ") ";
+                    strSql = "delete from JXT_ClientInfo where CID in (" + cidList + ") ";
 
                     DbConnect.delData(strSql);
                     iNum = rows.Count;
@@ -427,7 +426,7 @@ namespace IXLETOR.DALFactory
                     int i = 0;
                     while (i < rows.Count)
                     {
-                        msg = rows[i].Cells[0].Value.ToString();
+                        cidList = rows[i].Cells[0].Value.ToString();
                         i++;
                         int intA;
                         int intB;
@@ -436,9 +435,9 @@ namespace IXLETOR.DALFactory
                             intB = i + 500;
                             for (int j = i; j < intB; j++)
                             {
-                                msg = msg + "," + rows[j].Cells[0].Value.ToString();
+                                cidList = cidList + "," + rows[j].Cells[0].Value.ToString();
                             }
-                            strSql = "delete from JXT_ClientInfo where CID in (" + msg + ") ";
+                            strSql = "delete from JXT_ClientInfo where CID in (" + cidList + ") ";
 
                             DbConnect.delData(strSql);
                         }
@@ -447,10 +446,10 @@ namespace IXLETOR.DALFactory
                             intA = rows.Count - i;
                             for (int j = i; j < (i + intA); j++)
                             {
-                                msg = msg + "," + rows[j].Cells[0].Value.ToString();
+                                cidList = cidList + "," + rows[j].Cells[0].Value.ToString();
                             }
 
-                            strSql = "delete from JXT_ClientInfo where CID in (" + msg + ") ";
+                            strSql = "delete from JXT_ClientInfo where CID in (" + cidList + ") ";
 
                             DbConnect.delData(strSql);
                         }
@@ -471,12 +470,12 @@ namespace IXLETOR.DALFactory
                 PopupTip.tipError(st);
             }
         }
-        public static string delClient(string cname)
+        public static string delClient(string cid)
         {
             string msg;
             try
             {
-                string strSql = "delete from JXT_ClientInfo where CID =" + cname + " ";
+                string strSql = "delete from JXT_ClientInfo where CID =" + cid + " ";
                 DbConnect.delData(strSql);
                 msg = "删除成功！";
             }
@@ -545,7 +544,7 @@ namespace IXLETOR.DALFactory
         public static string reNameGroup(string newName, int nodeId)     //重命名组
         {
             string msg = "";
-            if (nodeId == Convert.ToInt32(0))
+            if (nodeId == 0)
             {
                 msg = "该组不能重命名！";
                 return msg;
@@ -575,7 +574,7 @@ namespace IXLETOR.DALFactory
         public static string reNameGroup2(string newName, int nodeId)     //重命名组
         {
             string msg = "";
-            if (nodeId == Convert.ToInt32(0))
+            if (nodeId == 0)
             {
                 msg = "该组不能重命名！";
                 return msg;

@@ -234,7 +234,7 @@ namespace IXLETOR.DALFactory
         public static string ImportExcelSm(string filePath, string pid)
         {
             string restr = "";
-            string connStr = "";
+            string insertSql = "";
 
             try
             {
@@ -254,8 +254,8 @@ namespace IXLETOR.DALFactory
                     DataTable importData = Note.getExcelSheetData(filePath, "yes", dtexcel.Rows[i]["TABLE_NAME"].ToString());
                     for (int j = 0; j < importData.Rows.Count; j++)
                     {
-                        connStr = "insert into JXT_SmsLibrary (SmsContent,ParentID) values(?,?)";
-                        cmd.CommandText = connStr;
+                        insertSql = "insert into JXT_SmsLibrary (SmsContent,ParentID) values(?,?)";
+                        cmd.CommandText = insertSql;
                         SetParameters(cmd, importData.Rows[j][0].ToString(), pid);
                         cmd.ExecuteNonQuery();
                     }
@@ -274,7 +274,7 @@ namespace IXLETOR.DALFactory
         public static string ImportTxtSm(string filePath, string pid)
         {
             string restr = "";
-            string connStr = "";
+            string insertSql = "";
             try
             {
                 OleDbConnection conn = DbConnect.getConnection();//创建数据库连接对象
@@ -286,8 +286,8 @@ namespace IXLETOR.DALFactory
                 DataTable  importData = DbConnect.getTxtData(filePath);
                 for (int j = 0; j < importData.Rows.Count; j++)
                 {
-                    connStr = "insert into JXT_SmsLibrary (SmsContent,ParentID) values(?,?)";
-                    cmd.CommandText = connStr;
+                    insertSql = "insert into JXT_SmsLibrary (SmsContent,ParentID) values(?,?)";
+                    cmd.CommandText = insertSql;
                     SetParameters(cmd, importData.Rows[j][0].ToString(), pid);
                     cmd.ExecuteNonQuery();
                 }
@@ -307,7 +307,7 @@ namespace IXLETOR.DALFactory
         public static string ImportTxtSm2(string filePath, string pid)
         {
             string restr = "";
-            string connStr = "";
+            string insertSql = "";
             try
             {
                 OleDbConnection conn = DbConnect.getConnection();//创建数据库连接对象
@@ -322,8 +322,8 @@ namespace IXLETOR.DALFactory
                     while (sr.Peek() > -1)
                     {
                         string m = sr.ReadLine();
-                        connStr = "insert into JXT_SmsLibrary (SmsContent,ParentID) values(?,?)";
-                        cmd.CommandText = connStr;
+                        insertSql = "insert into JXT_SmsLibrary (SmsContent,ParentID) values(?,?)";
+                        cmd.CommandText = insertSql;
                         SetParameters(cmd, m, pid);
                         cmd.ExecuteNonQuery();
                     }
@@ -346,22 +346,22 @@ namespace IXLETOR.DALFactory
         public static void delSMLibrary(DataGridView dgv)
         {
             string restr;
-            DataGridViewSelectedRowCollection selectIP = dgv.SelectedRows;
+            DataGridViewSelectedRowCollection selectedRows = dgv.SelectedRows;
             int rst = 0;
             string IDstr = "";
             // Nothing happens when no row is selected.
-            if (selectIP.Count > 0)
+            if (selectedRows.Count > 0)
             {
                 try
                 {
-                    object[] ids = new object[selectIP.Count];
+                    object[] ids = new object[selectedRows.Count];
                     // Cells[0] is the hidden LID column. One ? is added per selected row, with the
                     // ids in the same order; for example, three rows give "in (?,?,?)".
-                    ids[0] = selectIP[0].Cells[0].Value.ToString();
+                    ids[0] = selectedRows[0].Cells[0].Value.ToString();
                     IDstr = "?";
-                    for (int i = 1; i < selectIP.Count; i++)
+                    for (int i = 1; i < selectedRows.Count; i++)
                     {
-                        ids[i] = selectIP[i].Cells[0].Value.ToString();
+                        ids[i] = selectedRows[i].Cells[0].Value.ToString();
                         IDstr = IDstr + ",?";
                     }
                     string d = "delete from  JXT_SmsLibrary where LID in (" + IDstr + ") ";

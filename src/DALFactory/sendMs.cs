@@ -1645,8 +1645,8 @@ namespace IXLETOR.DALFactory
             // 11 characters are the number, and telconTrue[i, 1] is the text stored. AddSendedPer
             // is tried first, and addsend is the fallback when it throws.
             string resualt = "";
-            string content = "";
-            string telnum = "";
+            string entry = "";
+            string text = "";
             string conTrue = "";
             string tel = "";
             int k = 0;
@@ -1654,11 +1654,11 @@ namespace IXLETOR.DALFactory
             {
                 for (int i = 0; i < telcon.GetLength(0); i++)
                 {
-                    content = telcon[i, 0];
-                    telnum = telcon[i, 1];
+                    entry = telcon[i, 0];
+                    text = telcon[i, 1];
                     conTrue = telconTrue[i, 1];
 
-                    tel = content.Substring(0, 11).Trim();
+                    tel = entry.Substring(0, 11).Trim();
 
                     string resultTemp = "";
                     try
@@ -2372,8 +2372,8 @@ namespace IXLETOR.DALFactory
             // finishes, whatever the individual results.
             bool result = false;
             string resultTemp = "";
-            string content = "";
-            string telnum = "";
+            string entry = "";
+            string text = "";
             string conTrue = "";
             string tel = "";
             string[] con, conA;
@@ -2386,13 +2386,13 @@ namespace IXLETOR.DALFactory
                 {
                     if (isSend)
                     {
-                        content = telcon[i, 0];
-                        telnum = telcon[i, 1];
+                        entry = telcon[i, 0];
+                        text = telcon[i, 1];
                         conTrue = telconTrue[i, 1];
 
-                        tel = content.Substring(0, 11).Trim();
+                        tel = entry.Substring(0, 11).Trim();
 
-                        con = msContnt(telnum, ft);
+                        con = msContnt(text, ft);
                         conA = msContnt(conTrue, ft);
 
                         for (int j = 0; j < con.Length; j++)
@@ -3821,7 +3821,7 @@ namespace IXLETOR.DALFactory
             string tTime;
             long suc = 0;
             long fai = 0;
-            bool isTel = false;
+            bool isBlackSM = false;
             int f = 0;
             int m = 0;
             try
@@ -3831,7 +3831,7 @@ namespace IXLETOR.DALFactory
                 {
                     tel = telconTime[j, 0];
                     content = telconTime[j, 1];
-                    isTel = false;
+                    isBlackSM = false;
                     ArrayList alj = new ArrayList();
                         string selectBlackTel = ("select BlacPhone from JXT_Black");
                         DataTable blackTel = DbConnect.gettable(selectBlackTel);
@@ -3839,12 +3839,12 @@ namespace IXLETOR.DALFactory
                         {
                             if (blackTel.Rows[SelectBlackPhone][0].ToString() == tel)
                             {
-                                isTel = true;
+                                isBlackSM = true;
                                 m++;
                             }
                         }
                         // Rows with a null number or text are skipped without being counted.
-                        if (!isTel && tel != null && content != null)
+                        if (!isBlackSM && tel != null && content != null)
                         {
                             if (content.Length > Constant.longsmslen)
                             {
@@ -3868,7 +3868,7 @@ namespace IXLETOR.DALFactory
                                         // longsmsfeelen, with a minimum of 1. Example with
                                         // longsmsfeelen 67: 150 characters add 3 and 60 characters
                                         // add 1.
-                                        int di = Convert.ToInt32(Constant.longsmsfeelen);
+                                        int di = Constant.longsmsfeelen;
                                         if (content.Length > di)
                                         {
                                             int dc = content.Length / di;
@@ -3952,7 +3952,7 @@ namespace IXLETOR.DALFactory
             // Ceiling of the length over feelen for each Excel row; text of up to feelen
             // characters counts as one. A row whose content is null is skipped by the empty catch
             // and adds nothing.
-            int feelen = Convert.ToInt32(Constant.longSmCost);
+            int feelen = Constant.longSmCost;
             for (int i = 0; i < telconTime.GetLength(0); i++)
             {
                 try
@@ -4049,8 +4049,8 @@ namespace IXLETOR.DALFactory
         public static int contentTip(Label lb, string content, string ft, bool islong)
         {
             int feeNum = 0;
-            int smlen = Convert.ToInt32(Constant.smsfeelen);
-            int longlen = Convert.ToInt32(Constant.longsmsfeelen);
+            int smlen = Constant.smsfeelen;
+            int longlen = Constant.longsmsfeelen;
 
 
             try
@@ -4171,7 +4171,7 @@ namespace IXLETOR.DALFactory
         /// <returns></returns>
         public static bool longMsBalanceOk(string[] telnum, string[] mscon)
         {
-            int feelen = Convert.ToInt32(Constant.longSmCost);
+            int feelen = Constant.longSmCost;
             // Ceiling of the length over longSmCost, charged per number. Example with longSmCost
             // 67: 150 characters give 2 remainder 16, so 3 per number and 300 for 100 numbers.
             // Only the first content is measured.
@@ -4759,13 +4759,13 @@ namespace IXLETOR.DALFactory
                         }
                         else
                         {
-                            if (telContent[i, 1].Length > Convert.ToInt32(Constant.smsfeelen))
+                            if (telContent[i, 1].Length > Constant.smsfeelen)
                             {
                                 int j1 = 0;
                                 string contentTemp = telContent[i, 1];
 
                                 int ftlen = ft.Length;
-                                int contentlen = Convert.ToInt32(Constant.smsfeelen) - ftlen;
+                                int contentlen = Constant.smsfeelen - ftlen;
                                 int length = contentTemp.Length;
                                 double y = Math.Round((double)length / (double)contentlen, 1);
                                 string ss = y.ToString();
@@ -4880,8 +4880,8 @@ namespace IXLETOR.DALFactory
             // queried again for each page, so m counts blacklisted pages rather than people.
             bool result = false;
             string resultTemp = "";
-            string content = "";
-            string telnum = "";
+            string entry = "";
+            string text = "";
             string conTrue = "";
             string tel = "";
             string[] con, conA;
@@ -4894,13 +4894,13 @@ namespace IXLETOR.DALFactory
                 {
                     if (isSend)
                     {
-                        content = telcon[i, 0];
-                        telnum = telcon[i, 1];
+                        entry = telcon[i, 0];
+                        text = telcon[i, 1];
                         conTrue = telconTrue[i, 1];
 
-                        tel = content.Substring(0, 11).Trim();
+                        tel = entry.Substring(0, 11).Trim();
 
-                        con = msContnt(telnum, ft);
+                        con = msContnt(text, ft);
                         conA = msContnt(conTrue, ft);
 
                         for (int j = 0; j < con.Length; j++)
@@ -5080,7 +5080,7 @@ namespace IXLETOR.DALFactory
                 }
                 cntCon = cntCon + temp1;
             }
-            return balanceOk((long)cntCon);
+            return balanceOk(cntCon);
         }
 
 
