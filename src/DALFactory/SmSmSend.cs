@@ -353,16 +353,7 @@ namespace IXLETOR.DALFactory
 
             // The end bound is compared at midnight, so the end day is widened by one day to
             // include that day.
-            if (beginTime == endTime)
-            {
-                DateTime da = Convert.ToDateTime(endTime);
-                da = da.AddDays(1);
-                endTime = da.ToShortDateString();
-            }
-            else
-            {
-                endTime = Convert.ToDateTime(endTime).AddDays(1).ToShortDateString();
-            }
+            endTime = Convert.ToDateTime(endTime).AddDays(1).ToShortDateString();
             beginTime = Convert.ToDateTime(beginTime).ToShortDateString();
             // Quotes are doubled because the key is spliced into the SQL literal; a null key
             // matches everything.
