@@ -31,7 +31,7 @@ namespace IXLETOR.DALFactory
                             if (inKey != null)
                             {
                                 var DisplayName = inKey.GetValue("DisplayName", "").ToString();
-                                installPath = DisplayName.StartsWith(softname) ? inKey.GetValue("InstallLocation", "").ToString() : "";
+                                installPath = inKey.GetValue("InstallLocation", "").ToString();
                                 if (!string.IsNullOrEmpty(installPath))
                                     if (DisplayName.StartsWith(softname))
                                         return installPath;
@@ -40,7 +40,7 @@ namespace IXLETOR.DALFactory
                     }
                 }
             }
-            return installPath;
+            return "";
         }
 
         /// <summary>
