@@ -274,10 +274,15 @@ namespace IXLETOR.DALFactory
         /// <returns></returns>
         private static ArrayList getFieldData(ArrayList noteField, ArrayList noteData)
         {
+            ArrayList captions = new ArrayList();
+            foreach (DataRow dr in Note.getExcelField().Rows)
+            {
+                captions.Add(dr[0].ToString());
+            }
             ArrayList noteDataDB = new ArrayList();
             for (int i = 0; i < noteField.Count; i++)
             {
-                if (getField(new ArrayList() { noteField[i] }).Count > 0)
+                if (captions.Contains(noteField[i].ToString()))
                     noteDataDB.Add(noteData[i]);
             }
             return noteDataDB;
