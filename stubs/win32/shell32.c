@@ -7,10 +7,18 @@
 #include <string.h>
 #include <unistd.h>
 
-static void *blank_icon(int size)
+static void *gdiplus(void)
 {
     static void *gdip;
-    if (!gdip && !(gdip = dlopen("libgdiplus.so.0", RTLD_LAZY)))
+    if (!gdip)
+        gdip = dlopen("libgdiplus.so.0", RTLD_LAZY);
+    return gdip;
+}
+
+static void *blank_icon(int size)
+{
+    void *gdip = gdiplus();
+    if (!gdip)
         return 0;
     int (*create)(int, int, int, int, void *, void **) = dlsym(gdip, "GdipCreateBitmapFromScan0");
     int (*to_icon)(void *, void **) = dlsym(gdip, "GdipCreateHICONFromBitmap");
@@ -65,7 +73,7 @@ int SHGetFileInfo(const char *path, unsigned attrs, SHFILEINFO_HEAD *info, unsig
 /* user32.dll's DestroyIcon for the icons above: frees the libgdiplus image behind the handle. */
 int DestroyIcon(void *hIcon)
 {
-    void *gdip = dlopen("libgdiplus.so.0", RTLD_LAZY);
+    void *gdip = gdiplus();
     int (*dispose)(void *) = gdip ? dlsym(gdip, "GdipDisposeImage") : 0;
     return hIcon && dispose && dispose(hIcon) == 0;
 }
