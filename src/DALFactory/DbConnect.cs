@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace IXLETOR.DALFactory
@@ -301,7 +302,7 @@ namespace IXLETOR.DALFactory
 
         /// <summary>
         /// 将数据写入物理库
-        /// 将不为数字类型的''转换为null
+        /// 将不为数字类型的''转换为null；只换整个字面值，值中的文字和转义的引号不动
         /// </summary>          
         public static int insertRowlibrary2(string[] Strsql)
         {
@@ -318,11 +319,17 @@ namespace IXLETOR.DALFactory
                 for (int i = 0; i < Strsql.Length; i++)
                 {
                     string tempStrings = Strsql[i];
-                    tempStrings = tempStrings.Replace("''", "null");
-                    tempStrings = tempStrings.Replace("false","0");
-                    tempStrings = tempStrings.Replace("False","0");
-                    tempStrings = tempStrings.Replace("True","-1");
-                    tempStrings = tempStrings.Replace("True","-1");
+                    tempStrings = Regex.Replace(tempStrings, "'(?:[^']|'')*'", delegate(Match literal)
+                    {
+                        switch (literal.Value)
+                        {
+                            case "''": return "null";
+                            case "'false'":
+                            case "'False'": return "'0'";
+                            case "'True'": return "'-1'";
+                            default: return literal.Value;
+                        }
+                    });
                     cmd.CommandText = tempStrings;
                     cmd.ExecuteNonQuery();
                 }

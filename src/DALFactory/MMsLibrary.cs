@@ -372,10 +372,10 @@ namespace IXLETOR.DALFactory
             else if (strName.EndsWith(".jpg") || strName.EndsWith(".gif"))
             {
                 Process testPro = new Process();
-                // The image itself is the file to start. With UseShellExecute, the shell opens it
-                // in the program associated with its extension.
-                testPro.StartInfo.FileName = strName;//文件名
-                testPro.StartInfo.Arguments = "rundll32.exe C:\\WINDOWS\\system32\\shimgvw.dll,ImageView_Fullscreen";
+                // rundll32 starts the Windows picture viewer on the image; only rundll32 itself is
+                // hidden.
+                testPro.StartInfo.FileName = "rundll32.exe";
+                testPro.StartInfo.Arguments = "C:\\WINDOWS\\system32\\shimgvw.dll,ImageView_Fullscreen " + strName;//文件名
                 testPro.StartInfo.UseShellExecute = true;
                 testPro.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;//不显示exe窗体
                 testPro.Start();

@@ -163,17 +163,25 @@ namespace IXLETOR.DALFactory
                 newDt.Tables.Add(tbb);
 
             }
-            // Every chunk is appended to the same sheet named SheetName. Each pass fills the
-            // current sheet contents only to get its schema, then inserts the chunk's rows that
-            // match Filter.
+            // The first chunk goes to the sheet named SheetName and each later one to a sheet of
+            // its own, SheetName_2, SheetName_3 and so on. Each pass fills the sheet contents
+            // only to get its schema, then inserts the chunk's rows that match Filter.
             for (int i = 0; i < dtSheetCount; i++)
             {
-                OleDbDataAdapter oda = new OleDbDataAdapter("Select * From [" + SheetName + "$]", conn_excel);
+                string sheet = i == 0 ? SheetName : SheetName + "_" + (i + 1);
+                if (i > 0)
+                {
+                    cmd_excel.CommandText = SqlCreate(dt, sheet);
+                    conn_excel.Open();
+                    cmd_excel.ExecuteNonQuery();
+                    conn_excel.Close();
+                }
+                OleDbDataAdapter oda = new OleDbDataAdapter("Select * From [" + sheet + "$]", conn_excel);
                 DataTable target_dtbl = new DataTable();
                 oda.Fill(target_dtbl);
                 // The insert command is built from the columns of dt, and every chunk is a clone
                 // of dt, so the parameters line up with every chunk.
-                oda.InsertCommand = SqlInsert(SheetName, dt, conn_excel);
+                oda.InsertCommand = SqlInsert(sheet, dt, conn_excel);
                 //添加数据之前就已经对列进行了验证，所以不会出现不存在列。
                 foreach (DataRow dr in newDt.Tables[i].Select(Filter))
                 {
@@ -292,10 +300,18 @@ namespace IXLETOR.DALFactory
             }
             for (int i = 0; i < dtSheetCount; i++)
             {
-                OleDbDataAdapter oda = new OleDbDataAdapter("Select * From [" + SheetName + "$]", conn_excel);
+                string sheet = i == 0 ? SheetName : SheetName + "_" + (i + 1);
+                if (i > 0)
+                {
+                    cmd_excel.CommandText = SqlCreate(dt, sheet);
+                    conn_excel.Open();
+                    cmd_excel.ExecuteNonQuery();
+                    conn_excel.Close();
+                }
+                OleDbDataAdapter oda = new OleDbDataAdapter("Select * From [" + sheet + "$]", conn_excel);
                 DataTable target_dtbl = new DataTable();
                 oda.Fill(target_dtbl);
-                oda.InsertCommand = SqlInsert(SheetName, dt, conn_excel);
+                oda.InsertCommand = SqlInsert(sheet, dt, conn_excel);
                 //添加数据之前就已经对列进行了验证，所以不会出现不存在列。
                 foreach (DataRow dr in newDt.Tables[i].Select(Filter))
                 {

@@ -3,16 +3,15 @@ using System.Windows.Forms;
 namespace IXLETOR.DALFactory
 {
     /// <summary>
-    /// Shows or hides an overlay layer; callers hold the layer reference, since a layer created
-    /// here is never handed back to them.
+    /// Shows or hides an overlay layer; a layer created here is handed back through the
+    /// caller's reference, which then hides and reuses it.
     /// </summary>
     class myOpa
     {
         /// <summary>
-        /// The new layer is assigned only to the parameter, so a null argument adds a fresh layer
-        /// to the control on every call.
+        /// A null reference gets a new layer added to the control; later calls reuse it.
         /// </summary>
-        public static void ShowOpaqueLayer(Control control, int alpha, bool showLoadingImage,MyOpaqueLayer m_OpaqueLayer)
+        public static void ShowOpaqueLayer(Control control, int alpha, bool showLoadingImage,ref MyOpaqueLayer m_OpaqueLayer)
         {
             if (m_OpaqueLayer == null)
             {

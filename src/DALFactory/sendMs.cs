@@ -539,8 +539,9 @@ namespace IXLETOR.DALFactory
                 {
                     t1.Rows.Add(dt.Rows[i].ItemArray);
                     // A page table is added to myds each time exactly TELPAGENUM rows have been
-                    // copied, and a fresh clone of the schema then starts the next page.
-                    if ((index + 1) * Constant.TELPAGENUM == (i + 1))
+                    // copied, or at the last row, and a fresh clone of the schema then starts the
+                    // next page.
+                    if ((index + 1) * Constant.TELPAGENUM == (i + 1) || i + 1 == dt.Rows.Count)
                     {
                         myds.Tables.Add(t1);
                         index++;
@@ -987,7 +988,8 @@ namespace IXLETOR.DALFactory
                     {
                         continue;
                     }
-                    if (row3 != -1)
+                    // A row whose number was refused has no entry, so its time is skipped too.
+                    if (row3 != -1 && commonOperate.IsTel(temDt.Rows[i][row1].ToString()))
                     {
                         if (temDt.Rows[i][row3].ToString() != "")
                         {
@@ -1845,8 +1847,9 @@ namespace IXLETOR.DALFactory
 
                 }
 
-                // k starts again at 0 so that the send pass walks tel in the same group-then-page
-                // order as the outbox pass.
+                // The send pass walks tel in the same group-then-page order as the outbox pass.
+                // k is set to each group's first page, so a group left early does not shift the
+                // next group's records.
                 k = 0;
 
                 // speak starts as connected, so no ping runs before the first submission. It
@@ -1858,8 +1861,9 @@ namespace IXLETOR.DALFactory
                     msCount = Convert.ToInt64(telSplits[i, 1]);
                     int connectNum = 0;
                     string longStr = "";
+                    k = i * content.Length;
 
-                    if (tel[i] != null)
+                    if (tel[k] != null)
                     {
                         if (isSend)
                         {
@@ -2193,8 +2197,9 @@ namespace IXLETOR.DALFactory
                     msCount = Convert.ToInt64(telSplits[i, 1]);
                     int connectNum = 0;
                     string longStr = "";
+                    k = i * content.Length;
 
-                    if (tel[i] != null)
+                    if (tel[k] != null)
                     {
                         if (isSend)
                         {
@@ -3861,7 +3866,7 @@ namespace IXLETOR.DALFactory
                                 }
                                 try
                                 {
-                                    if (sendPerSMLong(tel, content, tTime, "", "", tTime))
+                                    if (sendPerSMLong(tel, content, content, tTime, "", ""))
                                     {
                                         suc++;
                                         // Fee per success is the ceiling of the length over
@@ -4394,6 +4399,9 @@ namespace IXLETOR.DALFactory
                         sqlMsg = temptel.Replace("'", "''") + "%' ";
                         DataTable mydt = DbConnect.gettable(sqlcom + sqlMsg);
                         DataTable myds = dataSetDateFormat(mydt, "yyyy-MM-dd");
+                        // A number no client has gets an empty row, so its placeholders are
+                        // removed as for empty values.
+                        if (myds.Rows.Count == 0) myds.Rows.Add(myds.NewRow());
                         string sqltempCan = txbContent;
                         for (int j = 0; j < myComlume.Length; j++)
                         {
@@ -5287,7 +5295,7 @@ namespace IXLETOR.DALFactory
                 }
                 else
                 {
-                    AllDataTable = temp2;
+                    AllDataTable = dt;
                 }
 
                 for (int i = 0; i < AllDataTable.Rows.Count; i++)

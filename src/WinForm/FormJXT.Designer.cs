@@ -424,7 +424,7 @@ namespace IXLETOR.WinForm
             // mItemBalnce
             // 
             this.mItemBalnce.Index = 1;
-            this.mItemBalnce.Shortcut = System.Windows.Forms.Shortcut.CtrlC;
+            this.mItemBalnce.Shortcut = System.Windows.Forms.Shortcut.None;
             this.mItemBalnce.ShowShortcut = false;
             this.mItemBalnce.Text = "余额查询(&C)";
             this.mItemBalnce.Click += new System.EventHandler(this.mItemBalnce_Click);
@@ -585,7 +585,7 @@ namespace IXLETOR.WinForm
             // mItemExcelsm
             // 
             this.mItemExcelsm.Index = 4;
-            this.mItemExcelsm.Shortcut = System.Windows.Forms.Shortcut.CtrlC;
+            this.mItemExcelsm.Shortcut = System.Windows.Forms.Shortcut.None;
             this.mItemExcelsm.ShowShortcut = false;
             this.mItemExcelsm.Text = "Excel短信(&C)";
             this.mItemExcelsm.Click += new System.EventHandler(this.mItemExcelsm_Click);

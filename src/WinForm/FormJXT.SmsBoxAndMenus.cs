@@ -549,7 +549,7 @@ namespace IXLETOR.WinForm
                 SMBox.delSM(uIDs, BoxName);
 
                 //重载短信
-                IXLETOR.DALFactory.SMBox.loadData(BoxName, this.dataGridViewMessage, this.lblSmPageInfo, this.numericUpDownPage);
+                refeshBox();
                 FormMain.setCMS(dataGridViewMessage, contextMenuStripSendM);
 
                 IXLETOR.DALFactory.SMBox.loadSmTree(treeViewMessage, imageListSM, cmbRegion);

@@ -490,9 +490,8 @@ namespace IXLETOR.WinForm
                 #endregion
                 gname = dt.Rows[i]["ClientName"].ToString();
                 sex = dt.Rows[i]["Sex"].ToString();
-                // A NULL birthday keeps the value left over from the previous contact in this
-                // loop. It is an empty string for the first contact.
-                birthday = Convert.IsDBNull(dt.Rows[i]["Birthday"]) ? birthday : dt.Rows[i]["Birthday"].ToString();//为数据库中的NULL做处理
+                // A NULL birthday is copied as empty, which insertRowlibrary2 stores as NULL.
+                birthday = Convert.IsDBNull(dt.Rows[i]["Birthday"]) ? "" : dt.Rows[i]["Birthday"].ToString();//为数据库中的NULL做处理
                 nation = dt.Rows[i]["ClientNationID"].ToString();//身份证
                 yddh = dt.Rows[i]["MobilePhone"].ToString();
                 ddh = dt.Rows[i]["TelPhone"].ToString();
@@ -675,13 +674,15 @@ namespace IXLETOR.WinForm
             }
             try
             {
-                // An insert failure is reported, but the rest of the move still runs.
+                // An insert failure is reported and ends the move, so the group stays where it was.
                 DbConnect.insertRow(sqlGroup);
             }
             catch (Exception)
             {
                 //移动发生错误， 显示出来
                 PopupTip.tipOK("系统异常，请重新操作！");
+                newNodeClone.Remove();
+                return;
             }
             treeViewNote.SelectedNode = newNodeClone;
             TargetNode.Expand();//展开这个节点

@@ -121,6 +121,11 @@ namespace IXLETOR.WinForm
                     //接收服务器端数据
                     byte[] DataByte1 = IXLETOR.Business.JXTMessageByte.connect(txbUser.Text.Trim(), txtPwd.Text.Trim());
                     byte[] data1 = IXLETOR.Business.JXTSocket.getJXTsocket(DataByte1, 221);
+                    if (data1 == null)
+                    {
+                        PopupTip.tipError("网络异常：由于连接方在一段时间后没有正确答复或连接的主机没有反应，连接尝试失败！");
+                        return;
+                    }
                     intISSOUND = data1[19];
                     intISIMAGETEXT = data1[20];
 
@@ -216,6 +221,7 @@ namespace IXLETOR.WinForm
             catch (Exception ex)
             {
                 NoteImport.WriteErrLog("登录时出错！", ex);
+                PopupTip.tipError("登录时出错！");
             }
 
         }

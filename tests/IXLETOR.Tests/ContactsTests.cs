@@ -508,6 +508,7 @@ namespace IXLETOR.Tests
             int gid = FreshDb();
             Contact("张三", "13800138000", gid);
             Contact("李四", "13912345678", gid);
+            DbConnect.updatedata("update JXT_ClientInfo set Birthday=#1990-05-01#, Remark='O''Neil: True' where ClientName='张三'");
             using (Form host = new Form())
             using (Modal m = new Modal())
             {
@@ -523,6 +524,11 @@ namespace IXLETOR.Tests
             }
             Assert.Equal(2, Q("select * from JXT_ClientInfo where GroupID=" + Gid("同事") + " and ClientName in ('张三','李四')").Rows.Count);
             Assert.Equal(2, Q("select * from JXT_ClientInfo where GroupID=" + gid).Rows.Count);
+            // Each copy keeps its own remark and birthday: a quote or a word such as True stays, and
+            // a contact without a birthday gets none from the one copied before it.
+            DataTable copies = Q("select ClientName, Remark, Birthday from JXT_ClientInfo where GroupID=" + Gid("同事") + " order by ClientName");
+            Assert.Equal("O'Neil: True", copies.Select("ClientName='张三'")[0]["Remark"]);
+            Assert.Equal(DBNull.Value, copies.Select("ClientName='李四'")[0]["Birthday"]);
         }
 
         [Fact]
