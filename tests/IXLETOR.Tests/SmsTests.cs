@@ -454,14 +454,37 @@ namespace IXLETOR.Tests
                 RunUntilClosed(pm, delegate
                 {
                     Ctl<TextBox>(pm, "txbMsContent").Text = "<%姓名%>您好";
+                    // A typed number that no contact has takes the name from its entry.
+                    Ctl<CheckedListBox>(pm, "checkedListBox1").Items.Add("13700000003 王五", true);
                     Click(pm, "btnSendms");
                 });
-                Assert.StartsWith("短信发送完毕！成功2条", p.Last);
+                Assert.StartsWith("短信发送完毕！成功3条", p.Last);
             }
             List<string> sent = gw.Submitted(acc);
-            Assert.Equal(2, sent.Count);
+            Assert.Equal(3, sent.Count);
             Assert.Contains(sent, l => l.Contains("13800000001") && l.Contains("张三您好"));
             Assert.Contains(sent, l => l.Contains("13900000002") && l.Contains("李四您好"));
+            Assert.Contains(sent, l => l.Contains("13700000003") && l.Contains("王五您好"));
+        }
+
+        // 101 numbers are two batches. The balance covers the first page to the first batch and
+        // the first page to the second; the second page is refused both times.
+        [Fact]
+        public void SendMovesEachBatchsOwnRecordsOutOfTheOutbox()
+        {
+            FreshDb();
+            string acc = gw.AddAccount("pw123");
+            gw.Recharge(acc, "10.1");
+            gw.Login(acc, "pw123");
+            string[] tels = Enumerable.Range(0, 101).Select(i => (13800000000L + i).ToString()).ToArray();
+            string[] pages = { "第一页", "第二页" };
+            using (Popups p = new Popups())
+            {
+                sendMs.sendMessage(tels, pages, "", null, "", pages);
+                Assert.Equal("短信发送完毕！成功101条，失败0条，未操作0条，黑名单过滤0条，扣费101条。", p.Last);
+            }
+            Assert.Equal(new[] { "第一页", "第一页" }, DbConnect.gettable("select SmsContent from JXT_SMSentBox").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal(new[] { "第二页", "第二页" }, DbConnect.gettable("select SmsContent from JXT_SMOutBox").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         [Fact]
