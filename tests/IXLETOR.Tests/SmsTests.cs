@@ -302,11 +302,15 @@ namespace IXLETOR.Tests
                 SelectTime st = new SelectTime(Constant.SMDRAFT);
                 p.Dialog = Ctl<SaveFileDialog>(st, "saveFileDialogTime");
                 p.Path = xls;
-                Run(st, delegate { Click(st, "btnOK"); });
+                // With one row to a sheet, the second record goes to a sheet of its own.
+                Constant.EXCELMAX = 1;
+                try { Run(st, delegate { Click(st, "btnOK"); }); }
+                finally { Constant.EXCELMAX = 65535; }
                 Assert.Equal("导出记录完毕！共导出2条记录！", p.Last);
             }
-            DataTable sheet = Note.getExcelSheetData(xls, "yes", "sheet1$");
-            Assert.Equal(new[] { "13800000001", "13800000002" }, sheet.Rows.Cast<DataRow>().Select(r => r["手机号码"].ToString()).OrderBy(s => s));
+            DataTable sheet = Note.getExcelSheetData(xls, "yes", "sheet1$"), sheet2 = Note.getExcelSheetData(xls, "yes", "sheet1_2$");
+            Assert.Equal(1, sheet.Rows.Count);
+            Assert.Equal(new[] { "13800000001", "13800000002" }, sheet.Rows.Cast<DataRow>().Concat(sheet2.Rows.Cast<DataRow>()).Select(r => r["手机号码"].ToString()).OrderBy(s => s));
         }
 
         [Fact]
@@ -385,6 +389,47 @@ namespace IXLETOR.Tests
             Assert.Equal(2, DbConnect.getRecordNum("select count(*) from JXT_SMDraftBox"));
         }
     
+        // In long mode each row is scheduled at its own time; a row with a refused number
+        // gives its time to no other row.
+        [Fact]
+        public void ExcelLongMessagesAreScheduledAtTheirRowsTime()
+        {
+            FreshDb();
+            string acc = Account();
+            string xls = Path.Combine(Path.GetTempPath(), "sms-excel-long.xls");
+            File.Delete(xls);
+            DateTime at = DateTime.Today.AddDays(1).AddHours(10);
+            DataTable src = new DataTable();
+            src.Columns.Add("手机号码");
+            src.Columns.Add("短信内容");
+            src.Columns.Add("发送时间");
+            src.Rows.Add("13800000001", "张三您好", at.ToString("yyyy-MM-dd HH:mm:ss"));
+            src.Rows.Add("12345", "无效号码", at.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss"));
+            IXLETOR.DALFactory.NoteImport.SaveExcel(src, "", xls, "sheet1");
+
+            using (Popups p = new Popups())
+            {
+                ExcelMs ex = new ExcelMs();
+                p.Dialog = Ctl<OpenFileDialog>(ex, "openFileDialogExcel");
+                p.Path = xls;
+                Run(ex, delegate
+                {
+                    Click(ex, "btnOpenExcel");
+                    DataGridView dgv = Ctl<DataGridView>(ex, "dataGridView1");
+                    string[] fields = { Constant.TEL_NAME, Constant.CONTENT_NAME, Constant.SENDTIME_NAME };
+                    for (int i = 0; i < fields.Length; i++)
+                    {
+                        dgv[0, i].Value = true;
+                        dgv[1, i].Value = fields[i];
+                    }
+                    Ctl<CheckBox>(ex, "ckbLongMs").Checked = true;
+                    Click(ex, "btnSend");
+                });
+            }
+            string sent = gw.Submitted(acc).Single();
+            Assert.Contains("\"at\": \"" + at.ToString("yyyyMMddHHmmss") + "\"", sent);
+        }
+
         [Fact]
         public void SendMsSendsToTypedNumbersButNotToTheBlacklist()
         {
