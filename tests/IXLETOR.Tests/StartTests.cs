@@ -169,6 +169,56 @@ namespace IXLETOR.Tests
             Assert.Equal(user, JLogin.accountName);
         }
 
+        // A gateway that drops the second login request, then one whose reply is too short:
+        // each login attempt tells the user, and the login window stays.
+        [Fact]
+        public void LoginTellsALostOrShortGatewayReply()
+        {
+            System.Net.Sockets.TcpListener fake = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            fake.Start();
+            Thread server = new Thread(delegate ()
+            {
+                try
+                {
+                    foreach (int length in new[] { 219, 0, 8 })
+                        using (System.Net.Sockets.Socket s = fake.AcceptSocket())
+                        {
+                            s.Receive(new byte[512]);
+                            byte[] reply = new byte[length];
+                            if (length > 0) reply[3] = (byte)length;
+                            s.Send(reply);
+                        }
+                }
+                catch (Exception) { }   // stopped before the last request came
+            }) { IsBackground = true };
+            server.Start();
+            try
+            {
+                using (Ui ui = new Ui())
+                {
+                    ui.On<JLogin>(f =>
+                    {
+                        gw.PointClient();   // JLogin_Load has read Config/NetSet.xml
+                        Constant.PORT = ((System.Net.IPEndPoint)fake.LocalEndpoint).Port.ToString();
+                        C<TextBox>(f, "txbUser").Text = "t_fake";
+                        C<TextBox>(f, "txtPwd").Text = "pw123";
+                        C<Button>(f, "btnOK").PerformClick();
+                        Assert.Equal(new[] { "网络异常：由于连接方在一段时间后没有正确答复或连接的主机没有反应，连接尝试失败！" }, ui.Texts);
+                        C<Button>(f, "btnOK").PerformClick();
+                        Assert.Equal("登录时出错！", ui.Texts.Last());
+                        Assert.True(f.Visible);
+                        f.Close();
+                    });
+                    new JLogin().ShowDialog();
+                }
+            }
+            finally
+            {
+                fake.Stop();
+                gw.PointClient();
+            }
+        }
+
         // Closing hides the window to the tray; a click on the icon or 显示主屏幕 restores it.
         [Fact]
         public void CloseHidesToTrayAndTheTrayRestores()
