@@ -336,6 +336,35 @@ namespace IXLETOR.Tests
         }
 
         [Fact]
+        public void DeletingFromTheInboxReloadsTheInbox()
+        {
+            FreshDb();
+            for (int i = 0; i < 2; i++)
+            {
+                DbConnect.insertRow("insert into JXT_SMInBox (ArticleCount,SmsContent,SendTime,ViceTableSign) values(1,'收到" + i + "',#2024-01-02 10:0" + i + ":00#,'in" + i + "')");
+                DbConnect.insertRow("insert into JXT_ViceTableRecord (ViceTableSign,MobilePhone) values('in" + i + "','13800000000')");
+            }
+            using (Popups p = new Popups())
+            using (FormJXT main = new FormJXT())
+            {
+                TreeView tree = Ctl<TreeView>(main, "treeViewMessage");
+                SMBox.loadSmTree(tree, Ctl<ImageList>(main, "imageListSM"), Ctl<ComboBox>(main, "cmbRegion"));   // as the window's load does
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                Assert.Equal(Constant.SMIn, tree.SelectedNode.Tag);
+                DataGridView dgv = Ctl<DataGridView>(main, "dataGridViewMessage");
+                dgv.BindingContext = new BindingContext();
+                main.GetType().GetMethod("refeshBox", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+                Assert.Equal(2, dgv.Rows.Count);
+                dgv.ClearSelection();
+                dgv.Rows[0].Selected = true;
+                main.GetType().GetMethod("删除ToolStripMenuItem1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+                Assert.Equal("成功删除1条！", p.Last);
+                Assert.Equal(new[] { "收到0" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["短信内容"].Value.ToString()));
+                Assert.True(dgv.Columns.Contains("接收时间"));
+            }
+        }
+
+        [Fact]
         public void InternationalSmsRecordsAreReadBackWithTheirRecipient()
         {
             FreshDb();
