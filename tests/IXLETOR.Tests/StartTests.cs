@@ -277,6 +277,23 @@ namespace IXLETOR.Tests
             }
         }
 
+        // Ctrl+C is left to the text box that has the focus: no main-menu item takes it.
+        [Fact]
+        public void CtrlCIsNotTakenByTheMainMenu()
+        {
+            FormJXT main = ShowMain();
+            try
+            {
+                object[] args = { Message.Create(main.Handle, 0x100, (IntPtr)Keys.C, IntPtr.Zero), Keys.Control | Keys.C };
+                using (Ui ui = new Ui())
+                    Assert.False((bool)typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, args));
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
         // Each of the seven skin items applies its skin, saves it for the next start and checks itself.
         [Fact]
         public void SkinMenuSavesTheChosenSkinAndChecksItsItem()
