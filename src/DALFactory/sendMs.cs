@@ -1847,11 +1847,6 @@ namespace IXLETOR.DALFactory
 
                 }
 
-                // The send pass walks tel in the same group-then-page order as the outbox pass.
-                // k is set to each group's first page, so a group left early does not shift the
-                // next group's records.
-                k = 0;
-
                 // speak starts as connected, so no ping runs before the first submission. It
                 // changes to "无法连接" only after a submission gets no reply, and the next page then
                 // pings first.
@@ -1861,6 +1856,9 @@ namespace IXLETOR.DALFactory
                     msCount = Convert.ToInt64(telSplits[i, 1]);
                     int connectNum = 0;
                     string longStr = "";
+                    // The send pass walks tel in the same group-then-page order as the outbox
+                    // pass, from this group's first page, so a group left early does not shift
+                    // the next group's records.
                     k = i * content.Length;
 
                     if (tel[k] != null)
@@ -2035,7 +2033,6 @@ namespace IXLETOR.DALFactory
                     else
                     {
                         outBoxCount = outBoxCount + msCount;
-                        k++;
                     }
                     // Throttle between groups. The sleep runs on the calling thread, so apart from
                     // the DoEvents calls the window does not respond for msSleep after each group.
@@ -2188,8 +2185,6 @@ namespace IXLETOR.DALFactory
                     }
 
                 }
-
-                k = 0;
 
                 string speak = "连接";
                 for (int i = 0; i < telSplits.GetLength(0); i++)
@@ -2349,7 +2344,6 @@ namespace IXLETOR.DALFactory
                     else
                     {
                         outBoxCount = outBoxCount + msCount;
-                        k++;
                     }
                     System.Threading.Thread.Sleep(Constant.msSleep);
                 }
