@@ -108,14 +108,7 @@ namespace IXLETOR.DALFactory
             conn_excel.ConnectionString = conStr;
 
             OleDbCommand cmd_excel = new OleDbCommand();
-            // Creates the sheet and its header row from the columns of dt. The connection is
-            // closed again right after, and the adapter below reopens it as it needs.
-            string cmdStr = SqlCreate(dt, SheetName);
-            conn_excel.Open();
             cmd_excel.Connection = conn_excel;
-            cmd_excel.CommandText = cmdStr;
-            cmd_excel.ExecuteNonQuery();
-            conn_excel.Close();
 
             //excel中存放的数据有上限，再多需要分批存放
             long dtCount = dt.Rows.Count;
@@ -169,13 +162,13 @@ namespace IXLETOR.DALFactory
             for (int i = 0; i < dtSheetCount; i++)
             {
                 string sheet = i == 0 ? SheetName : SheetName + "_" + (i + 1);
-                if (i > 0)
-                {
-                    cmd_excel.CommandText = SqlCreate(dt, sheet);
-                    conn_excel.Open();
-                    cmd_excel.ExecuteNonQuery();
-                    conn_excel.Close();
-                }
+                // Creates the sheet and its header row from the columns of dt. The connection is
+                // closed again right after, and the adapter below reopens it as it needs.
+                string cmdStr = SqlCreate(dt, sheet);
+                conn_excel.Open();
+                cmd_excel.CommandText = cmdStr;
+                cmd_excel.ExecuteNonQuery();
+                conn_excel.Close();
                 OleDbDataAdapter oda = new OleDbDataAdapter("Select * From [" + sheet + "$]", conn_excel);
                 DataTable target_dtbl = new DataTable();
                 oda.Fill(target_dtbl);
@@ -249,12 +242,7 @@ namespace IXLETOR.DALFactory
             conn_excel.ConnectionString = conStr;
 
             OleDbCommand cmd_excel = new OleDbCommand();
-            string cmdStr = SqlCreate(dt, SheetName);
-            conn_excel.Open();
             cmd_excel.Connection = conn_excel;
-            cmd_excel.CommandText = cmdStr;
-            cmd_excel.ExecuteNonQuery();
-            conn_excel.Close();
 
             //excel中存放的数据有上限，再多需要分批存放
             long dtCount = dt.Rows.Count;
@@ -301,13 +289,13 @@ namespace IXLETOR.DALFactory
             for (int i = 0; i < dtSheetCount; i++)
             {
                 string sheet = i == 0 ? SheetName : SheetName + "_" + (i + 1);
-                if (i > 0)
-                {
-                    cmd_excel.CommandText = SqlCreate(dt, sheet);
-                    conn_excel.Open();
-                    cmd_excel.ExecuteNonQuery();
-                    conn_excel.Close();
-                }
+                // Creates the sheet and its header row from the columns of dt. The connection is
+                // closed again right after, and the adapter below reopens it as it needs.
+                string cmdStr = SqlCreate(dt, sheet);
+                conn_excel.Open();
+                cmd_excel.CommandText = cmdStr;
+                cmd_excel.ExecuteNonQuery();
+                conn_excel.Close();
                 OleDbDataAdapter oda = new OleDbDataAdapter("Select * From [" + sheet + "$]", conn_excel);
                 DataTable target_dtbl = new DataTable();
                 oda.Fill(target_dtbl);
